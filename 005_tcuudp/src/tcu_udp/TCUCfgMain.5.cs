@@ -1,0 +1,77 @@
+using jalneTix_SPS;
+using altaDex;
+using altaDex.Udp;
+using altaDex.Common;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+using System.Xml.Xsl;
+using SPS_Simu;
+
+namespace tcu_udp
+{
+    public partial class TCUCfgMain : Form
+    {
+        static public SQL sql = null;
+
+        /// <summary>
+        /// One pending fieldbus parameter request: bWrite selects write or read of object idx/sub;
+        /// bDone and bError start false and are the only completion signals the object carries.
+        /// </summary>
+        public class EcAcyclic
+        {
+            public bool bWrite;
+            public ushort idx = 0x2001;
+            public byte sub = 1;
+            public byte[] data;
+            public int len = 0x2001;
+            public bool bDone = false;
+            public bool bError = false;
+
+            public EcAcyclic(bool bWrite, ushort idx, byte sub, int len, byte[] data)
+            {
+                this.bWrite = bWrite;
+                this.idx = idx;
+                this.sub = sub;
+                this.data = data;
+                this.len = len;
+            }
+        };
+
+        static List<C_msg> msgs = new List<C_msg>();
+
+        /// <summary>
+        /// Holds at most one request at a time; null means nothing pending.
+        /// </summary>
+        public static TCUCfgMain.EcAcyclic ecReadWrite = null;
+    }
+
+    public class C_msg
+    {
+        public C_msg(string msg, Object[] parameter, Color col, bool newLine)
+        {
+            this.msg = msg;
+            this.col = col;
+            this.parameter = parameter;
+            this.newLine = newLine;
+        }
+        /// <summary>
+        /// Same fields as the other constructor; params lets format arguments follow colour and
+        /// newLine, and a call with none gives an empty array.
+        /// </summary>
+        public C_msg(string msg, Color col, bool newLine, params Object[] parameter)
+        {
+            this.msg = msg;
+            this.col = col;
+            this.parameter = parameter;
+            this.newLine = newLine;
+        }
+        public string msg = null;
+        public object[] parameter = null;
+        public Color col;
+        public bool newLine;
+    }
+}

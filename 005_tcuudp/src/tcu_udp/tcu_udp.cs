@@ -1,0 +1,27 @@
+using System;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+using System.Net.Sockets;
+using System.Drawing;
+
+namespace tcu_udp
+{
+  // ------------------------------------------------------------
+  // Global Delegates & Event Types
+  // ------------------------------------------------------------
+  public delegate void           TCUUpdated(CTCU tcu);
+  /// <summary>
+  /// The callback receives a format string with its values and the colour, and returns a string.
+  /// </summary>
+  public delegate string ConsoleWrite(string s, object[] values, Color color, bool newLine);
+
+  // -----------------------------------------------------
+  // Enum Type
+  // -----------------------------------------------------
+  public enum DATABASETYPE
+  {
+    MSSQL,
+    ORACLE,
+    MYSQL
+  }
+}
