@@ -1,4 +1,6 @@
 using System;
+using fb_configurator;
+using utility;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;

@@ -1,6 +1,7 @@
 namespace dcs_configurator
 {
     using System;
+    using fb_configurator;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
@@ -111,7 +112,7 @@ namespace dcs_configurator
             this.panel_tab = new System.Windows.Forms.Panel();
             this.tabControl_form = new System.Windows.Forms.TabControl();
             this.tab_project = new System.Windows.Forms.TabPage();
-            this.ddp_project_uuid = new obdatix.DropDownPanel();
+            this.ddp_project_uuid = new altadex.DropDownPanel();
             this.lbl_project_uuid_help2 = new System.Windows.Forms.Label();
             this.lbl_project_uuid_help1 = new System.Windows.Forms.Label();
             this.text_project_uuid3 = new System.Windows.Forms.TextBox();
@@ -151,14 +152,14 @@ namespace dcs_configurator
             this.rtb_log = new System.Windows.Forms.RichTextBox();
             this.lbl_log_help = new System.Windows.Forms.Label();
             this.tab_configuration = new System.Windows.Forms.TabPage();
-            this.ddp_configuration_devices = new obdatix.DropDownPanel();
+            this.ddp_configuration_devices = new altadex.DropDownPanel();
             this.rtb_devices_found = new System.Windows.Forms.RichTextBox();
             this.rtb_devices_preset = new System.Windows.Forms.RichTextBox();
             this.lbl_configuration_devices_help1 = new System.Windows.Forms.Label();
             this.panel_configuration_devices_header = new System.Windows.Forms.Panel();
             this.lbl_configuration_devices_found = new System.Windows.Forms.Label();
             this.lbl_configuration_devices_preset = new System.Windows.Forms.Label();
-            this.ddp_configuration_firmware = new obdatix.DropDownPanel();
+            this.ddp_configuration_firmware = new altadex.DropDownPanel();
             this.lbl_firmware_chksum_found = new System.Windows.Forms.Label();
             this.lbl_firmware_chksum_preset = new System.Windows.Forms.Label();
             this.lbl_firmware_chksum = new System.Windows.Forms.Label();
@@ -173,7 +174,7 @@ namespace dcs_configurator
             this.lbl_configuration_firmware_found = new System.Windows.Forms.Label();
             this.lbl_configuration_firmware_preset = new System.Windows.Forms.Label();
             this.lbl_configuration_firmware_help = new System.Windows.Forms.Label();
-            this.ddp_configuration_bt = new obdatix.DropDownPanel();
+            this.ddp_configuration_bt = new altadex.DropDownPanel();
             this.cb_bt_databits = new System.Windows.Forms.ComboBox();
             this.lbl_bt_bits_and_stopbits = new System.Windows.Forms.Label();
             this.cb_bt_stopbits = new System.Windows.Forms.ComboBox();
@@ -187,7 +188,7 @@ namespace dcs_configurator
             this.lbl_configuration_bt_found = new System.Windows.Forms.Label();
             this.lbl_configuration_bt_preset = new System.Windows.Forms.Label();
             this.lbl_configuration_bt_help = new System.Windows.Forms.Label();
-            this.ddp_configuration_vcom = new obdatix.DropDownPanel();
+            this.ddp_configuration_vcom = new altadex.DropDownPanel();
             this.cb_vcom_databits = new System.Windows.Forms.ComboBox();
             this.lbl_vcom_bits_and_stopbits = new System.Windows.Forms.Label();
             this.cb_vcom_stopbits = new System.Windows.Forms.ComboBox();
@@ -201,7 +202,7 @@ namespace dcs_configurator
             this.lbl_configuration_vcom_found = new System.Windows.Forms.Label();
             this.lbl_configuration_vcom_preset = new System.Windows.Forms.Label();
             this.lbl_configuration_vcom_help = new System.Windows.Forms.Label();
-            this.ddp_configuration_dcs_id = new obdatix.DropDownPanel();
+            this.ddp_configuration_dcs_id = new altadex.DropDownPanel();
             this.lbl_configuration_dcs_id_vehicle_number_found = new System.Windows.Forms.Label();
             this.lbl_configuration_dcs_id_base_uuid_found = new System.Windows.Forms.Label();
             this.lbl_configuration_dcs_id_base_uuid_preset = new System.Windows.Forms.Label();
@@ -216,7 +217,7 @@ namespace dcs_configurator
             this.lbl_configuration_found = new System.Windows.Forms.Label();
             this.lbl_configuration_preset = new System.Windows.Forms.Label();
             this.tab_service = new System.Windows.Forms.TabPage();
-            this.ddp_service_product = new obdatix.DropDownPanel();
+            this.ddp_service_product = new altadex.DropDownPanel();
             this.check_product_autoweek = new System.Windows.Forms.CheckBox();
             this.text_product_serial_number_preset = new System.Windows.Forms.TextBox();
             this.text_product_week_preset = new System.Windows.Forms.TextBox();
@@ -238,7 +239,7 @@ namespace dcs_configurator
             this.lbl_service_product_found = new System.Windows.Forms.Label();
             this.lbl_service_product_preset = new System.Windows.Forms.Label();
             this.lbl_service_product_help = new System.Windows.Forms.Label();
-            this.ddp_service_dcs_checkfirmware = new obdatix.DropDownPanel();
+            this.ddp_service_dcs_checkfirmware = new altadex.DropDownPanel();
             this.lbl_dcs_checkfirmware_chksum_found = new System.Windows.Forms.Label();
             this.lbl_dcs_checkfirmware_chksum_preset = new System.Windows.Forms.Label();
             this.lbl_dcs_checkfirmware_chksum = new System.Windows.Forms.Label();
@@ -254,7 +255,7 @@ namespace dcs_configurator
             this.lbl_service_dcs_checkfirmware_found = new System.Windows.Forms.Label();
             this.lbl_service_dcs_checkfirmware_preset = new System.Windows.Forms.Label();
             this.lbl_service_dcs_checkfirmware_help = new System.Windows.Forms.Label();
-            this.ddp_service_dcs_firmware = new obdatix.DropDownPanel();
+            this.ddp_service_dcs_firmware = new altadex.DropDownPanel();
             this.lbl_dcs_firmware_chksum_found = new System.Windows.Forms.Label();
             this.lbl_dcs_firmware_chksum_preset = new System.Windows.Forms.Label();
             this.lbl_dcs_firmware_chksum = new System.Windows.Forms.Label();
@@ -279,7 +280,7 @@ namespace dcs_configurator
             this.lbl_service_dcs_firmware_found = new System.Windows.Forms.Label();
             this.lbl_service_dcs_firmware_preset = new System.Windows.Forms.Label();
             this.lbl_service_dcs_firmware_help = new System.Windows.Forms.Label();
-            this.ddp_service_dcs_check = new obdatix.DropDownPanel();
+            this.ddp_service_dcs_check = new altadex.DropDownPanel();
             this.lbl_dcs_check_sequence = new System.Windows.Forms.Label();
             this.lbl_dcs_check_firmware = new System.Windows.Forms.Label();
             this.lbl_dcs_check = new System.Windows.Forms.Label();
@@ -301,7 +302,7 @@ namespace dcs_configurator
             this.pic_dcs_check_bad = new System.Windows.Forms.PictureBox();
             this.lbl_dcs_check_step = new System.Windows.Forms.Label();
             this.pb_dcs_check_step = new System.Windows.Forms.ProgressBar();
-            this.ddp_service_bt_check = new obdatix.DropDownPanel();
+            this.ddp_service_bt_check = new altadex.DropDownPanel();
             this.gb_com_bt_check_slave = new System.Windows.Forms.GroupBox();
             this.cb_com_bt_check_slave = new System.Windows.Forms.ComboBox();
             this.lbl_bt_check_sequence = new System.Windows.Forms.Label();

@@ -1,4 +1,6 @@
 using System;
+using fb_configurator;
+using utility;
 using System.IO.Ports;
 using System.Windows.Forms;
 
@@ -191,7 +193,7 @@ namespace dcs_configurator
         this.ddp_configuration_vcom.Controls.Add(this.lbl_configuration_vcom_help);
         this.ddp_configuration_vcom.Dock = System.Windows.Forms.DockStyle.Top;
         this.ddp_configuration_vcom.EnableHeaderMenu = false;
-        this.ddp_configuration_vcom.ExpandAnimationSpeed = obdatix.AnimationSpeed.Colibry;
+        this.ddp_configuration_vcom.ExpandAnimationSpeed = altadex.AnimationSpeed.Colibry;
         this.ddp_configuration_vcom.Expanded = true;
         this.ddp_configuration_vcom.HeaderFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.ddp_configuration_vcom.HeaderHeight = 36;
@@ -199,7 +201,7 @@ namespace dcs_configurator
         this.ddp_configuration_vcom.HeaderIconOver = null;
         this.ddp_configuration_vcom.HeaderText = "UART PC";
         this.ddp_configuration_vcom.HomeLocation = new System.Drawing.Point(3, 192);
-        this.ddp_configuration_vcom.HotTrackStyle = obdatix.HotTrackStyle.Text;
+        this.ddp_configuration_vcom.HotTrackStyle = altadex.HotTrackStyle.Text;
         this.ddp_configuration_vcom.Location = new System.Drawing.Point(3, 192);
         this.ddp_configuration_vcom.ManageControls = false;
         this.ddp_configuration_vcom.MinSize = new System.Drawing.Size(0, 0);
@@ -379,7 +381,7 @@ namespace dcs_configurator
         this.ddp_configuration_dcs_id.Controls.Add(this.lbl_configuration_dcs_id_help);
         this.ddp_configuration_dcs_id.Dock = System.Windows.Forms.DockStyle.Top;
         this.ddp_configuration_dcs_id.EnableHeaderMenu = false;
-        this.ddp_configuration_dcs_id.ExpandAnimationSpeed = obdatix.AnimationSpeed.Colibry;
+        this.ddp_configuration_dcs_id.ExpandAnimationSpeed = altadex.AnimationSpeed.Colibry;
         this.ddp_configuration_dcs_id.Expanded = true;
         this.ddp_configuration_dcs_id.HeaderFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.ddp_configuration_dcs_id.HeaderHeight = 36;
@@ -387,7 +389,7 @@ namespace dcs_configurator
         this.ddp_configuration_dcs_id.HeaderIconOver = null;
         this.ddp_configuration_dcs_id.HeaderText = "DCS-UUID";
         this.ddp_configuration_dcs_id.HomeLocation = new System.Drawing.Point(3, 60);
-        this.ddp_configuration_dcs_id.HotTrackStyle = obdatix.HotTrackStyle.Text;
+        this.ddp_configuration_dcs_id.HotTrackStyle = altadex.HotTrackStyle.Text;
         this.ddp_configuration_dcs_id.Location = new System.Drawing.Point(3, 60);
         this.ddp_configuration_dcs_id.ManageControls = false;
         this.ddp_configuration_dcs_id.MinSize = new System.Drawing.Size(0, 0);
@@ -565,7 +567,7 @@ namespace dcs_configurator
         this.ddp_service_product.Controls.Add(this.lbl_service_product_help);
         this.ddp_service_product.Dock = System.Windows.Forms.DockStyle.Top;
         this.ddp_service_product.EnableHeaderMenu = false;
-        this.ddp_service_product.ExpandAnimationSpeed = obdatix.AnimationSpeed.Colibry;
+        this.ddp_service_product.ExpandAnimationSpeed = altadex.AnimationSpeed.Colibry;
         this.ddp_service_product.Expanded = true;
         this.ddp_service_product.HeaderFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.ddp_service_product.HeaderHeight = 36;
@@ -573,7 +575,7 @@ namespace dcs_configurator
         this.ddp_service_product.HeaderIconOver = null;
         this.ddp_service_product.HeaderText = "Produktinformationen";
         this.ddp_service_product.HomeLocation = new System.Drawing.Point(3, 953);
-        this.ddp_service_product.HotTrackStyle = obdatix.HotTrackStyle.Text;
+        this.ddp_service_product.HotTrackStyle = altadex.HotTrackStyle.Text;
         this.ddp_service_product.Location = new System.Drawing.Point(3, 953);
         this.ddp_service_product.ManageControls = false;
         this.ddp_service_product.MinSize = new System.Drawing.Size(0, 0);
@@ -823,7 +825,7 @@ namespace dcs_configurator
         this.ddp_service_dcs_checkfirmware.Controls.Add(this.lbl_service_dcs_checkfirmware_help);
         this.ddp_service_dcs_checkfirmware.Dock = System.Windows.Forms.DockStyle.Top;
         this.ddp_service_dcs_checkfirmware.EnableHeaderMenu = false;
-        this.ddp_service_dcs_checkfirmware.ExpandAnimationSpeed = obdatix.AnimationSpeed.Colibry;
+        this.ddp_service_dcs_checkfirmware.ExpandAnimationSpeed = altadex.AnimationSpeed.Colibry;
         this.ddp_service_dcs_checkfirmware.Expanded = true;
         this.ddp_service_dcs_checkfirmware.HeaderFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.ddp_service_dcs_checkfirmware.HeaderHeight = 72;
@@ -831,7 +833,7 @@ namespace dcs_configurator
         this.ddp_service_dcs_checkfirmware.HeaderIconOver = null;
         this.ddp_service_dcs_checkfirmware.HeaderText = "DCS Prüffirmware";
         this.ddp_service_dcs_checkfirmware.HomeLocation = new System.Drawing.Point(3, 778);
-        this.ddp_service_dcs_checkfirmware.HotTrackStyle = obdatix.HotTrackStyle.Text;
+        this.ddp_service_dcs_checkfirmware.HotTrackStyle = altadex.HotTrackStyle.Text;
         this.ddp_service_dcs_checkfirmware.Location = new System.Drawing.Point(3, 778);
         this.ddp_service_dcs_checkfirmware.ManageControls = false;
         this.ddp_service_dcs_checkfirmware.MinSize = new System.Drawing.Size(0, 0);
@@ -1025,7 +1027,7 @@ namespace dcs_configurator
         this.ddp_service_dcs_firmware.Controls.Add(this.lbl_service_dcs_firmware_help);
         this.ddp_service_dcs_firmware.Dock = System.Windows.Forms.DockStyle.Top;
         this.ddp_service_dcs_firmware.EnableHeaderMenu = false;
-        this.ddp_service_dcs_firmware.ExpandAnimationSpeed = obdatix.AnimationSpeed.Colibry;
+        this.ddp_service_dcs_firmware.ExpandAnimationSpeed = altadex.AnimationSpeed.Colibry;
         this.ddp_service_dcs_firmware.Expanded = true;
         this.ddp_service_dcs_firmware.HeaderFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.ddp_service_dcs_firmware.HeaderHeight = 72;
@@ -1033,7 +1035,7 @@ namespace dcs_configurator
         this.ddp_service_dcs_firmware.HeaderIconOver = null;
         this.ddp_service_dcs_firmware.HeaderText = "DCS Firmware";
         this.ddp_service_dcs_firmware.HomeLocation = new System.Drawing.Point(3, 542);
-        this.ddp_service_dcs_firmware.HotTrackStyle = obdatix.HotTrackStyle.Text;
+        this.ddp_service_dcs_firmware.HotTrackStyle = altadex.HotTrackStyle.Text;
         this.ddp_service_dcs_firmware.Location = new System.Drawing.Point(3, 542);
         this.ddp_service_dcs_firmware.ManageControls = false;
         this.ddp_service_dcs_firmware.MinSize = new System.Drawing.Size(0, 0);

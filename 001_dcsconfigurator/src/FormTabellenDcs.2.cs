@@ -1,4 +1,6 @@
 using System;
+using fb_configurator;
+using utility;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Net.NetworkInformation;

@@ -213,7 +213,7 @@ namespace dcs_configurator
             this.ddp_service_dcs_check.Controls.Add(this.panel_service_dcs_check_header);
             this.ddp_service_dcs_check.Dock = System.Windows.Forms.DockStyle.Top;
             this.ddp_service_dcs_check.EnableHeaderMenu = false;
-            this.ddp_service_dcs_check.ExpandAnimationSpeed = obdatix.AnimationSpeed.Slow;
+            this.ddp_service_dcs_check.ExpandAnimationSpeed = altadex.AnimationSpeed.Slow;
             this.ddp_service_dcs_check.Expanded = true;
             this.ddp_service_dcs_check.HeaderFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ddp_service_dcs_check.HeaderHeight = 36;
@@ -221,7 +221,7 @@ namespace dcs_configurator
             this.ddp_service_dcs_check.HeaderIconOver = null;
             this.ddp_service_dcs_check.HeaderText = "DCS testen";
             this.ddp_service_dcs_check.HomeLocation = new System.Drawing.Point(3, 233);
-            this.ddp_service_dcs_check.HotTrackStyle = obdatix.HotTrackStyle.Simple;
+            this.ddp_service_dcs_check.HotTrackStyle = altadex.HotTrackStyle.Simple;
             this.ddp_service_dcs_check.Location = new System.Drawing.Point(3, 233);
             this.ddp_service_dcs_check.ManageControls = false;
             this.ddp_service_dcs_check.MinSize = new System.Drawing.Size(0, 0);
@@ -471,7 +471,7 @@ namespace dcs_configurator
             this.ddp_service_bt_check.Controls.Add(this.lbl_service_bt_check_help);
             this.ddp_service_bt_check.Dock = System.Windows.Forms.DockStyle.Top;
             this.ddp_service_bt_check.EnableHeaderMenu = false;
-            this.ddp_service_bt_check.ExpandAnimationSpeed = obdatix.AnimationSpeed.Slow;
+            this.ddp_service_bt_check.ExpandAnimationSpeed = altadex.AnimationSpeed.Slow;
             this.ddp_service_bt_check.Expanded = true;
             this.ddp_service_bt_check.HeaderFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ddp_service_bt_check.HeaderHeight = 36;
@@ -479,7 +479,7 @@ namespace dcs_configurator
             this.ddp_service_bt_check.HeaderIconOver = null;
             this.ddp_service_bt_check.HeaderText = "Bluetooth testen";
             this.ddp_service_bt_check.HomeLocation = new System.Drawing.Point(3, 3);
-            this.ddp_service_bt_check.HotTrackStyle = obdatix.HotTrackStyle.Simple;
+            this.ddp_service_bt_check.HotTrackStyle = altadex.HotTrackStyle.Simple;
             this.ddp_service_bt_check.Location = new System.Drawing.Point(3, 3);
             this.ddp_service_bt_check.ManageControls = false;
             this.ddp_service_bt_check.MinSize = new System.Drawing.Size(0, 0);

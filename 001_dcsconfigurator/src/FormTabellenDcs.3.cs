@@ -1,4 +1,6 @@
 using System;
+using fb_configurator;
+using utility;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -9,7 +11,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Reflection;
 using dravivio;
-using IDM_SPC;
 using System.Linq;
 using System.IO.Ports;
 using Microsoft.Win32;

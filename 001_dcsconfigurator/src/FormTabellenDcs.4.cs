@@ -1,4 +1,6 @@
 using System;
+using fb_configurator;
+using utility;
 using System.Drawing;
 using System.IO.Ports;
 using System.Linq;
@@ -830,7 +832,7 @@ namespace dcs_configurator
         /// Blinks the panel header twice by hand. Refresh and Sleep block the UI thread for about
         /// 225 ms.
         /// </summary>
-        void ddp_highlight(obdatix.DropDownPanel ddp)
+        void ddp_highlight(altadex.DropDownPanel ddp)
         {
             ddp.Expanded = true;
             Color bc = ddp.pnlHeader.BackColor;

@@ -1,11 +1,12 @@
 using System;
+using fb_configurator;
+using utility;
 using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Printing;
 using dravivio;
-using com.valvimex.dcs;
 using Microsoft.Win32;
 
 namespace dcs_configurator

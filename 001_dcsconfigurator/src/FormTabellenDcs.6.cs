@@ -1,4 +1,6 @@
 using System;
+using fb_configurator;
+using utility;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;

@@ -1,4 +1,6 @@
 using System;
+using fb_configurator;
+using utility;
 using System.IO;
 using System.Text;
 using System.Collections.Generic;

@@ -1,4 +1,6 @@
 using System;
+using fb_configurator;
+using utility;
 using System.Data;
 using System.Drawing;
 using System.IO.Ports;
@@ -15,22 +17,14 @@ namespace dcs_configurator
 {
     public partial class FormTabellenDcs : Form
     {
-        public byte dcsStatus;
-        private ToolStripProgressBar pb_status;
-        private PictureBox pic_dcs_check_good;
-        private PictureBox pic_dcs_check_bad;
-        private Label lbl_dcs_check_step;
-        private ProgressBar pb_dcs_check_step;
-        public S_paramsDcs pars;
         #region function declarations
-        Dcs dcs;
         /// <summary>
         /// Runs the Bluetooth round-trip check on the given COM port: the master port sends growing
         /// prefixes of testString ending in mark, the DCS receives each one and sends it back.
         /// Returns the number of transfer errors, 0 on success, or -1 if an exception was caught
         /// before the wait loop.
         /// </summary>
-        String taskStopReason; int bt_check(string com)
+        int bt_check(string com)
         {
             // test bluetooth
             int err = 0;
@@ -347,6 +341,5 @@ namespace dcs_configurator
             lbl_dcs_check_step.Text = "";
         }
         #endregion
-        private SerialPort serialPortBtMaster;
     }
 }

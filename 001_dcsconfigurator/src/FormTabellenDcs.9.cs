@@ -1,6 +1,7 @@
 namespace dcs_configurator
 {
     using System;
+    using fb_configurator;
     using System.Diagnostics;
     using System.IO;
     using System.Drawing;

@@ -276,7 +276,7 @@ namespace dcs_configurator
             this.ddp_project_uuid.Controls.Add(this.panel_project_uuid_header);
             this.ddp_project_uuid.Dock = System.Windows.Forms.DockStyle.Top;
             this.ddp_project_uuid.EnableHeaderMenu = false;
-            this.ddp_project_uuid.ExpandAnimationSpeed = obdatix.AnimationSpeed.MEDIUM;
+            this.ddp_project_uuid.ExpandAnimationSpeed = altadex.AnimationSpeed.MEDIUM;
             this.ddp_project_uuid.Expanded = true;
             this.ddp_project_uuid.HeaderFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ddp_project_uuid.HeaderHeight = 36;
@@ -284,7 +284,7 @@ namespace dcs_configurator
             this.ddp_project_uuid.HeaderIconOver = ((System.Drawing.Bitmap)(null));
             this.ddp_project_uuid.HeaderText = "Basis-UUID";
             this.ddp_project_uuid.HomeLocation = new System.Drawing.Point(3, 200);
-            this.ddp_project_uuid.HotTrackStyle = obdatix.HotTrackStyle.HEADER;
+            this.ddp_project_uuid.HotTrackStyle = altadex.HotTrackStyle.HEADER;
             this.ddp_project_uuid.Location = new System.Drawing.Point(3, 200);
             this.ddp_project_uuid.ManageControls = false;
             this.ddp_project_uuid.MinSize = new System.Drawing.Size(0, 0);
@@ -772,7 +772,7 @@ namespace dcs_configurator
             this.ddp_configuration_devices.Controls.Add(this.panel_configuration_devices_header);
             this.ddp_configuration_devices.Dock = System.Windows.Forms.DockStyle.Top;
             this.ddp_configuration_devices.EnableHeaderMenu = false;
-            this.ddp_configuration_devices.ExpandAnimationSpeed = obdatix.AnimationSpeed.MEDIUM;
+            this.ddp_configuration_devices.ExpandAnimationSpeed = altadex.AnimationSpeed.MEDIUM;
             this.ddp_configuration_devices.Expanded = true;
             this.ddp_configuration_devices.HeaderFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ddp_configuration_devices.HeaderHeight = 36;
@@ -780,7 +780,7 @@ namespace dcs_configurator
             this.ddp_configuration_devices.HeaderIconOver = ((System.Drawing.Bitmap)(null));
             this.ddp_configuration_devices.HeaderText = "Geräteliste";
             this.ddp_configuration_devices.HomeLocation = new System.Drawing.Point(3, 741);
-            this.ddp_configuration_devices.HotTrackStyle = obdatix.HotTrackStyle.HEADER;
+            this.ddp_configuration_devices.HotTrackStyle = altadex.HotTrackStyle.HEADER;
             this.ddp_configuration_devices.Location = new System.Drawing.Point(3, 741);
             this.ddp_configuration_devices.ManageControls = false;
             this.ddp_configuration_devices.MinSize = new System.Drawing.Size(0, 0);
@@ -864,7 +864,7 @@ namespace dcs_configurator
             this.ddp_configuration_firmware.Controls.Add(this.lbl_configuration_firmware_help);
             this.ddp_configuration_firmware.Dock = System.Windows.Forms.DockStyle.Top;
             this.ddp_configuration_firmware.EnableHeaderMenu = false;
-            this.ddp_configuration_firmware.ExpandAnimationSpeed = obdatix.AnimationSpeed.MEDIUM;
+            this.ddp_configuration_firmware.ExpandAnimationSpeed = altadex.AnimationSpeed.MEDIUM;
             this.ddp_configuration_firmware.Expanded = true;
             this.ddp_configuration_firmware.HeaderFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ddp_configuration_firmware.HeaderHeight = 72;
@@ -872,7 +872,7 @@ namespace dcs_configurator
             this.ddp_configuration_firmware.HeaderIconOver = ((System.Drawing.Bitmap)(null));
             this.ddp_configuration_firmware.HeaderText = "Fahrzeug-Software";
             this.ddp_configuration_firmware.HomeLocation = new System.Drawing.Point(3, 561);
-            this.ddp_configuration_firmware.HotTrackStyle = obdatix.HotTrackStyle.HEADER;
+            this.ddp_configuration_firmware.HotTrackStyle = altadex.HotTrackStyle.HEADER;
             this.ddp_configuration_firmware.Location = new System.Drawing.Point(3, 561);
             this.ddp_configuration_firmware.ManageControls = false;
             this.ddp_configuration_firmware.MinSize = new System.Drawing.Size(0, 0);
@@ -1046,7 +1046,7 @@ namespace dcs_configurator
             this.ddp_configuration_bt.Controls.Add(this.lbl_configuration_bt_help);
             this.ddp_configuration_bt.Dock = System.Windows.Forms.DockStyle.Top;
             this.ddp_configuration_bt.EnableHeaderMenu = false;
-            this.ddp_configuration_bt.ExpandAnimationSpeed = obdatix.AnimationSpeed.MEDIUM;
+            this.ddp_configuration_bt.ExpandAnimationSpeed = altadex.AnimationSpeed.MEDIUM;
             this.ddp_configuration_bt.Expanded = true;
             this.ddp_configuration_bt.HeaderFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ddp_configuration_bt.HeaderHeight = 36;
@@ -1054,7 +1054,7 @@ namespace dcs_configurator
             this.ddp_configuration_bt.HeaderIconOver = ((System.Drawing.Bitmap)(null));
             this.ddp_configuration_bt.HeaderText = "UART Bluetooth";
             this.ddp_configuration_bt.HomeLocation = new System.Drawing.Point(3, 375);
-            this.ddp_configuration_bt.HotTrackStyle = obdatix.HotTrackStyle.HEADER;
+            this.ddp_configuration_bt.HotTrackStyle = altadex.HotTrackStyle.HEADER;
         }
         #endregion
 

@@ -1,4 +1,7 @@
 using System;
+using ConsoleWrite = altadex.ConsoleWrite;
+using fb_configurator;
+using utility;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
@@ -100,7 +103,7 @@ namespace dcs_configurator
         private System.Windows.Forms.Panel panel_tab;
         private System.Windows.Forms.TabControl tabControl_form;
         private System.Windows.Forms.TabPage tab_project;
-        private obdatix.DropDownPanel ddp_project_uuid;
+        private altadex.DropDownPanel ddp_project_uuid;
         private System.Windows.Forms.Button btn_project_make_uuid10;
         private System.Windows.Forms.Label lbl_project_uuid_help2;
         private System.Windows.Forms.Label lbl_project_uuid_help1;
@@ -153,7 +156,7 @@ namespace dcs_configurator
         private System.Windows.Forms.Button btn_log_export;
         private System.Windows.Forms.Label lbl_log_help;
         private System.Windows.Forms.TabPage tab_configuration;
-        private obdatix.DropDownPanel ddp_configuration_devices;
+        private altadex.DropDownPanel ddp_configuration_devices;
         private System.Windows.Forms.RichTextBox rtb_devices_found;
         private System.Windows.Forms.RichTextBox rtb_devices_preset;
         private System.Windows.Forms.Label lbl_configuration_devices_help1;
@@ -162,7 +165,7 @@ namespace dcs_configurator
         private System.Windows.Forms.Label lbl_configuration_devices_found;
         private System.Windows.Forms.Label lbl_configuration_devices_preset;
         private System.Windows.Forms.Button btn_configuration_devices_to_dcs;
-        private obdatix.DropDownPanel ddp_configuration_firmware;
+        private altadex.DropDownPanel ddp_configuration_firmware;
         private System.Windows.Forms.Label lbl_firmware_chksum_found;
         private System.Windows.Forms.Label lbl_firmware_chksum_preset;
         private System.Windows.Forms.Label lbl_firmware_chksum;
@@ -180,7 +183,7 @@ namespace dcs_configurator
         private System.Windows.Forms.Label lbl_configuration_firmware_preset;
         private System.Windows.Forms.Button btn_configuration_firmware_to_dcs;
         private System.Windows.Forms.Label lbl_configuration_firmware_help;
-        private obdatix.DropDownPanel ddp_configuration_bt;
+        private altadex.DropDownPanel ddp_configuration_bt;
         private System.Windows.Forms.ComboBox cb_bt_databits;
         private System.Windows.Forms.Label lbl_bt_bits_and_stopbits;
         private System.Windows.Forms.ComboBox cb_bt_stopbits;
@@ -196,7 +199,7 @@ namespace dcs_configurator
         private System.Windows.Forms.Label lbl_configuration_bt_preset;
         private System.Windows.Forms.Button btn_configuration_bt_to_dcs;
         private System.Windows.Forms.Label lbl_configuration_bt_help;
-        private obdatix.DropDownPanel ddp_configuration_vcom;
+        private altadex.DropDownPanel ddp_configuration_vcom;
         private System.Windows.Forms.ComboBox cb_vcom_databits;
         private System.Windows.Forms.Label lbl_vcom_bits_and_stopbits;
         private System.Windows.Forms.ComboBox cb_vcom_stopbits;
@@ -212,7 +215,7 @@ namespace dcs_configurator
         private System.Windows.Forms.Label lbl_configuration_vcom_preset;
         private System.Windows.Forms.Button btn_configuration_vcom_to_dcs;
         private System.Windows.Forms.Label lbl_configuration_vcom_help;
-        private obdatix.DropDownPanel ddp_configuration_dcs_id;
+        private altadex.DropDownPanel ddp_configuration_dcs_id;
         private System.Windows.Forms.Label lbl_configuration_dcs_id_vehicle_number_found;
         private System.Windows.Forms.Label lbl_configuration_dcs_id_base_uuid_found;
         private System.Windows.Forms.Label lbl_configuration_dcs_id_base_uuid_preset;
@@ -229,7 +232,7 @@ namespace dcs_configurator
         private System.Windows.Forms.Label lbl_configuration_found;
         private System.Windows.Forms.Label lbl_configuration_preset;
         private System.Windows.Forms.TabPage tab_service;
-        private obdatix.DropDownPanel ddp_service_product;
+        private altadex.DropDownPanel ddp_service_product;
         private System.Windows.Forms.CheckBox check_product_autoweek;
         private System.Windows.Forms.TextBox text_product_serial_number_preset;
         private System.Windows.Forms.TextBox text_product_week_preset;
@@ -252,7 +255,7 @@ namespace dcs_configurator
         private System.Windows.Forms.Label lbl_service_product_preset;
         private System.Windows.Forms.Button btn_service_product_to_dcs;
         private System.Windows.Forms.Label lbl_service_product_help;
-        private obdatix.DropDownPanel ddp_service_dcs_checkfirmware;
+        private altadex.DropDownPanel ddp_service_dcs_checkfirmware;
         private System.Windows.Forms.Label lbl_dcs_checkfirmware_chksum_found;
         private System.Windows.Forms.Label lbl_dcs_checkfirmware_chksum_preset;
         private System.Windows.Forms.Label lbl_dcs_checkfirmware_chksum;
@@ -270,7 +273,7 @@ namespace dcs_configurator
         private System.Windows.Forms.Label lbl_service_dcs_checkfirmware_preset;
         private System.Windows.Forms.Button btn_service_dcs_checkfirmware_to_dcs;
         private System.Windows.Forms.Label lbl_service_dcs_checkfirmware_help;
-        private obdatix.DropDownPanel ddp_service_dcs_firmware;
+        private altadex.DropDownPanel ddp_service_dcs_firmware;
         private System.Windows.Forms.Label lbl_dcs_firmware_chksum_found;
         private System.Windows.Forms.Label lbl_dcs_firmware_chksum_preset;
         private System.Windows.Forms.Label lbl_dcs_firmware_chksum;
@@ -297,7 +300,7 @@ namespace dcs_configurator
         private System.Windows.Forms.Label lbl_service_dcs_firmware_preset;
         private System.Windows.Forms.Button btn_service_dcs_firmware_to_dcs;
         private System.Windows.Forms.Label lbl_service_dcs_firmware_help;
-        private obdatix.DropDownPanel ddp_service_dcs_check;
+        private altadex.DropDownPanel ddp_service_dcs_check;
         private System.Windows.Forms.Label lbl_dcs_check_sequence;
         private System.Windows.Forms.Label lbl_dcs_check_firmware;
         private System.Windows.Forms.Label lbl_dcs_check;
@@ -320,7 +323,7 @@ namespace dcs_configurator
         private System.Windows.Forms.Label lbl_dcs_check_step;
         private System.Windows.Forms.ProgressBar pb_dcs_check_step;
         private System.Windows.Forms.Button btn_service_dcs_check;
-        private obdatix.DropDownPanel ddp_service_bt_check;
+        private altadex.DropDownPanel ddp_service_bt_check;
         private System.Windows.Forms.GroupBox gb_com_bt_check_slave;
         private System.Windows.Forms.ComboBox cb_com_bt_check_slave;
         private System.Windows.Forms.Label lbl_bt_check_sequence;
@@ -539,7 +542,7 @@ namespace dcs_configurator
         /// <param name="values">Array of placeholder values (or empty or null).</param>
         /// <param name="color">Console line color for the text.</param>
         /// <param name="newline">newline (TRUE) or inline (FALSE)</param>
-        private string consoleWrite(string s, object[] values, Color color, bool newline) {
+        private string consoleWrite(string s, object[] values, Color color, bool newline = true) {
             try {
                 if (this.InvokeRequired) // Invoke if called from serial port or anything else than the main thread itself
                 {
@@ -587,7 +590,7 @@ namespace dcs_configurator
         /// <param name="color">Console line color for the text.</param>
         /// <param name="newline">newline (TRUE) or inline (FALSE)</param>
         /// <param name="translate">Translate string using context? (TRUE=translate, FALSE=not translate)</param>
-        private string tl8consoleWrite(string s, string context, object[] values, Color color, bool newline, bool translate = true)
+        private string tl8consoleWrite(string s, string context, object[] values, Color color, bool newline = true, bool translate = true)
         {
             if (this.InvokeRequired) // Invoke if called from serial port or anything else than the main thread itself
             {

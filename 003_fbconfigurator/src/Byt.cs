@@ -415,4 +415,55 @@ public class Byt
         }
         return s;
     }
+
+    /// <summary>
+    /// constructor on the body region of a protocol packet
+    /// </summary>
+    public Byt(fb_configurator.protocol.ProtocolPacket.Region region) : this(region.bytes, region.offset, region.length)
+    {
+    }
+    /// <summary>
+    /// read a little endian integer of size bytes (-1: all 4 bytes of an Int32)
+    /// </summary>
+    public virtual int readToInt32(int size)
+    {
+        if (size < 0) size = 4;
+        int v = 0;
+        for (int i = 0; i < size; i++)
+        {
+            v |= this.bytes[this.start++] << (8 * i);
+        }
+        return v;
+    }
+    /// <summary>
+    /// read a value preceded by its length in lengthSize bytes (only byte[] is supported)
+    /// </summary>
+    public virtual T toValue<T>(int lengthSize)
+    {
+        int count = Math.Min(readToInt32(lengthSize), this.length);
+        byte[] value = new byte[Math.Max(0, count)];
+        Array.Copy(this.bytes, this.start, value, 0, value.Length);
+        this.start += value.Length;
+        return (T)(object)value;
+    }
+    /// <summary>
+    /// append the ISO-8859-1 bytes of a string at the end
+    /// </summary>
+    public void addBack(string s)
+    {
+        Byt added = Add(new Byt(System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(s)));
+        this.m_bytRegion = added.m_bytRegion;
+    }
+    /// <summary>
+    /// the bytes of the region
+    /// </summary>
+    public byte[] Value
+    {
+        get
+        {
+            byte[] value = new byte[this.length];
+            if (null != this.bytes) Array.Copy(this.bytes, this.start, value, 0, this.length);
+            return value;
+        }
+    }
 }

@@ -1,5 +1,6 @@
 namespace fb_configurator {
     using System;
+    using utility;
     using System.Collections.Generic;
     using System.IO.Ports;
     using System.Linq;

@@ -1,4 +1,5 @@
 using System;
+using utility;
 using System.Text;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -38,6 +39,10 @@ namespace fb_configurator
 				UNKNOWN			= -1,
 				DCS				=  0,
 				CHECK			=  2,
+				APPLICATION		= DCS,
+				COMMERCE		= DCS,
+				OPERATION		= DCS,
+				BLUETOOTH		=  1,
 			}
 			public DcsFirmwareType dcsFirmwareType = DcsFirmwareType.DISCONNECTED;
 

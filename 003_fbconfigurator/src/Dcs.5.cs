@@ -18,8 +18,8 @@ namespace fb_configurator
             {
                 public string name; /* Optional, can be used by request */
                 public Type type;
-                public int min;
-                public int max;
+                public long min;
+                public long max;
             }
 
             private class UInt24
@@ -48,6 +48,7 @@ namespace fb_configurator
             /// below zero.
             /// </summary>
             OK = 0,
+            NONE = OK,
             RESPONSE_EMPTY = -2,
             RESPONSE_NOFRAME = -3,
             RESPONSE_EXCEEDS_BUFFER = -4,
@@ -120,7 +121,9 @@ namespace fb_configurator
             /// </summary>
             LOG_CHANGED,
             LOG_CHANGED_AND_REQUEST_PREPARED,
-            CONTINUE
+            CONTINUE,
+            BEGIN,
+            TS0_BEGIN = BEGIN
         }
 
         public enum Tasks
@@ -143,7 +146,7 @@ namespace fb_configurator
             TASK_TchOff = 1260,
             TASK_DcsUuidWrite = 1400, 
             TASK_DcsUuidWriteBtMaster = 1450, 
-            TASK_DcsUuidWriteBtMaster_ffffffffffffffffffff_LJU_999 = 1460, 
+            TASK_DcsUuidWriteBtMaster_ffffffffffffffffffff_VALVIMEX_999 = 1460, 
             TASK_DevicesWrite = 1500, 
             TASK_DevicesWriteBtMaster = 1550, 
             TASK_ProductWrite = 1600,

@@ -57,6 +57,11 @@ namespace fb_configurator
         public const Byte ETX = 0x03;
         public const Byte DLE = 0x1B;
         public const Byte NAK = 0x15;
+        public const Byte ESC = DLE;
+
+        // dcsStatus values: 0 disconnected, 1 connected, 4 protocol error, 5 unconnected
+        public enum DcsStatus : byte { Disconnected = 0, Connected = 1, ConnectFault = 4, CommFault = 5 }
+        public static class ConfigBtAllowState { public const byte ALLOW_BT = 1; }
 
         public Tasks task = Tasks.TASK_NO ;
         public TaskStep taskStep = TaskStep.DONE;
@@ -503,7 +508,7 @@ namespace fb_configurator
                 case Tasks.TASK_TchOff:
                 case Tasks.TASK_DcsUuidWrite:
                 case Tasks.TASK_DcsUuidWriteBtMaster:
-                case Tasks.TASK_DcsUuidWriteBtMaster_ffffffffffffffffffff_LJU_999:
+                case Tasks.TASK_DcsUuidWriteBtMaster_ffffffffffffffffffff_VALVIMEX_999:
                 case Tasks.TASK_DevicesWrite:
                 case Tasks.TASK_DevicesWriteBtMaster:
                 case Tasks.TASK_ProductWrite:
@@ -574,7 +579,7 @@ namespace fb_configurator
                         break ;
                     case Tasks.TASK_DcsUuidWrite:
                     case Tasks.TASK_DcsUuidWriteBtMaster:
-                    case Tasks.TASK_DcsUuidWriteBtMaster_ffffffffffffffffffff_LJU_999:
+                    case Tasks.TASK_DcsUuidWriteBtMaster_ffffffffffffffffffff_VALVIMEX_999:
                         taskStepCount+=1 ;
                         break ;
                     case Tasks.TASK_DevicesWrite:

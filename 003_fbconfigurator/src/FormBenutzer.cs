@@ -5,6 +5,8 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using altadex;
+using AppDataSet = fb_configurator.DS;
 
 namespace fb_configurator
 {

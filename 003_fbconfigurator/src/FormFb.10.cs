@@ -8,8 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using dravivio;
 using CLang = dravivio.CLang;
-using dravivio.Serial;
-using fb_altadex;
+using altadex;
 using fb_configurator.protocol;
 
 namespace fb_configurator
@@ -27,7 +26,7 @@ namespace fb_configurator
         /// err >= 0 => Anzahl der Fehler
         /// -1 = nicht getestet
         /// </returns>
-        private int bt_check(LjuFb ljuFb, SerialPort serialPortFb, Dcs dcs, SerialPort serialPortDcs)
+        private int bt_check(ValvimexFb ljuFb, SerialPort serialPortFb, Dcs dcs, SerialPort serialPortDcs)
         {
             #region aux
             /* b1) sendet String von DCS über FB and FB Puffer weitersendet.
@@ -192,7 +191,7 @@ namespace fb_configurator
                 // roundtrip timeout check.
                 while ((excRef < 0) && (pb_status.Maximum > mrxStep))
                 {
-                    #region m_ljuFbtx => mrxStep==mtxStep}
+                    #region m_valvimexFbtx => mrxStep==mtxStep}
                     // A new, longer prefix is sent only after the previous one counts as complete
                     // (mrxStep caught up with mtxStep), so only one prefix is in flight at a time.
                     if ((excRef < 0) && (pb_status.Maximum > mtxStep) && (mrxStep == mtxStep))
@@ -219,7 +218,7 @@ namespace fb_configurator
                         sendStringDcs(false);
                         if (mtxPrefix.StartsWith("mtx timestamp"))
                         {
-                            m_ljuFb.txEcho(mtx);
+                            m_valvimexFb.txEcho(mtx);
                         } // if (mtx.StartsWith("mtx timestamp"))
 
                         COUNTER_MAX = 1500;
@@ -254,9 +253,9 @@ namespace fb_configurator
                     // Polls the FB only while the DCS has sent more than the FB has buffered.
                     if ((excRef < 0) && (pb_status.Maximum > srxStep) && (mtxStep > srxStep))
                     {
-                        #region m_ljuFb.rx
+                        #region m_valvimexFb.rx
                         // with its timeout condition
-                        m_ljuFb.txBluetoothReceive(2 * TIMEOUT_MS,
+                        m_valvimexFb.txBluetoothReceive(2 * TIMEOUT_MS,
                             (responsePacketFb) =>
                             {
                                 Log responseLog = new Byt(responsePacketFb.GetBody()).To<Log>();
@@ -284,7 +283,7 @@ namespace fb_configurator
                                 TimeSpan bluetoothRoundtripTime = (DateTime.Now - mtxTime);
                                 // srxStep follows the buffered length, not the sent step, so
                                 // fragments that arrive early or in parts count correctly.
-                                srxStep = srxRemembered.length();
+                                srxStep = srxRemembered.length;
 
                                 #region error test & report
                                 // srxTime is set to now just before hasElapsed(srxTime, ...) is
@@ -321,7 +320,7 @@ namespace fb_configurator
                                 #endregion
 
                             }, new SequenceLayer.SeqInfo.ExceptionHandler(
-                                excMsg =>
+                                (Exception excMsg, ref bool abort, ProtocolPacket rp, ProtocolPacket qp) =>
                                 {
                                     // exception handler
                                     logText(excMsg + "\n");
@@ -340,7 +339,7 @@ namespace fb_configurator
                         {
                             stxTime = DateTime.Now;
                             stxStep = mtxStep;
-                            m_ljuFb.txBluetoothSend((byte)0xE0, Encoding.GetEncoding("ISO-8859-1").GetBytes(stx), 0, -1, 2 * TIMEOUT_MS,
+                            m_valvimexFb.txBluetoothSend((byte)0xE0, Encoding.GetEncoding("ISO-8859-1").GetBytes(stx), 0, -1, 2 * TIMEOUT_MS,
                                 (responsePacketStx) =>
                                 { // receive log packet // ByteArrayHandler
                                     ProtocolPacket.Region responsePacketStxReg = responsePacketStx.GetBody();
@@ -355,7 +354,7 @@ namespace fb_configurator
                                     logStx.readToUInt8();
                                     #endregion
                                 },
-                                (excMsg) =>
+                                (Exception excMsg, ref bool abort, ProtocolPacket rp, ProtocolPacket qp) =>
                                 { // exception handler
                                     // do nothing
                                 }
@@ -663,8 +662,8 @@ namespace fb_configurator
                         {
                             pars.fb_backup_bluetooth = new byte[10004];
                         }
-                        Array.Copy(m_ljuFbConfig.eepromConfig.bytes, pars.fb_backup_config, m_ljuFbConfig.eepromConfig.bytes.Length);
-                        Array.Copy(m_ljuFbConfig.eepromBluetooth.bytes, pars.fb_backup_bluetooth, m_ljuFbConfig.eepromBluetooth.bytes.Length);
+                        Array.Copy(m_valvimexFbConfig.eepromConfig.bytes, pars.fb_backup_config, m_valvimexFbConfig.eepromConfig.bytes.Length);
+                        Array.Copy(m_valvimexFbConfig.eepromBluetooth.bytes, pars.fb_backup_bluetooth, m_valvimexFbConfig.eepromBluetooth.bytes.Length);
                         pars.changed = true;
 
                         excRef = -3;
@@ -672,7 +671,7 @@ namespace fb_configurator
                         pb_fb_check_step.Value = 3;
                         // Stops FB traffic still pending before the test; the connection must
                         // still be CONNECTED afterwards, or the run stops with code -3.
-                        m_ljuFb.Abort(100);
+                        m_valvimexFb.Abort(100);
                         if (ConnStatus.CONNECTED == connStatusFb) { excRef = 0; }
                         if (0 != excRef)
                         {
@@ -685,7 +684,7 @@ namespace fb_configurator
                     pb_fb_check_step.Value = 5;
 
                     tl8consoleWrite("Starte FB_CHECK mit FB-Firmware Version '{0}'.", "msg_dlg",
-                        new string[] { m_ljuFbConfig.info.firmware_bv + " " + m_ljuFbConfig.info.firmware_date + " " + m_ljuFbConfig.info.firmware_time }, Color.Black, true);
+                        new string[] { m_valvimexFbConfig.info.firmware_bv + " " + m_valvimexFbConfig.info.firmware_date + " " + m_valvimexFbConfig.info.firmware_time }, Color.Black, true);
                     msg = "Prüfe Fernbedienung";
                     int progressLength = 100;
                     logProgressInit(tl8(msg, "msg_dlg"), 0, progressLength);
@@ -694,24 +693,24 @@ namespace fb_configurator
                     // traffic.
                     ton_connection_fb.Stop();
                     // die Lra benötigen doneXYZ, um auf neue Info zu warten.
-                    this.m_ljuFbConfig.info.doneGet = false;
+                    this.m_valvimexFbConfig.info.doneGet = false;
                     // Cleared so the next config_display and later reads wait for fresh data from
                     // the device and not values cached before the test.
-                    this.m_ljuFbConfig.eepromConfig.doneGet = false;
-                    this.m_ljuFbConfig.eepromBluetooth.doneGetBtPacket0 = false;
-                    this.m_ljuFbConfig.eepromBluetooth.doneGetBtAll = false;
+                    this.m_valvimexFbConfig.eepromConfig.doneGet = false;
+                    this.m_valvimexFbConfig.eepromBluetooth.doneGetBtPacket0 = false;
+                    this.m_valvimexFbConfig.eepromBluetooth.doneGetBtAll = false;
                     config_display(dcs.config);
 
                     // A 4000 ms timeout for the start request; progress is then polled with STATUS
                     // requests.
-                    m_ljuFb.txTest(TestCmd.START, TestComponent.EEPROM, 4000, null, sExLog);
+                    m_valvimexFb.txTest(TestCmd.START, TestComponent.EEPROM, 4000, null, sExLog);
                     isEepromDone = false;
                     isEepromError = false;
                     // Has no time limit: it ends only when a STATUS answer reports not busy.
                     // isEepromError is never set inside this loop.
                     while (!isEepromDone && !isEepromError)
                     {
-                        m_ljuFb.txTest(TestCmd.STATUS, new TestComponent[] { TestComponent.EEPROM },
+                        m_valvimexFb.txTest(TestCmd.STATUS, new TestComponent[] { TestComponent.EEPROM },
                             1000,
                             (responsePacket) =>
                             {
@@ -733,7 +732,7 @@ namespace fb_configurator
                             sExLog
                             );
                     }
-                    m_ljuFb.txTest(TestCmd.RESULT, new TestComponent[] { TestComponent.EEPROM },
+                    m_valvimexFb.txTest(TestCmd.RESULT, new TestComponent[] { TestComponent.EEPROM },
                         1000,
                         (responsePacket) =>
                         {
@@ -756,7 +755,7 @@ namespace fb_configurator
                     if (0 != (0x100 & okStep)) { logProgressDoneError(". <<error>>"); pic_fb_check_bad.Visible = true; }
 
                     dbgPrint(System.String.Format("{0:yyyy-MM-dd HH:mm:ss.fff} fb_check {1} at {2}%'", DateTime.Now, isEepromError ? "FAILED" : "successfully done", percent));
-                    this.m_ljuFb.GetProtocolStack().SetProgressLogger(null);
+                    this.m_valvimexFb.GetProtocolStack().SetProgressLogger(null);
 
                     // fb_check done =======================================
 
@@ -788,7 +787,7 @@ namespace fb_configurator
                             logProgressInit(tl8(progressMsg, "msg_dlg"), 0, progressLength);
                             // The logger shows protocol stages during the long EEPROM writes;
                             // "idle" stages are not shown.
-                            this.m_ljuFb.GetProtocolStack().SetProgressLogger( 
+                            this.m_valvimexFb.GetProtocolStack().SetProgressLogger( 
                                 (step) =>
                                 {
                                     if ("idle" != step)
@@ -797,26 +796,26 @@ namespace fb_configurator
                                     }
                                 }
                                 );
-                            m_ljuFbConfig.eepromConfig.txSetConfig(
+                            m_valvimexFbConfig.eepromConfig.txSetConfig(
                                 "set EEPROM config",
                                 pars.fb_backup_config
                                 );
                             // A failed write throws, so the backup date is kept and the next start
                             // offers the restore again.
-                            if (!m_ljuFbConfig.eepromConfig.doneSet) { throw new Exception("cannot transmit configuration"); }
+                            if (!m_valvimexFbConfig.eepromConfig.doneSet) { throw new Exception("cannot transmit configuration"); }
                             config_display(dcs.config);
 
-                            m_ljuFbConfig.eepromBluetooth.txSetBtAll(
+                            m_valvimexFbConfig.eepromBluetooth.txSetBtAll(
                                     "set EEPROM bluetooth",
                                     pars.fb_backup_bluetooth
                                     );
-                            if (!m_ljuFbConfig.eepromBluetooth.doneSetBtAll) { throw new Exception("cannot transmit DCS list"); }
+                            if (!m_valvimexFbConfig.eepromBluetooth.doneSetBtAll) { throw new Exception("cannot transmit DCS list"); }
                             config_display(dcs.config);
 
                             setFbStatus(ConnStatus.STAY);
 
                         logProgressDone(". <<done>>");
-                        this.m_ljuFb.GetProtocolStack().SetProgressLogger(null);
+                        this.m_valvimexFb.GetProtocolStack().SetProgressLogger(null);
 
                         tl8consoleWrite("EEPROM-Sicherung der FB s/n {0} von {1} aus Projekt entfernt", "program", new string[] { lbl_fb_backup_serial_preset.Text, lbl_fb_backup_date_preset.Text }, Color.Blue, true);
                             // Clearing the date happens only after both writes succeed, and
@@ -856,7 +855,7 @@ namespace fb_configurator
                 sConsoleWriteEx(exc, "Cid=0x6233");
                 lbl_fb_check_step.Text = exc.Message + " Cid=0x6233";
                 logProgressDoneError(". <<error>>");
-                this.m_ljuFb.GetProtocolStack().SetProgressLogger(null);
+                this.m_valvimexFb.GetProtocolStack().SetProgressLogger(null);
                 throw;
             }
             finally
@@ -868,7 +867,7 @@ namespace fb_configurator
                 }
                 // Always drops pending FB requests, even after an exception, so nothing from this
                 // run is left queued.
-                m_ljuFb.Abort(100);
+                m_valvimexFb.Abort(100);
 
                 if (0 != (0x01 & okStep))
                 {
@@ -898,7 +897,7 @@ namespace fb_configurator
         /// <param name="e"></param>
         private void btn_service_key_check_Click(object sender, EventArgs e)
         {
-            FormServiceKey frm = new FormServiceKey(m_ljuFb);
+            FormServiceKey frm = new FormServiceKey(m_valvimexFb);
             frm.ShowDialog();
         } // private void btn_service_key_check_Click
 
@@ -909,7 +908,7 @@ namespace fb_configurator
         /// <param name="e"></param>
         private void btn_service_display_check_Click(object sender, EventArgs e)
         {
-            FormServiceDisplay frm = new FormServiceDisplay(m_ljuFb, m_ljuFbConfig);
+            FormServiceDisplay frm = new FormServiceDisplay(m_valvimexFb, m_valvimexFbConfig);
             frm.ShowDialog();
             config_display(dcs.config);
         } // private void btn_service_display_check_Click

@@ -1,4 +1,5 @@
 using System;
+using utility;
 using System.Collections.Generic;
 using System.IO;
 using System.Drawing;
@@ -8,11 +9,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Diagnostics;
 using System.Linq;
-using ljulib;
 using protocolstack = fb_configurator.protocol.SequenceLayer;
-using ljutools;
-using ljusoftware.configuration.fb;
-using dravivio = ljutools.ControlVarTree;
 
 namespace fb_configurator
 {

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using fb_altadex;
+using altadex;
 
 namespace fb_configurator {
 	public partial class FormFb: Form {

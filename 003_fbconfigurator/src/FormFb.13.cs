@@ -6,7 +6,7 @@ using System.IO.Ports;
 using System.Threading;
 using System.Runtime.Serialization;
 using fb_configurator.protocol;
-using fb_configurator.protocol.SequenceLayer;
+using static fb_configurator.protocol.SequenceLayer;
 using fb_configurator;
 
 namespace fb_configurator {
@@ -28,7 +28,6 @@ namespace fb_configurator {
 		/// Set to the running main form; static helpers and dialogs reach the form through this
 		/// field, and code touching it has to allow for null.
 		/// </summary>
-		public static FormFb thisForm = null;
 		static Exception thisFormLastException = null;
 		static Exception thisFormLastLoggedException = null;
 
@@ -362,6 +361,7 @@ namespace fb_configurator {
 		/// </summary>
 		public enum ConnStatus {
 			DISCONNECTED = 0,
+			NONE = DISCONNECTED,
 			CONNECTED = 1,
 			CONNECTING = 2,
 			FAILED = 4,

@@ -1,3 +1,4 @@
+using fb_altadex = altadex;
 namespace fb_configurator
 {
     public partial class FormFb

@@ -1,5 +1,5 @@
 using dravivio;
-using fb_altadex;
+using altadex;
 using Ionic.Zip;
 using Ionic.Zlib;
 using Microsoft.Win32;

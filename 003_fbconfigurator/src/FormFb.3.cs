@@ -1,12 +1,12 @@
 using System;
+using utility;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.IO.Ports;
 using System.Drawing;
 using System.Xml;
-using Fb_configurator;
-using fb_altadex;
+using altadex;
 using System.Xml.Serialization;
 using System.Net.NetworkInformation;
 using System.Threading;

@@ -9,11 +9,10 @@ using System.Windows.Forms;
 using System.Xml.Schema;
 
 using Microsoft.Win32;
-using fb_altadex;
+using altadex;
 using fb_configurator.Properties;
 
 using dravivio;
-using VALVIMEXTaskInfo;
 
 namespace fb_configurator
 {
@@ -37,9 +36,9 @@ namespace fb_configurator
 				dSet.AcceptChanges();
 
 				// zeilenweise scrollendes Textfeld
-				rtbListFb = new RtbList( rtb_fbList,0,RtbList.Mode.addAtBeginning | RtbList.Mode.cut5PercentIfMaxLines | RtbList.Mode.scrollToEnd );
+				rtbListFb = new RtbList( rtb_fbList,0,RtbList.Mode.Unique | RtbList.Mode.Trim );
 				// zeilenweise scrollendes Textfeld
-				rtbListDcs = new RtbList( rtb_dcsList, 500,RtbList.Mode.addAtBeginning | RtbList.Mode.cut5PercentIfMaxLines | RtbList.Mode.scrollToEnd );
+				rtbListDcs = new RtbList( rtb_dcsList, 500,RtbList.Mode.Unique | RtbList.Mode.Trim );
 
 				errorProviderFb.BlinkStyle = ErrorBlinkStyle.NeverBlink;
 
@@ -360,7 +359,7 @@ namespace fb_configurator
 
 		void set_buttons()
 		{
-			string task = dcs.task;
+			string task = dcs.task.ToString();
 
 			bool noAction		= ( actionRunning == 0 );
 

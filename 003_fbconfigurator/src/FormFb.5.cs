@@ -11,7 +11,7 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using dravivio;
-using fb_altadex;
+using altadex;
 using Ionic.BZip2;
 using Ionic.Zip;
 using Microsoft.Win32;
@@ -20,7 +20,6 @@ using System.Data;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Lifetime;
-using comm;
 
 namespace fb_configurator
 {
@@ -496,7 +495,7 @@ namespace fb_configurator
 			        }
 			        zip.Save(xmlfile);
 		        }
-		        consoleWrite("Projekt wurde nach '{0}' gespeichert.", new String[] { xmlfile });
+		        consoleWrite("Projekt wurde nach '{0}' gespeichert.", new String[] { xmlfile }, Color.Black);
 
                 mruMenu.AddFile(xmlfile);
 

@@ -1,4 +1,5 @@
 using System;
+using utility;
 using System.IO;
 using System.Drawing;
 using System.Drawing.Printing;

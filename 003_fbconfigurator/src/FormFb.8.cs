@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using fb_altadex;
+using altadex;
 using System.Threading;
 using fb_configurator.protocol;
 using Ionic.Zip;
@@ -331,8 +331,8 @@ namespace fb_configurator
                 Array.Copy(dcsListFound, 0, dcsList, 0, dcsListFound.Length);
                 // The count is the number of real entries, not the array length. For example, 12
                 // entries give count 12 with 488 null slots.
-                m_ljuFbConfig.eepromBluetooth.uuid_dcsList_count = (ushort)dcsListFound.Length;
-                m_ljuFbConfig.eepromBluetooth.uuid_dcsList = dcsList;
+                m_valvimexFbConfig.eepromBluetooth.uuid_dcsList_count = (ushort)dcsListFound.Length;
+                m_valvimexFbConfig.eepromBluetooth.uuid_dcsList = dcsList;
 
                 string tl8logMsg = "Übertrage DCS-Liste"; int tl8logProgressMax = 190;
                 // The maximum is 190 steps; the middle argument is 190 / 100 + 1 = 2.
@@ -340,26 +340,26 @@ namespace fb_configurator
                 // The protocol stack reports its steps here, and "idle" reports are not shown. The
                 // logger is detached again on both the success and the error path, so later
                 // transfers do not write into this progress bar.
-                m_ljuFb.GetProtocolStack().SetProgressLogger((string step) => { 
+                m_valvimexFb.GetProtocolStack().SetProgressLogger((string step) => { 
                     if (step != "idle" ) { logProgress(tl8(tl8logMsg, "program") + " " + step, -1); } 
                     }
                 );
-                m_ljuFbConfig.eepromBluetooth.txSetBtAll("set EEPROM bluetooth", null);
+                m_valvimexFbConfig.eepromBluetooth.txSetBtAll("set EEPROM bluetooth", null);
                 // A failed transfer is turned into an exception so the catch path resets the
                 // display and the logger.
-                if (!m_ljuFbConfig.eepromBluetooth.doneSetBtAll) { throw new Exception("cannot transmit DCS list"); }
+                if (!m_valvimexFbConfig.eepromBluetooth.doneSetBtAll) { throw new Exception("cannot transmit DCS list"); }
                 // Shows the configuration again after the transfer, whether it succeeded or not.
                 config_display(dcs.config);
                 setFbStatus(ConnStatus.STAY);
                 logProgressDone(". <<done>>");
-                m_ljuFb.GetProtocolStack().SetProgressLogger(null);
+                m_valvimexFb.GetProtocolStack().SetProgressLogger(null);
               }
             }
             else { repair_dialog_is_ok = false; }
             if (!repair_dialog_is_ok)
             { CLang.tl8dialog( "Bitte prüfen Sie die markierten Felder" , "msg_dlg", null, MessageBoxButtons.OK, MessageBoxIcon.Warning, false ); }
           }
-          catch { config_display(dcs.config); logProgressDoneError(". <<error>>"); m_ljuFb.GetProtocolStack().SetProgressLogger(null); throw; }
+          catch { config_display(dcs.config); logProgressDoneError(". <<error>>"); m_valvimexFb.GetProtocolStack().SetProgressLogger(null); throw; }
           finally
           { actionRunning--; if (actionRunning == 0) { set_buttons(); }
           }
@@ -522,7 +522,7 @@ namespace fb_configurator
               }
               killFlashProcess();
               if (0 != thisForm.actionRunning)
-              { thisForm.m_ljuFb.Abort( 100 ); throw new UserBreakException( tl8err("Break by DBG_DAUERTEST") ); }
+              { thisForm.m_valvimexFb.Abort( 100 ); throw new UserBreakException( tl8err("Break by DBG_DAUERTEST") ); }
             }
             catch
             {return;}

@@ -292,7 +292,7 @@ namespace fb_configurator
 					config_display(this.dcs.config);
 
 					setFbStatus(FormFb.ConnStatus.STAY);
-					this.logProgressDone(". <<done>>");
+					logProgressDone(". <<done>>");
 					this.m_valvimexFb.GetProtocolStack().SetProgressLogger(null);
 
 					err = 0;
@@ -369,7 +369,7 @@ namespace fb_configurator
 
 						var config_now = lBody.readToUInt8();
 					}
-					, delegate(ProtocolException ex)
+					, delegate(Exception ex, ref bool abort, ProtocolPacket responsePacket, ProtocolPacket requestPacket)
 					{
 					});
 
@@ -529,12 +529,12 @@ namespace fb_configurator
 						// progressSteps sets the bar maximum at 150; logProgress is called with
 						// -1, so the bar position is not given by the caller.
 						int progressSteps = 150;
-						this.logProgressInit(tl8(progressMsg, "msg_dlg") , 0, progressSteps);
+						logProgressInit(tl8(progressMsg, "msg_dlg") , 0, progressSteps);
 						this.m_valvimexFb.GetProtocolStack().SetProgressLogger(delegate(string step)
 						{
 							if("idle" != step)
 							{
-								this.logProgress(tl8(progressMsg, "msg_dlg") + " " + step, -1);
+								logProgress(tl8(progressMsg, "msg_dlg") + " " + step, -1);
 							}
 						});
 
@@ -556,7 +556,7 @@ namespace fb_configurator
 						this.config_display(this.dcs.config);
 
 						setFbStatus(FormFb.ConnStatus.STAY);
-						this.logProgressDone(". <<done>>");
+						logProgressDone(". <<done>>");
 						this.m_valvimexFb.GetProtocolStack().SetProgressLogger(null);
 
 						tl8consoleWrite("EEPROM-Sicherung der FB s/n {0} von {1} aus Projekt entfernt", "program", new string[] { this.lbl_fb_backup_serial_preset.Text, this.lbl_fb_backup_date_preset.Text }, Color.Blue, true, true);
@@ -640,10 +640,10 @@ namespace fb_configurator
 				// the moment of the error.
 				this.config_display(this.dcs.config);
 				err = 22132;
-				this.sConsoleWriteEx(ex, "Cid=0x7003");
+				sConsoleWriteEx(ex, "Cid=0x7003");
 				this.lbl_bt_check_step.Text = ex.Message + " Cid=0x7003";
 
-				this.logProgressDoneError(". <<error>>");
+				logProgressDoneError(". <<error>>");
 				this.m_valvimexFb.GetProtocolStack().SetProgressLogger(null);
 				throw;
 			}

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using JWC; // MruStripMenu
 
 using dravivio;
+using fb_altadex = altadex;
 
 namespace fb_configurator
 {
@@ -462,7 +463,6 @@ namespace fb_configurator
     #region functions_log
 
     /* ==================== messages and logging ==================== */
-    delegate void LogTextCallback(string text, string message, int progress);
 
     /// <summary> writes a text into the message box, also displays the text or a message in the status bar and sets the progress
     /// </summary>
@@ -816,7 +816,7 @@ namespace fb_configurator
     /// Writes a coloured, optionally timestamped entry and returns the text actually written,
     /// translated unless noTl8 is set; on any failure the untranslated format string is returned.
     /// </summary>
-    private string consoleWrite(string s, object[] values, System.Drawing.Color color, bool newline, bool noTl8 = false)
+    private string consoleWrite(string s, object[] values, System.Drawing.Color color, bool newline = true, bool noTl8 = false)
     {
       try
       {

@@ -7,7 +7,7 @@ using dravivio;
 using fb_configurator;
 using fb_configurator.Properties;
 using fb_configurator.protocol;
-using fb_configurator.protocol.SequenceLayer;
+using static fb_configurator.protocol.SequenceLayer;
 
 namespace fb_configurator
 {

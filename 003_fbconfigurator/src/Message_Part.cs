@@ -36,6 +36,9 @@ namespace fb_configurator
         STOP = 0x02,
         STATE = 0x10,
         RESULT = 0x11,
+        STATUS = STATE,
+        PLANNING = 0x03,
+        FIRMWARE_RESTORE = 0x20,
     }
 
     public enum TestComponent : byte
@@ -72,6 +75,20 @@ namespace fb_configurator
         STORED_DATA = 0x03,
     }
 
+    /// <summary>EEPROM area commands of the READ/WRITE/CLEAR_EEPROM packets.</summary>
+    public enum VcomCmd : byte
+    {
+        READ_EEPROM_CONFIG = EepromCmd.CONFIG,
+        READ_EEPROM_BT = EepromCmd.BLUETOOTH,
+        READ_EEPROM_STORED_DATA = EepromCmd.STORED_DATA,
+        WRITE_EEPROM_CONFIG = EepromCmd.CONFIG,
+        WRITE_EEPROM_BT = EepromCmd.BLUETOOTH,
+        WRITE_EEPROM_STORED_DATA = EepromCmd.STORED_DATA,
+        CLEAR_EEPROM_CONFIG = EepromCmd.CONFIG,
+        CLEAR_EEPROM_BT = EepromCmd.BLUETOOTH,
+        CLEAR_EEPROM_STORED_DATA = EepromCmd.STORED_DATA,
+    }
+
     public enum InfraredCmd : byte
     {
         SEND = 0x01,
@@ -99,6 +116,14 @@ namespace fb_configurator
         LED_ON     = 0x30,
         LED_OFF    = 0x31,
         LED_TOGGLE = 0x32,
+
+        DISP           = DISPLAY_CLEAR,
+        DISP_RELEASE   = DISPLAY_RELEASE,
+        DISP_STRING    = DISPLAY_PRINT,
+        DISP_LOGO      = DISPLAY_LOGO,
+        KEY_STATE      = KEYBOARD_KEY_STATE,
+        KEY_SIMULATION = KEYBOARD_SIMULATE_KEY,
+        KEY_UNLOCK     = KEYBOARD_UNLOCK,
     }
 
     public enum IoKey : byte
@@ -135,5 +160,8 @@ namespace fb_configurator
         RED = 0x01,
         GREEN = 0x02,
         BLUE = 0x03,
+        Red = RED,
+        Green = GREEN,
+        Blue = BLUE,
     }
 }

@@ -67,6 +67,8 @@ namespace fb_configurator
         public enum Error
         {
             NOERROR = 0,
+            NONE = NOERROR,
+            Okay = NOERROR,
             FILE_OPEN = 1,
             FILE_EMPTY = 2,
             FILE_FORMAT = 3, 

@@ -1,11 +1,11 @@
 using fb_configurator.protocol;
+using utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.IO.Ports;
 using System.Windows.Forms;
-using LJUtils;
 using System.Xml.Serialization;
 
 namespace fb_configurator
@@ -69,7 +69,7 @@ namespace fb_configurator
                 SequenceLayer.SeqInfo.ExceptionHandler exceptionHandler = delegate (Exception exception, ref bool abort,
                     ProtocolPacket responsePacket, ProtocolPacket requestPacket)
                 {
-                    FormFb.sLogText(dravivio.CLang.tl8("Ignoring timeout of echo", "msg_dlg"));
+                    FormFb.sLogText(dravivio.CLang.tl8("Ignoring timeout of echo", "msg_dlg", false));
                     // We only received packet#1, remote end may be waiting for parts #2 and #3, need to cancel request
                     if (FormFb.thisForm != null)
                     {
@@ -661,7 +661,9 @@ namespace fb_configurator
             NAND, // default KB_DISP_ERASE
             OR,
             NOR,
-            INVERT
+            INVERT,
+            EMPTY = NAND,
+            FULL = OR
         }
 
 

@@ -204,10 +204,10 @@ namespace fb_configurator
 				// which checkResponse compares against requestNr.
 				request.Insert(1,(byte)requestNr);
 				buff = request.ToArray();
-				// The length limits apply to the value in buff[0], the payload byte count, not to
-				// the full array length.
-				if((-1 != requestOkLenMin) && (buff[0]<requestOkLenMin)) return Error.REQUEST_TOO_SHORT;
-				if((-1 != requestOkLenMax) && (buff[0]>requestOkLenMax)) return Error.REQUEST_TOO_LONG;
+				// The length limits count the whole frame: the payload bytes in buff[0] plus length,
+				// command and the two CRC bytes (4+n).
+				if((-1 != requestOkLenMin) && (buff[0]+4<requestOkLenMin)) return Error.REQUEST_TOO_SHORT;
+				if((-1 != requestOkLenMax) && (buff[0]+4>requestOkLenMax)) return Error.REQUEST_TOO_LONG;
 				if(buff[0]>254) return Error.REQUEST_TOO_LONG;
 				// A custom checker runs last and may rewrite buff; its result replaces OK.
 				if(null != requestChecker) return requestChecker(ref buff,args);
@@ -240,9 +240,9 @@ namespace fb_configurator
 					if(-1 != errErrPos)
 					{
 						// Both the error and the ok branch check the byte against the same errNrs
-						// list, and an empty list rejects every value.
+						// list; an empty list takes every value (a non-zero err still fails below).
 						response.err = inBuff[errErrPos];
-						bool bad = true;
+						bool bad = 0 < errNrs.Length;
 						foreach(Nrs nr in errNrs) if(nr.nr == inBuff[errErrPos]) { bad = false; break; }
 						// The raw byte stays in response.err even when it is rejected, so the
 						// caller can still show it.
@@ -251,7 +251,7 @@ namespace fb_configurator
 					if(-1 != statErrPos)
 					{
 						response.stat = inBuff[statErrPos];
-						bool bad = true;
+						bool bad = 0 < statNrs.Length;
 						foreach(Nrs nr in statNrs) if(nr.nr == inBuff[statErrPos]) { bad = false; break; }
 						if(bad) return Error.RESPONSE_WRONG_STAT;
 					}
@@ -265,19 +265,19 @@ namespace fb_configurator
 				{
 					// The ok-length checks run only in the ok branch; an error reply is bounded by
 					// its own limits instead.
-					if((-1 != responseOkLenMin) && (inBuff[0]<responseOkLenMin)) return Error.RESPONSE_TOO_SHORT;
-					if((-1 != responseOkLenMax) && (inBuff[0]>responseOkLenMax)) return Error.RESPONSE_TOO_LONG;
+					if((-1 != responseOkLenMin) && (inBuff[0]+4<responseOkLenMin)) return Error.RESPONSE_TOO_SHORT;
+					if((-1 != responseOkLenMax) && (inBuff[0]+4>responseOkLenMax)) return Error.RESPONSE_TOO_LONG;
 					if(-1 != errOkPos)
 					{
 						response.err = inBuff[errOkPos];
-						bool bad = true;
+						bool bad = 0 < errNrs.Length;
 						foreach(Nrs nr in errNrs) if(nr.nr == inBuff[errOkPos]) { bad = false; break; }
 						if(bad) return Error.RESPONSE_WRONG_ERR;
 					}
 					if(-1 != statOkPos)
 					{
 						response.stat = inBuff[statOkPos];
-						bool bad = true;
+						bool bad = 0 < statNrs.Length;
 						foreach(Nrs nr in statNrs) if(nr.nr == inBuff[statOkPos]) { bad = false; break; }
 						if(bad) return Error.RESPONSE_WRONG_STAT;
 					}
@@ -296,11 +296,12 @@ namespace fb_configurator
 				return Error.OK;
 			}
 			/// <summary>
-			/// Used below to size firmware reads: FW_RD expects 4+2048 = 2052 response bytes.
+			/// Used below to size firmware reads: FW_RD answers 2 block bytes + 128 data bytes, the
+			/// 128-byte records of firmware128Pack; the EEPROM is written in pages of 32 bytes.
 			/// </summary>
-			public static uint FW_BYTES_PER_BLOCK = 2048;
+			public static uint FW_BYTES_PER_BLOCK = 128;
 			public static uint FW_BLOCKS = 336;
-			public static uint EEP_BYTES_PER_PAGE = 256;
+			public static uint EEP_BYTES_PER_PAGE = 32;
 			public static uint EEP_PAGES = 256;
 			/// <summary>
 			/// With no pars the request is only the length byte 0 and the command byte.
@@ -370,18 +371,15 @@ namespace fb_configurator
 				errOkPos = 2
 			};
 			/// <summary>
-			/// A reply must be exactly 4+2048 bytes long as given in buff[0]; that value does not
-			/// fit in one byte, so how buff[0] relates to these limits depends on how the reply
-			/// buffer is built.
+			/// A reply holds the block number (2 bytes) and one block: 4+2+128 frame bytes.
 			/// </summary>
 			public static Command FW_RD = new Command() {
 				id="FW_RD", name="read firmware chunk", requestNr = 0x62,responseNr = 0x74,
 				pars = new Par[]{new Par(){name="block",type=typeof(byte),min=0,max=FW_BLOCKS-1}},
 				requestOkLenMin = 4+1,
 				requestOkLenMax = 4+1,
-				responseOkLenMin = (int)(4+FW_BYTES_PER_BLOCK),
-				responseOkLenMax = (int)(4+FW_BYTES_PER_BLOCK),
-				errOkPos = 3
+				responseOkLenMin = (int)(4+2+FW_BYTES_PER_BLOCK),
+				responseOkLenMax = (int)(4+2+FW_BYTES_PER_BLOCK)
 			};
 			public static Command FW_CRC_CALC = new Command() {
 				id="FW_CRC", name="calculate firmware checksum", requestNr = 0x26,responseNr = 0x38,
@@ -392,39 +390,35 @@ namespace fb_configurator
 			};
 			public static Command LOG_MEM_WR = new Command() {
 				id="LOG_MEM_WR", name="write log memory", requestNr = 0x3a,responseNr = 0x4c,
-				pars = new Par[]{new Par(){name="data",type=typeof(byte[]),min=1,max=12}},
+				pars = new Par[]{new Par(){name="address",type=typeof(UInt24),min=0,max=LOG_DIA_END_ADDRESS},new Par(){name="data",type=typeof(byte[]),min=1,max=64}},
 				requestOkLenMin = 4+1,
-				requestOkLenMax = 4+12,
+				requestOkLenMax = 4+3+64,
 				errOkPos = 2
 			};
 			public static Command LOG_MEM_RD = new Command() {
 				id="LOG_MEM_RD", name="read log memory", requestNr = 0x4e,responseNr = 0x5c,
-				pars = new Par[]{},
+				pars = new Par[]{new Par(){name="address",type=typeof(UInt24),min=0,max=LOG_DIA_END_ADDRESS},new Par(){name="length",type=typeof(byte),min=1,max=PKG_DATA_MAX_LEN}},
 				responseOkLenMin = 4+1,
-				responseOkLenMax = 4+64,
-				errOkPos = 2,
-				statOkPos = 3
+				responseOkLenMax = 4+3+PKG_DATA_MAX_LEN
 			};
 			/// <summary>
 			/// Block, offset and data give 1+1+n payload bytes, from 3 to 14.
 			/// </summary>
 			public static Command EEP_WR = new Command() {
 				id="EEP_WR", name="write eeprom chunk", requestNr = 0x66,responseNr = 0x78,
-				pars = new Par[]{new Par(){name="block",type=typeof(byte),min=0,max=EEP_PAGES-1},new Par(){name="offset",type=typeof(byte),min=0,max=255},new Par(){name="data",type=typeof(byte[]),min=1,max=12}},
+				pars = new Par[]{new Par(){name="block",type=typeof(byte),min=0,max=EEP_PAGES-1},new Par(){name="offset",type=typeof(byte),min=0,max=255},new Par(){name="data",type=typeof(byte[]),min=1,max=EEP_BYTES_PER_PAGE}},
 				requestOkLenMin = 4+1,
-				requestOkLenMax = 4+2+12,
+				requestOkLenMax = (int)(4+2+EEP_BYTES_PER_PAGE),
 				errOkPos = 2,
 				statOkPos = 3
 			};
 			public static Command EEP_RD = new Command() {
 				id="EEP_RD", name="read eeprom chunk", requestNr = 0x68,responseNr = 0x7a,
-				pars = new Par[]{new Par(){name="block",type=typeof(byte),min=0,max=EEP_PAGES-1},new Par(){name="offset",type=typeof(byte),min=0,max=255},new Par(){name="length",type=typeof(byte),min=1,max=12}},
+				pars = new Par[]{new Par(){name="block",type=typeof(byte),min=0,max=EEP_PAGES-1},new Par(){name="offset",type=typeof(byte),min=0,max=255},new Par(){name="length",type=typeof(byte),min=1,max=PKG_DATA_MAX_LEN}},
 				requestOkLenMin = 4+1,
 				requestOkLenMax = 4+2+1,
 				responseOkLenMin = 4+1,
-				responseOkLenMax = 4+12,
-				errOkPos = 3,
-				statOkPos = 4
+				responseOkLenMax = 4+2+PKG_DATA_MAX_LEN
 			};
 			/// <summary>
 			/// len and pattern encode to 1+4 = 5 payload bytes.
@@ -472,26 +466,21 @@ namespace fb_configurator
 			};
 			public static Command MEM_CHECK = new Command() {
 				id="MEM_CHECK", name="start mem check", requestNr = 0x82,responseNr = 0x94,
-				pars = new Par[]{},
-				errOkPos = 2,
-				statOkPos = 3
+				pars = new Par[]{new Par(){name="mode",type=typeof(byte),min=0,max=1}}
 			};
 			public static Command BT_CHECKTX = new Command() {
 				id="BT_CHECKTX", name="check tx on bluetooth", requestNr = 0x1e,responseNr = 0x30,
-				pars = new Par[]{},
+				pars = new Par[]{new Par(){name="data",type=typeof(byte[]),min=1,max=PKG_DATA_MAX_LEN}},
 				errOkPos = 2,
 				statOkPos = 3
 			};
 			/// <summary>
-			/// No parameters, so the payload is empty and buff[0] is 0.
+			/// No parameters, so the payload is empty and buff[0] is 0; the answer holds the bytes
+			/// received over Bluetooth (none: buff[0] is 0).
 			/// </summary>
 			public static Command BT_CHECKRX = new Command() {
 				id="BT_CHECKRX", name="check rx on bluetooth", requestNr = 0x92,responseNr = 0xa4,
-				pars = new Par[]{},
-				requestOkLenMin = 4+4+1+4096,
-				requestOkLenMax = 4+4+1+4096,
-				responseOkLenMin = 4+16,
-				responseOkLenMax = 4+16
+				pars = new Par[]{}
 			};
 			/// <summary>
 			/// Mode values outside 0 to 2 are rejected before anything is sent.
@@ -500,9 +489,7 @@ namespace fb_configurator
 				id="STATE_WR", name="set operating mode", requestNr = 0x04,responseNr = 0x16,
 				pars = new Par[]{new Par(){name="mode",type=typeof(byte),min=0,max=2}},
 				requestOkLenMin = 4+1,
-				requestOkLenMax = 4+1,
-				errOkPos = 2,
-				statOkPos = 3
+				requestOkLenMax = 4+1
 			};
 
 			// not used yet

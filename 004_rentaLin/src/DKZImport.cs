@@ -51,7 +51,7 @@ namespace rentaLin
 
             // The export folder sits next to the config file and is named after the project, for
             // example C:\p\Line1.dkz\ for a project called Line1.
-            dir = Path.GetDirectoryName(filename) + "\\" + prj_name + ".dkz\\";
+            dir = Path.Combine(Path.GetDirectoryName(filename), prj_name + ".dkz") + Path.DirectorySeparatorChar;
             if (File.Exists(dir + "GlobPrj.inf"))
                 printf("msg_0044", new object[] { dir }, System.Drawing.Color.Black, true, true);
             else printf("msg_0045", new object[] { dir }, System.Drawing.Color.Red, true, true);

@@ -6,8 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using TwinCAT.Ads;
-using Profinet.ProfinetIO;
+using static Profinet.ProfinetIO;
 using ProfinetSlave;
 using SPS_Simu;
 using dravivio;
@@ -16,7 +15,6 @@ namespace rentaLin
 {
   public partial class FormMap : Form
   {
-    DS dS = new DS();
     /// <summary>
     /// Only requests flagged bDelayed get an answer here. A request counts as answered once
     /// state_lb &gt; 0; it is then moved to ResList and kept as pn_slave.lstReadState. Unanswered
@@ -562,7 +560,6 @@ namespace rentaLin
       panel_map.Refresh();
     }
 
-    private bool drawing = false;
     private void panel_map_Paint(object sender, PaintEventArgs e)
     {
       // Guards against reentry, since DoEvents elsewhere can dispatch another paint while one is

@@ -12,11 +12,12 @@ namespace rentaLin
     {
         private void FormMap_KeyDown(object sender, KeyEventArgs e)
         {
+            heldKeys.Add(e.KeyCode);
             if (this.scroll_handle.Focused && this.bInEditMode)
             {
                 // Builds a bit mask from the digit keys 1-4 held down, as 1, 2, 4 and 8. These
                 // select which segment points to move.
-                byte pointMask = (byte)((((byte)System.Windows.Input.Keyboard.GetKeyStates(System.Windows.Input.Key.D1) & 1) > 0 ? 1 : 0) + (((byte)System.Windows.Input.Keyboard.GetKeyStates(System.Windows.Input.Key.D2) & 1) > 0 ? 2 : 0) + (((byte)System.Windows.Input.Keyboard.GetKeyStates(System.Windows.Input.Key.D3) & 1) > 0 ? 4 : 0) + (((byte)System.Windows.Input.Keyboard.GetKeyStates(System.Windows.Input.Key.D4) & 1) > 0 ? 8 : 0));
+                byte pointMask = (byte)((heldKeys.Contains(Keys.D1) ? 1 : 0) + (heldKeys.Contains(Keys.D2) ? 2 : 0) + (heldKeys.Contains(Keys.D3) ? 4 : 0) + (heldKeys.Contains(Keys.D4) ? 8 : 0));
                 bool pointSelected = pointMask > (byte)0;
                 // With no digit key held, point mask 8 is used by default.
                 if (pointMask == (byte)0)
@@ -638,7 +639,7 @@ namespace rentaLin
             this.refresh_fz_info(true);
         }
 
-        private string selectString(int colNo, out string headerStr, byte veh_type)
+        private string selectString(int colNo, out string headerStr, byte veh_type = 0)
         {
             // "tabIndex = 99" starts the filter, so every condition that follows can be added with
             // "or".

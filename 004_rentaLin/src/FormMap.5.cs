@@ -7,11 +7,10 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
-using GeoLib;
 using ProfinetSlave;
 using SPS_Simu;
 using dravivio;
-using DS;
+using static rentaLin.DS;
 using altadex;
 
 namespace rentaLin
@@ -133,10 +132,10 @@ namespace rentaLin
           // title and value are replaced, and no new window is opened.
           if(ff_Cmd != null)
           {
-            ff_Cmd.setTexts((DataTable)spsDS.flags_sps, getSPSColName(cell.OwningColumn.Name ) , title, new Flag(DRAVIVIO.parse2byte(cell.Value)), false);
+            ff_Cmd.setTexts((DataTable)spsDS.flags_sps, getSPSColName(cell.OwningColumn.Name ) , title, new SPS_Simu.Flag(DRAVIVIO.parse2byte(cell.Value)), false);
             return;
           }
-          ff_Cmd = new FormFlags(new Flag(DRAVIVIO.parse2byte(cell.Value)), (DataTable)spsDS.flags_sps, getSPSColName(cell.OwningColumn.Name),
+          ff_Cmd = new SPS_Simu.FormFlags(new SPS_Simu.Flag(DRAVIVIO.parse2byte(cell.Value)), (DataTable)spsDS.flags_sps, getSPSColName(cell.OwningColumn.Name),
                     title, false, p, this);
           break;
 
@@ -150,10 +149,10 @@ namespace rentaLin
           
           if(ff_Cmd != null)
           {
-            ff_Cmd.setTexts((DataTable)spsDS.flags_sps, getSPSColName( cell.OwningColumn.Name , bmcu) , title, new Flag(DRAVIVIO.parse2byte(cell.Value)), false);
+            ff_Cmd.setTexts((DataTable)spsDS.flags_sps, getSPSColName( cell.OwningColumn.Name , bmcu) , title, new SPS_Simu.Flag(DRAVIVIO.parse2byte(cell.Value)), false);
             return;
           }
-          ff_Cmd = new FormFlags(new Flag(DRAVIVIO.parse2byte(cell.Value)), (DataTable)spsDS.flags_sps, getSPSColName(cell.OwningColumn.Name, bmcu) ,
+          ff_Cmd = new SPS_Simu.FormFlags(new SPS_Simu.Flag(DRAVIVIO.parse2byte(cell.Value)), (DataTable)spsDS.flags_sps, getSPSColName(cell.OwningColumn.Name, bmcu) ,
                     title, false, p, this);
           break;
         default:
@@ -227,11 +226,11 @@ namespace rentaLin
         if (ff_Status != null)
         {
           // The flag window may only be edited while virtual commissioning is active.
-          ff_Status.setTexts((DataTable)spsDS.flags_sps, getSPSColName(cell.OwningColumn.Name, bMCU), title, new Flag(oldval), menu_virtin_activate.Checked);
+          ff_Status.setTexts((DataTable)spsDS.flags_sps, getSPSColName(cell.OwningColumn.Name, bMCU), title, new SPS_Simu.Flag(oldval), menu_virtin_activate.Checked);
           ff_Status.setCell(cell);
           return;
         }
-        ff_Status = new FormFlags (new Flag(oldval), (DataTable)spsDS.flags_sps, getSPSColName(cell.OwningColumn.Name, bMCU), title, menu_virtin_activate.Checked, p, this, cell);
+        ff_Status = new SPS_Simu.FormFlags(new SPS_Simu.Flag(oldval), (DataTable)spsDS.flags_sps, getSPSColName(cell.OwningColumn.Name, bMCU), title, menu_virtin_activate.Checked, p, this, cell);
       }
     }
     #endregion
@@ -252,7 +251,7 @@ namespace rentaLin
         // The window is refreshed only while it exists and is shown, so a hidden window keeps its
         // old data.
         if (ff_Cmd != null && ff_Cmd.bShowIt)
-          ff_Cmd.refreshData(new Flag(flag), CLang.getCaptionStrings("VehicleCommand", new object[] { fzrow.fz_no, (char)(65 + colindex) }));
+          ff_Cmd.refreshData(new SPS_Simu.Flag(flag), CLang.getCaptionStrings("VehicleCommand", new object[] { fzrow.fz_no, (char)(65 + colindex) }));
       }
       else
       {//tcu, mcu cmd
@@ -260,7 +259,7 @@ namespace rentaLin
         string title = row.number == 0 ? CLang.getCaptionStrings("MCUCommand", new object[] { }) :
           CLang.getCaptionStrings("TCUCommand", new object[] { row.number });
         if (ff_Cmd != null && ff_Cmd.bShowIt)
-          ff_Cmd.refreshData(new Flag(row.command), title);
+          ff_Cmd.refreshData(new SPS_Simu.Flag(row.command), title);
       }
     }
     public void refreshStatusFlagWindows()
@@ -274,7 +273,7 @@ namespace rentaLin
         int colindex = currentStatus.ColumnIndex - state_a.Index;
         byte flag = (colindex == 0 ? fzrow.state_a : colindex == 1 ? fzrow.state_b : colindex == 2 ? fzrow.state_c : fzrow.state_d);
         if (ff_Status != null && ff_Status.bShowIt)
-          ff_Status.refreshData(new Flag(flag), CLang.getCaptionStrings("VehicleState", new object[] { fzrow.fz_no, (char)(65 + colindex) }));
+          ff_Status.refreshData(new SPS_Simu.Flag(flag), CLang.getCaptionStrings("VehicleState", new object[] { fzrow.fz_no, (char)(65 + colindex) }));
       }
       else
       {//tcu, mcu cmd
@@ -282,7 +281,7 @@ namespace rentaLin
         string title = row.number == 0 ? CLang.getCaptionStrings("MCUState", new object[] { }) :
           CLang.getCaptionStrings("TCUState", new object[] { row.number });
         if (ff_Status != null && ff_Status.bShowIt)
-          ff_Status.refreshData(new Flag(row.state), title);
+          ff_Status.refreshData(new SPS_Simu.Flag(row.state), title);
       }
     }
     private void menu_windows_click(object sender, EventArgs e)

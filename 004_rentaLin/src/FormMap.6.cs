@@ -15,14 +15,11 @@ using System.Net.Sockets;
 
 using tcp_server;
 
-using X509Functions;
 
-using FormComboBox;
 using System.Runtime.Serialization.Formatters;
 
 using ProfinetSlave;
 
-using ADS;
 
 using dravivio;
 
@@ -504,14 +501,14 @@ namespace rentaLin
         }
 
 
-        private void btn_to_jalnetix_Click(object sender, EventArgs e)
+        private void btn_to_idm_Click(object sender, EventArgs e)
         {
-            mainForm.menu_to_jalnetix_Click(sender, e);
+            mainForm.menu_to_idm_Click(sender, e);
         }
 
-        private void btn_from_jalnetix_Click(object sender, EventArgs e)
+        private void btn_from_idm_Click(object sender, EventArgs e)
         {
-            mainForm.menu_from_jalnetix_Click(sender, e);
+            mainForm.menu_from_idm_Click(sender, e);
         }
 
 
@@ -798,7 +795,7 @@ namespace rentaLin
                 return;
             }
 
-            System.Diagnostics.Process.Start("notepad.exe", vehLogSD.FileName);
+            System.Diagnostics.Process.Start(Environment.OSVersion.Platform == PlatformID.Win32NT ? "notepad.exe" : "xdg-open", vehLogSD.FileName);
         }
 
         private void menu_border_Click(object sender, EventArgs e)

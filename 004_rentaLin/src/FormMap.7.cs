@@ -10,12 +10,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Security.Cryptography;
 
-using jalnetix;
 using dravivio;
-using GPSdecode;
 using System.Drawing.Printing;
-using ExcelLibrary.SpreadSheet;
-using TwinCAT.Ads;
 using System.ServiceModel;
 using rentaLin.Properties;
 using System.Xml.Serialization;
@@ -777,6 +773,7 @@ namespace rentaLin
 		private void panel_ref_Scroll(object sender, ScrollEventArgs e)
 		{
 			autoScroll = panel_ref.AutoScrollPosition;
+			ton_afterscroll.Start();
 		}
 
 		protected override void Dispose(bool disposing)

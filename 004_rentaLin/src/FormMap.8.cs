@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using C2DLib.classes;
 using dravivio;
-using DSTableAdapters;
 
 namespace rentaLin
 {

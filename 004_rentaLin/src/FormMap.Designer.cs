@@ -100,7 +100,7 @@ namespace rentaLin
             this.context_veh_delete = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.menu_veh_delete2 = new System.Windows.Forms.ToolStripMenuItem();
             this.fzBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.dS = new rentaLin.UserDataSet();
+            this.dS = new UserDataSet();
             this.panel_segment = new altadex.DropDownPanel();
             this.panel_switches = new System.Windows.Forms.Panel();
             this.lbl_switch_ratio = new System.Windows.Forms.Label();

@@ -9,7 +9,6 @@ using IO = System.IO;
 using SPS_Simu;
 using DS = rentaLin.DS;
 
-using ExcelLibrary.SpreadSheet;
 using System.Runtime.CompilerServices;
 
 namespace rentaLin
@@ -42,7 +41,7 @@ namespace rentaLin
         /// pending.
         /// </summary>
         Rectangle clip, clip_new;
-        FormFlags ff_Cmd, ff_Status;
+        SPS_Simu.FormFlags ff_Cmd, ff_Status;
 
         DataGridViewCell currentCmd, currentStatus;
         public TextBox act_textbox;
@@ -117,8 +116,10 @@ namespace rentaLin
         /// releases the lock. Only one window can be locked at a time, so every lock has to be
         /// paired with a release, or the window stops repainting.
         /// </summary>
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        static extern bool LockWindowUpdate(IntPtr hWndLock);
+        [DllImport("user32.dll", CharSet = CharSet.Auto, EntryPoint = "LockWindowUpdate")]
+        static extern bool LockWindowUpdateWin(IntPtr hWndLock);
+        // user32 exists on Windows only; elsewhere the lock is left out.
+        static bool LockWindowUpdate(IntPtr hWndLock) { return Environment.OSVersion.Platform == PlatformID.Win32NT && LockWindowUpdateWin(hWndLock); }
         #endregion
         /// <summary>
         /// The link state is taken from the status icon colour rather than from a separate flag.

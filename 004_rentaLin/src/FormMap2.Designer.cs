@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;	// DLL InterNop
 using System.Diagnostics;	//processen
-using AdvancedDataGridView;
 using System.Diagnostics.Eventing.Reader;
 
 using Telegrams = System.Collections.Generic.Dictionary<string, string[]>;

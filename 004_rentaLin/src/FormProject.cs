@@ -8,7 +8,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using static dravivio.CLang;
-using static DataConverter;
+using static dravivio.DRAVIVIO;
 
 // created on 05.09.2013 at 14:16
 

@@ -8,17 +8,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Drawing.Printing;
-using netDxf;
-using netDxf.Entities;
-using netDxf.Tables;
-using netDxf.Header;
-using netDxf.Blocks;
 using System.Threading;
-using rentaLin.wcfCoupler;
-using GeoLib.Network;
 using SPS_Simu;
 using System.ServiceModel;
-using ProfinetModule;
 namespace rentaLin
 {
     public partial class FormTabellen : Form

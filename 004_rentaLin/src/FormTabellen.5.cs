@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using TwinCAT.Ads;
 using System.Linq;
 using System.Windows.Forms;
 using dravivio;
 using static dravivio.DRAVIVIO;
-using ExcelLibrary.SpreadSheet;
 using Microsoft.Win32;
 using ProfinetSlave;
 

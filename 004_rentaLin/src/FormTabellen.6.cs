@@ -7,10 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using dravivio;
-using cfg;
-using Parser;
 using System.Drawing;
-using AdvancedDataGridView;
 
 namespace rentaLin
 {
@@ -286,7 +283,7 @@ namespace rentaLin
           {
               // The index grid can only be edited when the box is checked and the user has the
               // index edit right.
-              grid_indizes.ReadOnly = (!check_index_edit.Checked || !Rights.can(this.userLvl, Rights.idx_edit, this.dSet));
+              grid_indizes.ReadOnly = (!check_index_edit.Checked || !Rights.can(userLvl, Rights.idx_edit, this.dSet));
           }
 
           #region move_border

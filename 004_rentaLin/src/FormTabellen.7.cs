@@ -294,7 +294,7 @@ namespace rentaLin
                 // succeeds.
                 foreach (UserDataSet.segmentsRow row in dSet.segments.Rows)
                     dsCmp.segments.ImportRow(row);
-                if (adsStatus == 1 && imexport.SegsFromMCU(dsCmp))
+                if (adsStatus == 1 && imexport.SegsFromMCU(dsCmp, pb_status, false))
                     showCompared();
             }
 

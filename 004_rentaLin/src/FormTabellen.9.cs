@@ -12,7 +12,7 @@ using System.Data.SqlTypes;
 
 namespace rentaLin
 {
-  public class FormTabellen: Form
+  public partial class FormTabellen: Form
   {
 
     public static string[] modes = new string[] { "Not Used", "Used", "AutoSync" };

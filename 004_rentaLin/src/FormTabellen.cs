@@ -24,10 +24,7 @@ using System.ServiceModel;
 using System.Collections.Generic;
 
 using Ionic.Zip;
-using TwinCAT;
-using TwinCAT.Ads;
 
-using altaDex;
 using rentaLin;
 
 using dravivio;
@@ -95,7 +92,7 @@ namespace rentaLin {
             return txt;
         }
 
-        public string consoleWrite(string s, object[] values, Color color, bool newline, bool space = true) {
+        public string consoleWrite(string s, object[] values, Color color, bool newline = true, bool space = true) {
             txt_log_main.SelectionStart = txt_log_main.TextLength;
             txt_log_main.SelectionLength = 0;
             txt_log_main.SelectionColor = color;

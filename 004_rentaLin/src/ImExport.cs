@@ -1,5 +1,4 @@
 using altadex;
-using mdi_tabular_new;
 using System;
  using System.Collections.Generic;
 using System.Data;

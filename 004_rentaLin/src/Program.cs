@@ -11,6 +11,9 @@ namespace rentaLin
         [STAThread]
         static void Main(string[] args)
         {
+            // Under Mono a synchronous web-service call (C_ads in WCF mode) made on a thread with the
+            // WinForms synchronization context waits for that thread and times out after a minute.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 

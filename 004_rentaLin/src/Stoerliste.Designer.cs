@@ -321,7 +321,6 @@ namespace rentaLin
             // 
             this.errorlistBindingSource.DataMember = "errorlist";
             this.errorlistBindingSource.DataSource = this.dS;
-            this.errorlistBindingSource.Sort = "datetime desc";
             // 
             // dS
             // 
@@ -433,6 +432,8 @@ namespace rentaLin
             ((System.ComponentModel.ISupportInitialize)(this.grid_errors)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.errorlistBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dS)).EndInit();
+            // after EndInit: Mono's BindingSource refuses a sort while the data set is initialising
+            this.errorlistBindingSource.Sort = "datetime desc";
             this.ResumeLayout(false);
             this.PerformLayout();
 

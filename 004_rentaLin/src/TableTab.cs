@@ -645,7 +645,7 @@ namespace rentaLin {
 
             // The chosen file's folder, with a trailing backslash, becomes the new root folder and
             // is also the next start folder of the dialog.
-            DKZImport imp = new DKZImport(tabParams.dS, tabParams.gl_params.rootFolder = Path.GetDirectoryName(dlg.FileName) + "\\", consoleWrite);
+            DKZImport imp = new DKZImport(tabParams.dS, tabParams.gl_params.rootFolder = Path.GetDirectoryName(dlg.FileName) + Path.DirectorySeparatorChar, consoleWrite);
             // Tab 1 is always loaded as signed bytes; the other tabs use the type of their first
             // column.
             int count = imp.loadTable(tabParams.tabIndex, tabParams.fzType, tabParams.tabIndex == 1 ? DRAVIVIO.TABTYP.SBYT : tabParams.getType(0));

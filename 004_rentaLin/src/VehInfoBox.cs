@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using C2DLib.classes;
 using dravivio;
 using System.Collections.Generic;
 using System.Xml.Serialization;

@@ -50,9 +50,9 @@ namespace rentaLin
             System.Array.Copy(DRAVIVIO.GetBytes((ushort)110,true), 0, arr, 88, 2);
             arr[92] = pars.max_lost_pakets;
             arr[100] = pars.packet_type_down;
-            arr[101] = pars.extended_len_down? (byte)1 : (byte)0;
+            arr[101] = pars.extended_len_down != 0 ? (byte)1 : (byte)0;
             arr[104] = pars.packet_type_up;
-            arr[105] = pars.extended_len_up? (byte)1 : (byte)0;
+            arr[105] = pars.extended_len_up != 0 ? (byte)1 : (byte)0;
             System.Array.Copy(DRAVIVIO.GetBytes(pars.battery_warning,true), 0, arr, 108, 2);
             arr[110] = pars.temperature_warning;
             arr[111] = (pars.language == "de-DE" ? (byte)0 : (byte)1);

@@ -4,10 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Security.Policy;
 using System.Drawing;
-using altaDex.S7;
-using altaDex.Utils;
 using TwinCAT.Ads;
-using altadex.Utils;
 using dravivio;
 
 namespace rentaLin

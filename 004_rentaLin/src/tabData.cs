@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using mod_ads;
 using System.Threading;
 using dravivio;
 using rentaLin.Properties;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using dravivio;
+using Converter = dravivio.DRAVIVIO;
 
 
 namespace tcu_log

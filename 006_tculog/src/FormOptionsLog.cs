@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Runtime.InteropServices;
 
 using dravivio;
+using Converter = dravivio.DRAVIVIO;
 
 
 // ####################################################################################

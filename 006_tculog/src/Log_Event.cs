@@ -5,10 +5,12 @@ using System.Resources;
 using System.Reflection;
 using System.Windows.Forms;
 using dravivio;
+using Converter = dravivio.DRAVIVIO;
 
 namespace tcu_log
 {
-  public delegate string ConsoleWrite(string s, object[] values, Color color, Boolean newLine);
+  // ConsoleWrite is built once, as altadex.ConsoleWrite (same signature), which tcu_udp uses too.
+  // public delegate string ConsoleWrite(string s, object[] values, Color color, Boolean newLine);
 
   enum LogIndexe : int
   {

@@ -3,6 +3,7 @@ namespace tcu_log
 	using System;
 	using System.Windows.Forms;
 	using System.IO;
+	using Converter = dravivio.DRAVIVIO;
 
 	public partial class TCULogMain : System.Windows.Forms.Form
 	{
@@ -24,7 +25,7 @@ namespace tcu_log
 					// together.
 					String lnData = "Nummer\tZeit\tLog-Idx\tName\tFz.\tLB\tHB\tMB\tTB";
 					outFile.WriteLine(lnData);
-					foreach (AppDataSet.logsRow row in dS.logs.Rows)
+					foreach (AppDataSet.logsRow row in dataSet.logs.Rows)
 					{
 						lnData = row.no.ToString();
 						// Milliseconds follow a colon as three digits.

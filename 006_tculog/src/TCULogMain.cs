@@ -13,6 +13,8 @@ using System.Threading;
 using System.Globalization;
 using tcu_log.Properties;
 using dravivio;
+using Converter = dravivio.DRAVIVIO;
+using DhcpServer = altadex.DHCP;
 
 namespace tcu_log
 {
@@ -238,7 +240,7 @@ namespace tcu_log
             pars.DataSet.log_parameter.Clear();
             if (language == "de-DE")
             {
-                pars.DataSet.log_parameter.ReadXml(new StringReader(Resources.log_params_de_DE));
+                pars.DataSet.log_parameter.ReadXml(new StringReader(Properties.Resources.log_params_de_DE));
                 foreach(AppDataSet.log_parameterRow row in pars.DataSet.log_parameter.Rows)
                 {
                     // This repairs a mis-encoded umlaut in the German names.
@@ -249,7 +251,7 @@ namespace tcu_log
             }
             else    // default: en-GB
             {
-                pars.DataSet.log_parameter.ReadXml(new StringReader(Resources.log_params_en_GB));
+                pars.DataSet.log_parameter.ReadXml(new StringReader(Properties.Resources.log_params_en_GB));
                 cb_index.Items.Add(@"0x00 All");
             }
 
@@ -469,6 +471,7 @@ namespace tcu_log
                         }
                     }
                     log_count += logs.Count;
+                    writeLogFile(tcu, logs);
 
                     if (progressForm != null && progressForm.Visible)
                     {

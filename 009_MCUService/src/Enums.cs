@@ -76,11 +76,3 @@ namespace MCUService
     #endregion
 }
 
-namespace ServiceManagement
-{
-    /// <summary>
-    /// Same signature as MCUService.ConsoleWrite but a separate type; the two are not
-    /// interchangeable.
-    /// </summary>
-    public delegate string ConsoleWrite(string s, object[] values, System.Drawing.Color color, bool newLine = true);
-}

@@ -14,6 +14,7 @@ using System.ServiceProcess;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using ServiceManagement;
 
 namespace MCUService
 {

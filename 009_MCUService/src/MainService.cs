@@ -6,6 +6,7 @@ using System.Threading;
 using System.Globalization;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
+using ServiceManagement;
 using altadex;
 
 namespace MCUService

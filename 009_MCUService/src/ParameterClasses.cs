@@ -430,7 +430,7 @@ namespace MCUService
         /// Holds the encrypted text that XmlSerializer writes. The password property encrypts on
         /// set and decrypts on get.
         /// </summary>
-        public string _password;
+        public string _password = "";
         public string password
         {
             get

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Reflection;
 using System.ServiceProcess;
 using System.Threading;
 using System.Windows.Forms;
@@ -15,12 +16,14 @@ namespace MCUService
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             // When run from a desktop session, the window is shown. Otherwise it runs as a
-            // service.
-            if (Environment.UserInteractive)
+            // service. Mono reports UserInteractive false always: there the service runs only
+            // under mono-service, which sets ServiceBase.RunService before it calls Main.
+            if (Environment.UserInteractive || Type.GetType("Mono.Runtime") != null && typeof(ServiceBase).GetField("RunService", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null) == null)
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                Application.Run(new FormMain());
+                // The argument "premain" starts the PreMain driver window instead.
+                Application.Run(Array.IndexOf(args, "premain") >= 0 ? (Form)new FormPreMain() : new FormMain());
             }
             else
             {

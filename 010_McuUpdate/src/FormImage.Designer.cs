@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using MCUService;
 
 namespace McuUpdate
 {
@@ -208,7 +209,7 @@ namespace McuUpdate
 			}
 			this.licensePath = Path.Combine(new string[]
 			{
-				this.cfast.drive.ToString() + ":\\TwinCAT\\3.1\\Target\\License\\"
+				this.cfast.drive.ToString() + ":\\TwinCAT\\3.1\\Target\\License\\".Replace('\\', Path.DirectorySeparatorChar)
 			});
 			if (Directory.Exists(this.licensePath))
 			{
@@ -356,7 +357,7 @@ namespace McuUpdate
 			string text = Path.Combine(destDirName, destSubDirName);
 			if (!Directory.Exists(text))
 			{
-				Directory.CreateDirectory(destDirName);
+				Directory.CreateDirectory(text);
 			}
 			FileInfo[] files = directoryInfo.GetFiles();
 			for (int i = 0; i < files.Length; i++)
@@ -442,7 +443,7 @@ namespace McuUpdate
 		{
 			if (!Directory.Exists(this.txt_wnr_folder.Text))
 			{
-				this.consoleWrite("msg_000", new object[]
+				this.consoleWrite("msg_0000", new object[]
 				{
 					"License file - root directory does not exist. " + this.txt_wnr_folder.Text
 				});
@@ -473,7 +474,7 @@ namespace McuUpdate
 			this.txt_wnr_folder_TextChanged(null, null);
 			if (File.Exists(Path.Combine(this.txt_wnr_folder.Text, "wno-list.txt")))
 			{
-				Process.Start("notepad.exe", Path.Combine(this.txt_wnr_folder.Text, "wno-list.txt"));
+				Process.Start(Type.GetType("Mono.Runtime") == null ? "notepad.exe" : "xdg-open", Path.Combine(this.txt_wnr_folder.Text, "wno-list.txt"));
 			}
 		}
 
@@ -680,7 +681,7 @@ namespace McuUpdate
 			{
 				this.licensePath = Path.Combine(new string[]
 				{
-					this.cfast.drive.ToString() + ":\\TwinCAT\\3.1\\Target\\License\\"
+					this.cfast.drive.ToString() + ":\\TwinCAT\\3.1\\Target\\License\\".Replace('\\', Path.DirectorySeparatorChar)
 				});
 				if (Directory.Exists(this.licensePath))
 				{
@@ -820,7 +821,7 @@ namespace McuUpdate
 				Directory.CreateDirectory(this.currentLicens);
 			}
 			this.currentLicens = Path.Combine(this.currentLicens, "License - " + this.txt_project.Text + " - " + this.txt_sn.Text);
-			if ((num = this.RestorLicense(this.currentLicens, this.cfast.drive.ToString() + ":\\TwinCAT\\3.1\\Target\\License\\")) > 0)
+			if ((num = this.RestorLicense(this.currentLicens, this.cfast.drive.ToString() + ":\\TwinCAT\\3.1\\Target\\License\\".Replace('\\', Path.DirectorySeparatorChar))) > 0)
 			{
 				this.consoleWrite(this.msg_0000, new object[]
 				{
@@ -870,7 +871,7 @@ namespace McuUpdate
 			}
 			this.licensePath = Path.Combine(new string[]
 			{
-				this.cfast.drive.ToString() + ":\\TwinCAT\\3.1\\Target\\License\\"
+				this.cfast.drive.ToString() + ":\\TwinCAT\\3.1\\Target\\License\\".Replace('\\', Path.DirectorySeparatorChar)
 			});
 			if (!Directory.Exists(this.licensePath))
 			{
@@ -912,11 +913,7 @@ namespace McuUpdate
 			{
 				this.consoleWrite(this.msg_0000, new object[]
 				{
-					new object[]
-					{
-						ex.Message
-					},
-					Color.Red
+					ex.Message
 				});
 				return false;
 			}
@@ -944,7 +941,7 @@ namespace McuUpdate
 					McuUpdate.Properties.Settings.Default.Save();
 					if (this.loadZip(openFileDialog.FileName))
 					{
-						string text = Path.Combine(this.updatePath, "Boot\\version.xml");
+						string text = Path.Combine(this.updatePath, "Boot", "version.xml");
 						if (File.Exists(text))
 						{
 							this.consoleWrite(this.msg_0000, new object[]
@@ -972,7 +969,7 @@ namespace McuUpdate
 				}
 				else
 				{
-					ServiceManagement.SmbFileContainer.DirectoryCopy(this.updatePath, this.cfast.drive.ToString() + ":\\TwinCAT\\3.1\\", "", true, true);
+					ServiceManagement.SmbFileContainer.DirectoryCopy(this.updatePath, this.cfast.drive.ToString() + ":\\TwinCAT\\3.1\\".Replace('\\', Path.DirectorySeparatorChar), "", true, true);
 				}
 			}
 		}
@@ -996,7 +993,7 @@ namespace McuUpdate
 			}
 			this.licensePath = Path.Combine(new string[]
 			{
-				this.cfast.drive.ToString() + ":\\TwinCAT\\3.1\\Target\\License\\"
+				this.cfast.drive.ToString() + ":\\TwinCAT\\3.1\\Target\\License\\".Replace('\\', Path.DirectorySeparatorChar)
 			});
 			if (Directory.Exists(this.licensePath))
 			{

@@ -19,6 +19,8 @@ namespace SPS_Simu {
       this.lbl_text1 = new System.Windows.Forms.Label();
       this.panel1 = new System.Windows.Forms.Panel();
       this.pb = new System.Windows.Forms.ProgressBar();
+      this.btn_abbrechen = new System.Windows.Forms.Button();
+      this.lbl_text2 = new System.Windows.Forms.Label();
       this.panel1.SuspendLayout();
       this.SuspendLayout();
       // 
@@ -49,13 +51,33 @@ namespace SPS_Simu {
       this.pb.Step = 1;
       this.pb.TabIndex = 14;
       // 
+      // btn_abbrechen
+      // 
+      this.btn_abbrechen.Location = new System.Drawing.Point(92, 128);
+      this.btn_abbrechen.Name = "btn_abbrechen";
+      this.btn_abbrechen.Size = new System.Drawing.Size(100, 30);
+      this.btn_abbrechen.TabIndex = 13;
+      this.btn_abbrechen.Text = "Beenden";
+      this.btn_abbrechen.UseVisualStyleBackColor = true;
+      this.btn_abbrechen.Click += new System.EventHandler(this.btn_abbrechen_Click);
+      // 
+      // lbl_text2
+      // 
+      this.lbl_text2.Location = new System.Drawing.Point(12, 101);
+      this.lbl_text2.Name = "lbl_text2";
+      this.lbl_text2.Size = new System.Drawing.Size(260, 24);
+      this.lbl_text2.TabIndex = 15;
+      this.lbl_text2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+      // 
       // FormProgress
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-      this.ClientSize = new System.Drawing.Size(284, 110);
+      this.ClientSize = new System.Drawing.Size(284, 166);
       this.ControlBox = false;
       this.Controls.Add(this.panel1);
+      this.Controls.Add(this.lbl_text2);
+      this.Controls.Add(this.btn_abbrechen);
       this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
       this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
       this.Name = "FormProgress";
@@ -83,5 +105,7 @@ namespace SPS_Simu {
     public Label lbl_text1;
     private Panel panel1;
     public ProgressBar pb;
+    public Button btn_abbrechen;
+    public Label lbl_text2;
   }
 }

@@ -32,7 +32,28 @@ namespace dravivio
             S_TABTYPE_3_BYTE_MHL = 9,
             U_TABTYPE_3_BYTE_LHM = 10,
             S_TABTYPE_3_BYTE_LHM = 11,
-            TABTYPE_DKZParamTab = 12
+            TABTYPE_DKZParamTab = 12,
+            U_TABTYPE_4_BYTE_TMHL = 13,
+            S_TABTYPE_4_BYTE_TMHL = 14,
+            U_TABTYPE_4_BYTE_LHMT = 15,
+            S_TABTYPE_4_BYTE_LHMT = 16,
+
+            // Other names the callers use for the same types. b (HL) stores the high byte first,
+            // w (LH) the low byte first. The DKZ file types USHORT, UINT and LONG are 1, 2 and 3
+            // bytes wide, low byte first (a DKZ segment record is 16 bytes, DKZImport).
+            BYTE = U_TABTYPE_1_BYTE, Byte = U_TABTYPE_1_BYTE, BYT = U_TABTYPE_1_BYTE, B = U_TABTYPE_1_BYTE,
+            t_byte = U_TABTYPE_1_BYTE, _8 = U_TABTYPE_1_BYTE, HEX8 = U_TABTYPE_1_BYTE, HEX_BIG = U_TABTYPE_1_BYTE,
+            HEX_NOTATION = U_TABTYPE_1_BYTE, USHORT = U_TABTYPE_1_BYTE,
+            SByte = S_TABTYPE_1_BYTE, SBYT = S_TABTYPE_1_BYTE,
+            UINT16 = U_TABTYPE_2_BYTE_HL, HEX16 = U_TABTYPE_2_BYTE_HL, WORD = U_TABTYPE_2_BYTE_HL, W = U_TABTYPE_2_BYTE_HL,
+            BIT16 = U_TABTYPE_2_BYTE_HL, t_ushort = U_TABTYPE_2_BYTE_HL, UINT_HEX = U_TABTYPE_2_BYTE_HL,
+            TAB_XS = U_TABTYPE_2_BYTE_HL, DEC = U_TABTYPE_2_BYTE_HL, MEMA_UINT64 = U_TABTYPE_2_BYTE_HL,
+            UInt16b = U_TABTYPE_2_BYTE_HL, Int16b = S_TABTYPE_2_BYTE_HL, UInt16w = U_TABTYPE_2_BYTE_LH, Int16w = S_TABTYPE_2_BYTE_LH,
+            UINT = U_TABTYPE_2_BYTE_LH,
+            UInt24b = U_TABTYPE_3_BYTE_MHL, Int24b = S_TABTYPE_3_BYTE_MHL, UInt24w = U_TABTYPE_3_BYTE_LHM, Int24w = S_TABTYPE_3_BYTE_LHM,
+            LONG = U_TABTYPE_3_BYTE_LHM,
+            UInt32b = U_TABTYPE_4_BYTE_TMHL, Int32b = S_TABTYPE_4_BYTE_TMHL, UInt32w = U_TABTYPE_4_BYTE_LHMT, Int32w = S_TABTYPE_4_BYTE_LHMT,
+            INT32 = S_TABTYPE_4_BYTE_TMHL, DWORD = U_TABTYPE_4_BYTE_LHMT
         }
 
         public enum COMM
@@ -121,7 +142,7 @@ namespace dravivio
             return IsLittleEndian ? BitConverter.GetBytes(value) : BitConverter.GetBytes(value).Reverse().ToArray();
         }
 
-        public static byte[] GetBytes(uint value, bool IsLittleEndian)
+        public static byte[] GetBytes(uint value, bool IsLittleEndian = true)
         {
             return IsLittleEndian ? BitConverter.GetBytes(value) : BitConverter.GetBytes(value).Reverse().ToArray();
         }
@@ -185,7 +206,7 @@ namespace dravivio
                 : BitConverter.ToUInt16(value.Reverse().ToArray(), value.Length - 2 - startIndex);
         }
 
-        public static uint ToUInt32(byte[] value, int startIndex, bool IsLittleEndian)
+        public static uint ToUInt32(byte[] value, int startIndex, bool IsLittleEndian = true)
         {
             return IsLittleEndian ? BitConverter.ToUInt32(value, startIndex)
                 : BitConverter.ToUInt32(value.Reverse().ToArray(), value.Length - 4 - startIndex);
@@ -195,6 +216,89 @@ namespace dravivio
         {
             return IsLittleEndian ? BitConverter.ToUInt64(value, startIndex)
                 : BitConverter.ToUInt64(value.Reverse().ToArray(), value.Length - 8 - startIndex);
+        }
+
+        /// <summary>
+        /// 3-byte value at startIndex, low byte first when IsLittleEndian, else high byte first.
+        /// </summary>
+        public static uint ToUInt24(byte[] value, int startIndex, bool IsLittleEndian)
+        {
+            return IsLittleEndian ? (uint)(value[startIndex] + (value[startIndex + 1] << 8) + (value[startIndex + 2] << 16))
+                : (uint)((value[startIndex] << 16) + (value[startIndex + 1] << 8) + value[startIndex + 2]);
+        }
+
+        /// <summary>
+        /// As ToUInt24, sign-extended from bit 23, so 0xFFFFFE gives -2.
+        /// </summary>
+        public static int ToInt24(byte[] value, int startIndex, bool IsLittleEndian)
+        {
+            int i = (int)ToUInt24(value, startIndex, IsLittleEndian);
+            return ((i & 0x800000) > 0) ? (i - 0x1000000) : i;
+        }
+
+        /// <summary>
+        /// IEEE 754 half precision: 1 sign bit, 5 exponent bits (bias 15), 10 fraction bits.
+        /// For example, 0x3C00 gives 1.0 and 0xC000 gives -2.0.
+        /// </summary>
+        public static float ToFloat16(byte[] value, int startIndex, bool IsLittleEndian)
+        {
+            ushort h = ToUInt16(value, startIndex, IsLittleEndian);
+            int exp = (h >> 10) & 0x1F;
+            int frac = h & 0x3FF;
+            float f;
+            if (exp == 0) f = frac * (float)Math.Pow(2, -24);
+            else if (exp == 31) f = frac == 0 ? float.PositiveInfinity : float.NaN;
+            else f = (1 + frac / 1024f) * (float)Math.Pow(2, exp - 15);
+            return (h & 0x8000) != 0 ? -f : f;
+        }
+
+        public static float ToFloat(byte[] value, int startIndex, bool IsLittleEndian)
+        {
+            return ToSingle(value, startIndex, IsLittleEndian);
+        }
+
+        /// <summary>
+        /// 6-byte date as the MCU stores it: minute, hour, day, month, then a 16-bit year, low
+        /// byte first (all six bytes reversed when not IsLittleEndian). A field that is no valid
+        /// date, such as all zeros, gives new DateTime().
+        /// </summary>
+        public static DateTime ToDateTime48(byte[] value, int startIndex, bool IsLittleEndian)
+        {
+            byte[] d = new byte[6];
+            Array.Copy(value, startIndex, d, 0, 6);
+            if (!IsLittleEndian) Array.Reverse(d);
+            try
+            {
+                return new DateTime(d[4] + (d[5] << 8), d[3], d[2], d[1], d[0], 0);
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return new DateTime();
+            }
+        }
+
+        /// <summary>
+        /// The 3 bytes of a 24-bit value in the order of type: L/H/M for the LHM types, else
+        /// M/H/L. Bits above 24 are dropped.
+        /// </summary>
+        public static byte[] value24ToArray(long value, TABTYP type)
+        {
+            byte[] arr = new byte[] { (byte)(value >> 16), (byte)(value >> 8), (byte)value };
+            if (type == TABTYP.U_TABTYPE_3_BYTE_LHM || type == TABTYP.S_TABTYPE_3_BYTE_LHM) Array.Reverse(arr);
+            return arr;
+        }
+
+        /// <summary>
+        /// Reads one value of type at index of arr, as valueFromArray does, and moves index past
+        /// its bytes.
+        /// </summary>
+        public static long ArrayToValue(ref int index, byte[] arr, TABTYP type)
+        {
+            List<byte> l = arr.Skip(index).Take(4).ToList();
+            int count = l.Count;
+            long value = valueFromArray(ref l, type);
+            index += count - l.Count;
+            return value;
         }
 
                 
@@ -262,13 +366,29 @@ namespace dravivio
                         value |= unchecked((int)0xff000000);
                     arr.RemoveRange(0, 3);
                     break;
+                case TABTYP.U_TABTYPE_4_BYTE_TMHL:
+                    value = (uint)((arr[0] << 24) + (arr[1] << 16) + (arr[2] << 8) + (arr[3]));
+                    arr.RemoveRange(0, 4);
+                    break;
+                case TABTYP.S_TABTYPE_4_BYTE_TMHL:
+                    value = (arr[0] << 24) + (arr[1] << 16) + (arr[2] << 8) + (arr[3]);
+                    arr.RemoveRange(0, 4);
+                    break;
+                case TABTYP.U_TABTYPE_4_BYTE_LHMT:
+                    value = (uint)((arr[3] << 24) + (arr[2] << 16) + (arr[1] << 8) + (arr[0]));
+                    arr.RemoveRange(0, 4);
+                    break;
+                case TABTYP.S_TABTYPE_4_BYTE_LHMT:
+                    value = (arr[3] << 24) + (arr[2] << 16) + (arr[1] << 8) + (arr[0]);
+                    arr.RemoveRange(0, 4);
+                    break;
             }
             return value;
         }
 
         /// <summary>
         /// Maps a signed byte count to a table type, where a negative count means signed. swap
-        /// selects high-first (HL/MHL) over low-first (LH/LHM). Any count other than ±2, ±3 or -1,
+        /// selects high-first (HL/MHL/TMHL) over low-first (LH/LHM/LHMT). Any count other than ±2, ±3, ±4 or -1,
         /// including 0 and 1, gives unsigned 1 byte. GetNewTypeSize gives back the count, but not
         /// the byte order.
         /// </summary>
@@ -284,6 +404,8 @@ namespace dravivio
                     case -2: return TABTYP.S_TABTYPE_2_BYTE_HL;
                     case 3: return TABTYP.U_TABTYPE_3_BYTE_MHL;
                     case -3: return TABTYP.S_TABTYPE_3_BYTE_MHL;
+                    case 4: return TABTYP.U_TABTYPE_4_BYTE_TMHL;
+                    case -4: return TABTYP.S_TABTYPE_4_BYTE_TMHL;
                 }
             }
             else
@@ -296,8 +418,18 @@ namespace dravivio
                     case -2: return TABTYP.S_TABTYPE_2_BYTE_LH;
                     case 3: return TABTYP.U_TABTYPE_3_BYTE_LHM;
                     case -3: return TABTYP.S_TABTYPE_3_BYTE_LHM;
+                    case 4: return TABTYP.U_TABTYPE_4_BYTE_LHMT;
+                    case -4: return TABTYP.S_TABTYPE_4_BYTE_LHMT;
                 }
             }
+        }
+
+        /// <summary>
+        /// The type named by its text, as GetTableTypeIndex.
+        /// </summary>
+        public static TABTYP GetTableType(string TypeText)
+        {
+            return GetTableTypeIndex(TypeText);
         }
 
         public static string GetTableTypeText(int ttype, bool swap)
@@ -322,6 +454,10 @@ namespace dravivio
                 case TABTYP.U_TABTYPE_3_BYTE_LHM: return "Unsigned 3 byte L/H/M";
                 case TABTYP.S_TABTYPE_3_BYTE_LHM: return "Signed 3 byte L/H/M";
                 case TABTYP.TABTYPE_DKZParamTab: return "Dkz Parameters";
+                case TABTYP.U_TABTYPE_4_BYTE_TMHL: return "Unsigned 4 byte T/M/H/L";
+                case TABTYP.S_TABTYPE_4_BYTE_TMHL: return "Signed 4 byte T/M/H/L";
+                case TABTYP.U_TABTYPE_4_BYTE_LHMT: return "Unsigned 4 byte L/H/M/T";
+                case TABTYP.S_TABTYPE_4_BYTE_LHMT: return "Signed 4 byte L/H/M/T";
             }
             return "";
         }
@@ -347,6 +483,10 @@ namespace dravivio
                 case TABTYP.U_TABTYPE_3_BYTE_LHM: return 3;
                 case TABTYP.S_TABTYPE_3_BYTE_LHM: return 3;
                 case TABTYP.TABTYPE_DKZParamTab: return 1;
+                case TABTYP.U_TABTYPE_4_BYTE_TMHL: return 4;
+                case TABTYP.S_TABTYPE_4_BYTE_TMHL: return 4;
+                case TABTYP.U_TABTYPE_4_BYTE_LHMT: return 4;
+                case TABTYP.S_TABTYPE_4_BYTE_LHMT: return 4;
             }
             return 0;
         }
@@ -372,6 +512,10 @@ namespace dravivio
                 case TABTYP.U_TABTYPE_3_BYTE_LHM: return 3;
                 case TABTYP.S_TABTYPE_3_BYTE_LHM: return -3;
                 case TABTYP.TABTYPE_DKZParamTab: return 1;
+                case TABTYP.U_TABTYPE_4_BYTE_TMHL: return 4;
+                case TABTYP.S_TABTYPE_4_BYTE_TMHL: return -4;
+                case TABTYP.U_TABTYPE_4_BYTE_LHMT: return 4;
+                case TABTYP.S_TABTYPE_4_BYTE_LHMT: return -4;
             }
             return 0;
         }
@@ -397,6 +541,10 @@ namespace dravivio
                 case "Unsigned 3 byte L/H/M": return TABTYP.U_TABTYPE_3_BYTE_LHM;
                 case "Signed 3 byte L/H/M": return TABTYP.S_TABTYPE_3_BYTE_LHM;
                 case "Dkz Parameters": return TABTYP.TABTYPE_DKZParamTab;
+                case "Unsigned 4 byte T/M/H/L": return TABTYP.U_TABTYPE_4_BYTE_TMHL;
+                case "Signed 4 byte T/M/H/L": return TABTYP.S_TABTYPE_4_BYTE_TMHL;
+                case "Unsigned 4 byte L/H/M/T": return TABTYP.U_TABTYPE_4_BYTE_LHMT;
+                case "Signed 4 byte L/H/M/T": return TABTYP.S_TABTYPE_4_BYTE_LHMT;
             }
             return TABTYP.TABTYPE_NotDefined;
         }
@@ -488,7 +636,14 @@ namespace dravivio
                     value = ((value & 0x0000FF) << 16) + ((value & 0xFF0000) >> 16) + (value & 0x00FF00);
                     break;
                 case TABTYP.TABTYPE_DKZParamTab:
+                case TABTYP.U_TABTYPE_4_BYTE_TMHL:
+                case TABTYP.S_TABTYPE_4_BYTE_TMHL:
                     //nothing to do
+                    break;
+                case TABTYP.U_TABTYPE_4_BYTE_LHMT:
+                case TABTYP.S_TABTYPE_4_BYTE_LHMT:
+                    // Reverses the four low bytes, so 0x12345678 becomes 0x78563412.
+                    value = ((value & 0xFF) << 24) + ((value & 0xFF00) << 8) + ((value >> 8) & 0xFF00) + ((value >> 24) & 0xFF);
                     break;
             }
             return value;
@@ -500,7 +655,7 @@ namespace dravivio
         /// the text is read as decimal. Any exception, including a null string, is written to the
         /// console and 0 is returned.
         /// </summary>
-        public static long str2long(string s, TABTYP type)
+        public static long str2long(this string s, TABTYP type)
         {
             long val = 0;
             try
@@ -566,6 +721,14 @@ namespace dravivio
                             if ((val & 0x800000) > 0)
                                 val |= unchecked((int)0xff000000);
                             break;
+                        case TABTYP.U_TABTYPE_4_BYTE_TMHL:
+                        case TABTYP.U_TABTYPE_4_BYTE_LHMT:
+                            val = BitConverter.ToUInt32(bArr, 0);
+                            break;
+                        case TABTYP.S_TABTYPE_4_BYTE_TMHL:
+                        case TABTYP.S_TABTYPE_4_BYTE_LHMT:
+                            val = BitConverter.ToInt32(bArr, 0);
+                            break;
                     }
                 }
                 else if (s.IndexOf("0x") >= 0)
@@ -610,6 +773,14 @@ namespace dravivio
                             if ((val & 0x800000) > 0)
                                 val |= unchecked((int)0xff000000);
                             break;
+                        case TABTYP.U_TABTYPE_4_BYTE_TMHL:
+                        case TABTYP.U_TABTYPE_4_BYTE_LHMT:
+                            val = UInt32.Parse(s, NumberStyles.HexNumber);
+                            break;
+                        case TABTYP.S_TABTYPE_4_BYTE_TMHL:
+                        case TABTYP.S_TABTYPE_4_BYTE_LHMT:
+                            val = Int32.Parse(s, NumberStyles.HexNumber);
+                            break;
                     }
                 }            
                 else
@@ -645,6 +816,14 @@ namespace dravivio
                         case TABTYP.S_TABTYPE_3_BYTE_LHM:
                             val = newval < -0x800000 ? -0x800000 : newval > 0x7fffff ? 0x7fffff : newval;
                             break;
+                        case TABTYP.U_TABTYPE_4_BYTE_TMHL:
+                        case TABTYP.U_TABTYPE_4_BYTE_LHMT:
+                            val = newval < 0 ? 0 : newval > uint.MaxValue ? uint.MaxValue : newval;
+                            break;
+                        case TABTYP.S_TABTYPE_4_BYTE_TMHL:
+                        case TABTYP.S_TABTYPE_4_BYTE_LHMT:
+                            val = newval < int.MinValue ? int.MinValue : newval > int.MaxValue ? int.MaxValue : newval;
+                            break;
                     }
                 }
             }
@@ -655,13 +834,25 @@ namespace dravivio
             return val;
         }
 
+        public static string int2hex(long value)
+        {
+            return int2hex(value, TABTYP.TABTYPE_NotDefined, true);
+        }
+
         public static string int2hex(long value, TABTYP type)
         {
             return int2hex(value, type, true);
         }
 
+        // Extension form on a ushort field (flag.int2hex(type, true)); an extension method does not
+        // widen its receiver to long.
+        public static string int2hex(this ushort value, TABTYP type, bool x)
+        {
+            return int2hex((long)value, type, x);
+        }
+
         /// <summary>
-        /// Formats to exactly 2, 4 or 6 hex digits by keeping the rightmost ones. A negative long,
+        /// Formats to exactly 2, 4, 6 or 8 hex digits by keeping the rightmost ones. A negative long,
         /// such as -1, formats as 16 F's and is cut to "FF", "FFFF" or "FFFFFF". Unlisted types
         /// give just the prefix, or "" when x is false.
         /// </summary>
@@ -691,6 +882,13 @@ namespace dravivio
                 case TABTYP.S_TABTYPE_3_BYTE_LHM:
                     s = value.ToString("X6");
                     while (s.Length > 6) s = s.Remove(0, 1);
+                    break;
+                case TABTYP.U_TABTYPE_4_BYTE_TMHL:
+                case TABTYP.S_TABTYPE_4_BYTE_TMHL:
+                case TABTYP.U_TABTYPE_4_BYTE_LHMT:
+                case TABTYP.S_TABTYPE_4_BYTE_LHMT:
+                    s = value.ToString("X8");
+                    while (s.Length > 8) s = s.Remove(0, 1);
                     break;
             }
             if (x) s = "0x" + s;
@@ -739,7 +937,7 @@ namespace dravivio
         /// 6-digit half is parsed as a plain 3-byte hex value, so the LHM type does no byte
         /// swapping here. Text longer than 12 digits uses only its first 12, and bad text gives 0.
         /// </summary>
-        public static UInt64 parse2macUint64(string s)
+        public static UInt64 parse2macUint64(this string s)
         {
             try
             {
@@ -803,7 +1001,7 @@ namespace dravivio
             return 0;
         }
 
-        public static bool parse2bool(object s)
+        public static bool parse2bool(this object s)
         {
             if (s == null) return false;
             try
@@ -829,7 +1027,7 @@ namespace dravivio
             return 0;
         }
 
-        public static SByte parse2sbyte(object s)
+        public static SByte parse2sbyte(this object s)
         {
             if (s == null) return 0;
             try
@@ -906,7 +1104,7 @@ namespace dravivio
             return 0;
         }
 
-        public static float parse2float(object s)
+        public static float parse2float(this object s)
         {
             if (s == null) return 0;
             try
@@ -917,6 +1115,26 @@ namespace dravivio
             catch (Exception ex) { Console.WriteLine(ex.Message + " cid=0x100A"); }
             return 0;
         }
+
+        public static double parse2double(object s)
+        {
+            if (s == null) return 0;
+            try
+            {
+                if (s.ToString() == "") return 0;
+                return double.Parse(s.ToString());
+            }
+            catch (Exception ex) { Console.WriteLine(ex.Message + " cid=0x100D"); }
+            return 0;
+        }
+
+        // Extension forms (x.parse2int()). parse2int, parse2byte, parse2ushort and parse2uint are
+        // also called unqualified through "using static", which does not import extension
+        // methods, so these four keep their plain form and get a generic extension beside it.
+        public static int parse2int<T>(this T s) { return parse2int((object)s); }
+        public static byte parse2byte<T>(this T s) { return parse2byte((object)s); }
+        public static UInt16 parse2ushort<T>(this T s) { return parse2ushort((object)s); }
+        public static uint parse2uint<T>(this T s) { return parse2uint((object)s); }
 
         public static byte selTcu(DataRow row, string tcuNo)
         {
@@ -969,6 +1187,56 @@ namespace dravivio
             char[] charArray = new char[len];
             s.CopyTo(0, charArray, 0, Math.Min(len - 1, s.Length));
             return Encoding.UTF8.GetBytes(charArray);
+        }
+
+        /// <summary>
+        /// Start value of the 16-bit frame check sequence (FCS-16, RFC 1662).
+        /// </summary>
+        public const UInt16 INITFCS = 0xFFFF;
+
+        static readonly UInt16[] fcstab = fcsTable();
+
+        static UInt16[] fcsTable()
+        {
+            // Table of the reflected polynomial 0x8408 (x^16 + x^12 + x^5 + 1), as RFC 1662 builds it.
+            UInt16[] tab = new UInt16[256];
+            for (int b = 0; b < 256; b++)
+            {
+                int v = b;
+                for (int i = 0; i < 8; i++)
+                    v = (v & 1) != 0 ? (v >> 1) ^ 0x8408 : v >> 1;
+                tab[b] = (UInt16)v;
+            }
+            return tab;
+        }
+
+        /// <summary>
+        /// Adds one byte to the FCS-16 fcs. last complements the result, as RFC 1662 does before
+        /// the sum is sent after the last byte.
+        /// </summary>
+        public static UInt16 CalcFcs(UInt16 fcs, byte data, bool last)
+        {
+            fcs = (UInt16)((fcs >> 8) ^ fcstab[(fcs ^ data) & 0xFF]);
+            return last ? (UInt16)(fcs ^ 0xFFFF) : fcs;
+        }
+
+        /// <summary>
+        /// Adds a 16-bit check sum to the sum FCS, low byte first, as the sum arrays store it.
+        /// </summary>
+        public static UInt16 CalcSFcs(UInt16 fcs, UInt16 crc)
+        {
+            return CalcFcs(CalcFcs(fcs, (byte)crc, false), (byte)(crc >> 8), false);
+        }
+
+        /// <summary>
+        /// FCS-16 over all bytes of arr, started with INITFCS and not complemented, the same sum
+        /// CRC.calcTableCRC builds byte by byte. "123456789" gives 0x6F91.
+        /// </summary>
+        public static UInt16 calcArrayCRC(byte[] arr)
+        {
+            UInt16 fcs = INITFCS;
+            foreach (byte b in arr) fcs = CalcFcs(fcs, b, false);
+            return fcs;
         }
 
     }

@@ -1,7 +1,8 @@
 namespace fb_configurator.protocol
 {
 
-    using fb_configurator.utility.dbg_nest_unnest;
+    using utility;
+    using utility.dbg_nest_unnest;
     using System;
     using System.Collections.Generic;
     using System.Threading;
@@ -661,7 +662,7 @@ namespace fb_configurator.protocol
 
       public void DoSequenceEvents()
       {
-        FormFb.myApplicationDoEvents(logMessage: "step");
+        FormFb.myApplicationDoEvents(reason: "step");
         // Nothing is sent while a program is being compiled; queued packets belong to the Prog
         // being built.
         if (0 == m_compiling) doStep();
@@ -693,7 +694,7 @@ namespace fb_configurator.protocol
           while (m_timeoutTimer.Enabled)
           {
             System.Threading.Thread.Sleep(100);
-            FormFb.myApplicationDoEvents(logMessage: "wait for response");
+            FormFb.myApplicationDoEvents(reason: "wait for response");
           }
         }
       }

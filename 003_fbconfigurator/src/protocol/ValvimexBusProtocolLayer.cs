@@ -1,4 +1,4 @@
-using fb_altadex;
+using altadex;
 using System;
 using utility;
 

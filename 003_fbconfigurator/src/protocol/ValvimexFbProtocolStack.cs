@@ -1,6 +1,5 @@
-using fb_altadex;
-using fb_configurator.dravivio;
-using fb_configurator.utility.dbg_nest_unnest;
+using dravivio;
+using utility.dbg_nest_unnest;
 using System;
 using System.IO.Ports;
 using System.Timers;
@@ -16,6 +15,21 @@ namespace fb_configurator.protocol
     /// </summary>
     public class ValvimexFbProtocolStack : ProtocolStack
     {
+        /// <summary>Packet types (first body byte) by the Opcode values of the RCP messages.</summary>
+        public enum pktType : byte
+        {
+            ECHO = Opcode.ECHO,
+            TEST = Opcode.TEST,
+            INFO = Opcode.INFO,
+            VCOM_CMD = Opcode.READ_EEPROM,
+            VCOM_WRITE = Opcode.WRITE_EEPROM,
+            VCOM_CLEAR = Opcode.CLEAR_EEPROM,
+            VCOM_DATA = Opcode.INFRARED,
+            VCOM_IRDA = Opcode.IRDA,
+            VCOM_BT = Opcode.BLUETOOTH,
+            IO_CMD = Opcode.IO,
+        }
+
         System.Timers.Timer m_pollTimer;
         SerialPort m_serialPort;
         Control m_threadForm;
@@ -71,7 +85,7 @@ namespace fb_configurator.protocol
             m_lastDebugSequenceLayer = null;
 
             ////LOWER_BOTTOM_FIRST
-            m_sequenceLayer = new SequenceLayer(this.m_threadForm, isSendStateReady : true);
+            m_sequenceLayer = new SequenceLayer(this.m_threadForm, Blocking : true);
             AddLayer(m_sequenceLayer, Placement.TOP, null);
 
             m_valvimexRcpProtocolLayer = new ValvimexRcpProtocolLayer();

@@ -153,7 +153,14 @@ namespace altadex
             int bytesNeeded = 0;
             // The first call passes no buffer and only learns the required size. It must fail with
             // code 122. Any other result, including an empty table, throws.
-            int result = GetIpNetTable(IntPtr.Zero, ref bytesNeeded, false);
+            int result;
+            try { result = GetIpNetTable(IntPtr.Zero, ref bytesNeeded, false); }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                // No IpHlpApi (Linux/Mono): the kernel's ARP table holds the same IP/MAC pairs.
+                scan(System.IO.File.ReadAllText("/proc/net/arp"));
+                return;
+            }
 
             if (result != ERROR_INSUFFICIENT_BUFFER)
             {
@@ -206,6 +213,22 @@ namespace altadex
             {
                 // Also runs when the allocation failed. Freeing IntPtr.Zero does nothing.
                 Marshal.FreeCoTaskMem(buffer);
+            }
+        }
+
+        /// <summary>
+        /// Fills arpList from the text of /proc/net/arp (header line, then
+        /// "IP  HW-type  Flags  HW-address  Mask  Device" per row).
+        /// </summary>
+        public void scan(string procNetArp)
+        {
+            arpList.Clear();
+            foreach (var line in procNetArp.Split('\n'))
+            {
+                var col = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                IPAddress ip;
+                if (col.Length < 4 || !IPAddress.TryParse(col[0], out ip)) continue;
+                arpList.Add(new Sarp() { ip = ip, mac = DRAVIVIO.parse2macUint64(col[3].Replace(":", "")) });
             }
         }
 

@@ -380,6 +380,15 @@ namespace altadex
         }
 
         /// <summary>
+        /// Prüft, ob ein Datenblock (GVL.mcu_state) von der SPS gelesen werden kann
+        /// </summary>
+        public bool checkStream()
+        {
+            try { return getBytes("GVL.mcu_state", 1).Length == 1; }
+            catch (Exception ex) { Console.WriteLine(ex.Message); return false; }
+        }
+
+        /// <summary>
         /// schreibt 16-Bit-cmd-Befehl in SPS
         /// </summary>
         public void writeCMD(ushort cmd)

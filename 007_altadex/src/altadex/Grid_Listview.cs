@@ -14,7 +14,13 @@ namespace altadex
         NoAnimation = 0,
         High = 1,
         Medium = 2,
-        Low = 3
+        Low = 3,
+        // further names the DropDownPanel callers use (001, 003, 004)
+        SuperSlow = 4,
+        None = NoAnimation, Immediate = NoAnimation,
+        Fast = High, Realtime = High, Colibry = High,
+        Normal = Medium, Default = Medium, MEDIUM = Medium,
+        Slow = Low
     }
 
     /// <summary>
@@ -25,7 +31,14 @@ namespace altadex
         Both = 0,
         LinesOnly = 1,
         FillingOnly = 2,
-        None = 3
+        None = 3,
+        // further names the DropDownPanel callers use (001, 003, 004)
+        Text = 4,
+        BolderText = 5,
+        TextOnly = Text,
+        Border = LinesOnly, Simple = LinesOnly,
+        OutlineAndGlow = Both,
+        Darken = FillingOnly, Color = FillingOnly, HEADER = FillingOnly
     }
 
     /// <summary>

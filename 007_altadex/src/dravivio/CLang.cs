@@ -27,6 +27,10 @@ namespace dravivio
 		public static string source = "altadex.Resources";
 		public static string language = "en-GB";
 		/// <summary>
+		/// Error log file of a program; null while none is open.
+		/// </summary>
+		public static System.IO.StreamWriter errFile = null;
+		/// <summary>
 		/// erstellt eine Liste alle Lokalisierbaren Windows-Controls bzw. alle Controls die keinen Lokalisierungseintrag
 		/// haben.Der String mit dem Key FormName beinhaltet dann wiederum alle Controls. So kann man Felder einfach im Quelltext 
 		/// einfügen ohne das man den Text aller Formular-Komponenten von Hand editieren muss.
@@ -277,7 +281,11 @@ namespace dravivio
 			else
 				return MessageBox.Show(owner, str[0], str[1], btn, icon);
 		}
-		public static DialogResult ErrorDlg(string varName, IWin32Window owner, params Object[] pars)
+		public static DialogResult MsgDlg(string varName, params Object[] pars)
+		{
+			return MsgDlg(varName, pars, MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+		public static DialogResult ErrorDlg(string varName, IWin32Window owner = null, params Object[] pars)
 		{
 			string[] str = getDlgStrings(varName, pars);
 			return MessageBox.Show(owner, str[0], str[1], MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -451,11 +459,76 @@ namespace dravivio
 			changeCaptions(c, projectName);
 
 		}
-		public static Object getIcon(string varName)
+		public static Icon getIcon(string varName)
 		{
 			ResourceManager rm = new ResourceManager(source + ".Icons", Assembly.GetExecutingAssembly());
-			// Returns null for a missing key. Callers cast the object to the type they expect.
-			return rm.GetObject(varName);
+			// Returns null for a missing key.
+			return (Icon)rm.GetObject(varName);
+		}
+		/// <summary>
+		/// Translates a text of the given context: the Captions key is context + "_" + text, else the
+		/// Messages key text; without a (non-empty) entry the text stays. With backTranslate a translated text is turned back
+		/// into its source text. values fill {0}, {1} ... of the result.
+		/// </summary>
+		public static string tl8(string text, string context, Object[] values, bool backTranslate)
+		{
+			string res = text;
+			ResourceManager rm = new ResourceManager(source + ".Captions", Assembly.GetExecutingAssembly());
+			string prefix = context + "_";
+			if (!backTranslate)
+			{
+				string tr = rm.GetString(prefix + text);
+				// A text that is a Messages key (e.g. "dlg_0009") gives that message.
+				if (string.IsNullOrEmpty(tr)) tr = getString(text);
+				if (!string.IsNullOrEmpty(tr)) res = tr;
+			}
+			else
+			{
+				foreach (System.Collections.DictionaryEntry e in rm.GetResourceSet(Thread.CurrentThread.CurrentUICulture, true, true))
+					if (e.Key.ToString().StartsWith(prefix) && text.Equals(e.Value)) { res = e.Key.ToString().Substring(prefix.Length); break; }
+			}
+			if (values == null) return res;
+			try { return string.Format(res, values); }
+			catch (FormatException ex) { Console.WriteLine(ex.Message + " cid=0x100E"); return res; }
+		}
+		public static string tl8(string text, string context, bool backTranslate)
+		{
+			return tl8(text, context, null, backTranslate);
+		}
+		/// <summary>
+		/// Localises a form, as changeCaptions.
+		/// </summary>
+		public static void tl8(Control ctrl, string FormName)
+		{
+			changeCaptions(ctrl, FormName);
+		}
+		/// <summary>
+		/// Localises a form and translates the tooltip and error texts its controls carry.
+		/// </summary>
+		public static void tl8(Control ctrl, string FormName, ToolTip toolTips, ErrorProvider errorProvider, string context, bool backTranslate)
+		{
+			if (FormName != null) changeCaptions(ctrl, FormName);
+			foreach (Control c in ctrl.Controls)
+			{
+				if (toolTips != null && toolTips.GetToolTip(c) != "") toolTips.SetToolTip(c, tl8(toolTips.GetToolTip(c), context, backTranslate));
+				if (errorProvider != null && errorProvider.GetError(c) != "") errorProvider.SetError(c, tl8(errorProvider.GetError(c), context, backTranslate));
+				tl8(c, null, toolTips, errorProvider, context, backTranslate);
+			}
+		}
+		/// <summary>
+		/// Message box with a translated text ("body|title" as in the Messages).
+		/// </summary>
+		public static DialogResult tl8dialog(string text, string context, Object[] values = null, MessageBoxButtons btn = MessageBoxButtons.OK, MessageBoxIcon icon = MessageBoxIcon.None, bool backTranslate = false)
+		{
+			string msg = tl8(text, context, values, backTranslate);
+			string title = "";
+			int titleIndex = msg.IndexOf("|");
+			if (titleIndex >= 0)
+			{
+				title = msg.Substring(titleIndex + 1);
+				msg = msg.Substring(0, titleIndex);
+			}
+			return MessageBox.Show(msg, title, btn, icon);
 		}
 
 	}

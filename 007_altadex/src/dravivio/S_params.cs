@@ -14,6 +14,14 @@ namespace dravivio
 		/// A const is not an instance field, so it is never stored with a serialized project.
 		/// </summary>
 		public const byte MAX_TYP = 50;
+		/// <summary>
+		/// Values of packet_type_up/packet_type_down.
+		/// </summary>
+		public static class PACKET_TYPES
+		{
+			public const byte SHORT = 1;
+			public const byte LONG = 2;
+		}
 			
 		public string prj_name = "Neues Projekt";
 		public byte act_plant_tables = 4;

@@ -50,7 +50,8 @@ namespace ProfinetSlave
             foreach (ICaptureDevice device in CaptureDeviceList.Instance)
             {
                 Console.WriteLine(device.Description);
-                deviceList.Add(device.Description);
+                // libpcap on Linux gives no description for ordinary interfaces: show the name then
+                deviceList.Add(string.IsNullOrEmpty(device.Description) ? device.Name : device.Description);
             }
         }
 
@@ -575,7 +576,7 @@ namespace ProfinetSlave
                                                     {
                                                         wrqHeader.Decode(data);
 
-                                                        if (wrqHeader.Index <= 0xFF)
+                                                        if ((ushort)wrqHeader.Index <= 0xFF)
                                                         {
                                                             if (processPNWriteReq != null )
                                                                 processPNWriteReq(new CWriteRequest(wrqHeader, data, 1500));
@@ -607,7 +608,7 @@ namespace ProfinetSlave
 
                                         Thread.Sleep(80);
 
-                                        if (rrqHeader.Index <= 0xFF)
+                                        if ((ushort)rrqHeader.Index <= 0xFF)
                                         {
                                             CReadRequest rReq = new CReadRequest(rrqHeader, 1500);
 

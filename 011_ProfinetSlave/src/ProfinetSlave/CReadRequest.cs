@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 
 using Profinet;
-using Profinet.ProfinetIO;
+using static Profinet.ProfinetIO;
 
 namespace ProfinetSlave {
     public class CReadRequest {
@@ -111,7 +111,7 @@ namespace ProfinetSlave {
         /// 0x01 gives high byte 0x00 and any other state gives 0x80; for example, state 3 with 4
         /// bytes yields 6 bytes starting 0x80, 0x03.
         /// </summary>
-        public void setAnswer(byte state, Byte[]  buffer) {
+        public void setAnswer(byte state, Byte[]  buffer = null) {
             Byte[] b = buffer == null ? new byte[] { } : buffer;
             state_lb = state;
             state_hb = (byte)(state == 0x01 ? 0x00 : 128);

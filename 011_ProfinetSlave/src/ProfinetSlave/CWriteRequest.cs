@@ -3,7 +3,7 @@ using System.Linq;
 using System.IO;
 
 using Profinet;
-using Profinet.ProfinetIO;
+using static Profinet.ProfinetIO;
 
 namespace ProfinetSlave {
     public class CWriteRequest {

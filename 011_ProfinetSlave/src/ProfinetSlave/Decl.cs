@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 using Profinet;
-using Profinet.ProfinetIO;
+using static Profinet.ProfinetIO;
 
 namespace ProfinetSlave {
     /// <summary>
@@ -19,6 +19,14 @@ namespace ProfinetSlave {
         fcs = 4,
         block_len = 5,
         data_len = 6,
+        /// <summary>
+        /// Checks of the map against the PLC's command image: blocks of different transfers mixed,
+        /// TCU range, vehicle record length, unknown vehicle number.
+        /// </summary>
+        NET_ERRORS_CONSISTENCE = 7,
+        NET_ERRORS_STRUCT_TCU = 8,
+        NET_ERRORS_STRUCT_VEH = 9,
+        NET_ERRORS_STRUCT_UNKNOWN_VEH = 10,
     }
 
     /// <summary>

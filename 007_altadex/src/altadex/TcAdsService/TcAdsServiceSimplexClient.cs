@@ -1,4 +1,4 @@
-namespace rentaLin.TcAdsService {
+namespace altadex.TcAdsService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class TcAdsServiceSimplexClient : System.ServiceModel.ClientBase<ITcAdsServiceSimplex>, ITcAdsServiceSimplex {

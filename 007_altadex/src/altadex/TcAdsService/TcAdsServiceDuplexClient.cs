@@ -1,4 +1,4 @@
-namespace rentaLin.TcAdsService {
+namespace altadex.TcAdsService {
     using System.ServiceModel;
     
     

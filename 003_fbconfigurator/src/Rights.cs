@@ -1,0 +1,59 @@
+using System.Data;
+
+namespace fb_configurator
+{
+    /// <summary>
+    /// The rights of the user levels 1..5, kept in the rights table of the project's data set
+    /// (row id = action, columns user1..user5). The fields are the action ids.
+    /// </summary>
+    public class Rights
+    {
+        public byte user_edit = 1;
+        public byte use = 2;
+        public byte super_use = 3;
+        public byte expert_use = 4;
+
+        private DS dSet;
+
+        public Rights()
+        {
+        }
+
+        /// <summary>
+        /// Fills the rights rows that the table lacks: use for every level, super_use for levels
+        /// 1..3, expert_use for 1..2 and user_edit for level 1.
+        /// </summary>
+        public Rights(DS dSet)
+        {
+            this.dSet = dSet;
+            addDefault(user_edit, "user_edit", 1);
+            addDefault(use, "use", 5);
+            addDefault(super_use, "super_use", 3);
+            addDefault(expert_use, "expert_use", 2);
+        }
+
+        private void addDefault(byte id, string name, int upToLevel)
+        {
+            if (dSet.rights.Select("id = " + id).Length > 0)
+                return;
+            dSet.rights.Rows.Add(id, name, upToLevel >= 1, upToLevel >= 2, upToLevel >= 3, upToLevel >= 4, upToLevel >= 5);
+        }
+
+        /// <summary>
+        /// Levels outside 0..5 and unknown actions are denied, and level 0 is always allowed.
+        /// </summary>
+        public bool can(int level, int action)
+        {
+            if (level < 0 || level > 5)
+                return false;
+            if (level == 0)
+                return true;
+            if (dSet == null)
+                return false;
+            DataRow[] rows = dSet.rights.Select("id = " + action.ToString());
+            if (rows.Length == 0)
+                return false;
+            return rows[0]["user" + level.ToString()].ToString() == "True";
+        }
+    }
+}

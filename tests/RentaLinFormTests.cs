@@ -1,0 +1,274 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EnCryptDecrypt;
+using rentaLin;
+using Xunit;
+
+namespace suite.tests
+{
+    /// <summary>004 rentaLin: the main window (FormTabellen), the map (FormMap) and the DXF import, through their own members.</summary>
+    [Collection("forms")]
+    public class RentaLinFormTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "rentalin_form_" + Guid.NewGuid().ToString("N"));
+
+        public RentaLinFormTests() { Directory.CreateDirectory(dir); }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        const BindingFlags all = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        static object F(object o, string n) { return o.GetType().GetField(n, all).GetValue(o); }
+        static object Call(object o, string m, params object[] a) { return o.GetType().GetMethod(m, all).Invoke(o, a); }
+
+        /// <summary>A new project as Project ▸ New makes it, without the password/options dialogs.</summary>
+        static FormTabellen NewProject()
+        {
+            var ft = new FormTabellen(new string[0]);
+            Call(ft, "newProject", false);
+            return ft;
+        }
+
+        /// <summary>Four chained segments of TCU 1 with start/end and map coordinates.</summary>
+        static void Plant(DS ds)
+        {
+            for (int i = 1; i <= 4; i++)
+            {
+                var r = ds.segments.FindByid(100 + i);
+                r.start = (uint)(1 + (i - 1) * 1000); r.end = (uint)(i * 1000); r.laenge = 1000; r.pos_pt = (ushort)(100 + i);
+                r.n1 = (ushort)(i < 4 ? 101 + i : 0); r.p1 = (ushort)(i > 1 ? 99 + i : 0);
+                double x0 = (i - 1) * 3000;
+                r.xstart = x0; r.ystart = 2000; r.xp1 = x0 + 1000; r.yp1 = 2000; r.xp2 = x0 + 2000; r.yp2 = 2000; r.xend = x0 + 3000; r.yend = 2000;
+            }
+        }
+
+        string Save(FormTabellen ft, string name)
+        {
+            string file = Path.Combine(dir, name);
+            ft.GetType().GetField("xmlfile", all).SetValue(ft, file);
+            Assert.True(ft.saveIdm());
+            return file;
+        }
+
+        [Fact]
+        public void NewProjectSavedAndOpenedAgainKeepsItsRowsAndBuildsTheTabs()
+        {
+            var ft = NewProject();
+            Plant(ft.dSet);
+            ft.dSet.segments.FindByid(103).text = "Weiche";
+            string file = Save(ft, "p.idm");
+
+            var ft2 = new FormTabellen(new string[0]);
+            Assert.True(ft2.loadProject(file));
+            Assert.Equal(ft.dSet.segments.Count, ft2.dSet.segments.Count);
+            Assert.Equal(3000u, ft2.dSet.segments.FindByid(103).end);
+            Assert.Equal("Weiche", ft2.dSet.segments.FindByid(103).text);
+            Assert.Equal(2000.0, ft2.dSet.segments.FindByid(104).ystart);
+            Assert.Equal(32, ft2.dSet.table_defs.Count);
+            // status and plant tab plus one tab per used parameter table
+            Assert.Equal(2 + ft2.dSet.table_defs.Count(x => x.mode != "Not Used" && x.show), ((TabControl)F(ft2, "tabControl1")).TabCount);
+            Assert.Contains(file, ft2.Text);
+        }
+
+        [Fact]
+        public void LoginRefusesAWrongPasswordAndAcceptsTheRightOne()
+        {
+            var ft = NewProject();
+            ft.dSet.benutzer.Rows.Add(new object[] { 7, 2, "meier", Crypt.Encrypt("geheim") });
+            string file = Save(ft, "users.idm");
+
+            int logins = 0, errors = 0;
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f is FormLoginDlg d && d.Visible)
+                    {
+                        ((ComboBox)F(d, "cb_name")).Text = "meier";
+                        ((TextBox)F(d, "tb_pw")).Text = ++logins == 1 ? "falsch" : "geheim";
+                        Call(d, "btnOK_Click", null, EventArgs.Empty);
+                    }
+                    else if (!(f is FormLoginDlg) && f.Modal && f.Visible)
+                    {
+                        errors++;   // the error box of the refused password
+                        f.Close();
+                    }
+                }
+            };
+            t.Start();
+            var ft2 = new FormTabellen(new string[0]);
+            bool ok = ft2.loadProject(file);
+            t.Stop();
+            Assert.True(ok);
+            Assert.Equal(2, logins);
+            Assert.Equal(1, errors);
+            Assert.Equal(2, FormTabellen.userLvl);
+        }
+
+        [Fact]
+        public void TheRightsOfTheUserLevelGateTheMenus()
+        {
+            var ft = NewProject();
+            var prjEdit = ft.dSet.rights.FindByid(Rights.prj_edit);
+            FormTabellen.userLvl = 3;
+            prjEdit.user3 = false;
+            Call(ft, "set_buttons");
+            Assert.False(((ToolStripMenuItem)F(ft, "menu_options_project")).Enabled);
+            Assert.False(((Button)F(ft, "btn_options_project")).Enabled);
+            prjEdit.user3 = true;
+            Call(ft, "set_buttons");
+            Assert.True(((ToolStripMenuItem)F(ft, "menu_options_project")).Enabled);
+        }
+
+        [Fact]
+        public void MapShowsTheSegmentsWithCoordinatesAndSplitsOne()
+        {
+            var ft = NewProject();
+            Plant(ft.dSet);
+            var map = new FormMap(ft, false, true, true, ft.consoleWrite);
+            map.Rebuild();
+            Assert.Equal(4, map.segs_map.Count);
+
+            Call(map, "splitSeg", map.segs_map.First(x => x.seg_id == 102));
+            var a = ft.dSet.segments.FindByid(102);
+            var b = ft.dSet.segments.FindByid(a.n1);
+            Assert.Equal(1u, b.tcu_no);
+            Assert.Equal(a.end + 1, b.start);
+            Assert.Equal(2000u, b.end);
+            Assert.Equal((ushort)102, b.p1);
+            Assert.Equal((ushort)103, b.n1);
+            Assert.Equal(b.id, ft.dSet.segments.FindByid(103).p1);
+            Assert.Equal(5, map.segs_map.Count);
+        }
+
+        [Fact]
+        public void MapDeletesASegmentAndUnlinksItsNeighbours()
+        {
+            var ft = NewProject();
+            Plant(ft.dSet);
+            var map = new FormMap(ft, false, true, true, ft.consoleWrite);
+            map.Rebuild();
+            var seg = map.segs_map.First(x => x.seg_id == 102);
+            map.segs_sel.Add(seg);
+            Call(map, "deleteSeg", seg);
+            var r = ft.dSet.segments.FindByid(102);
+            Assert.Equal(0u, r.start);
+            Assert.Equal(0.0, r.xend);
+            Assert.Equal((byte)2, r.seg_no);
+            Assert.Equal((ushort)0, ft.dSet.segments.FindByid(101).n1);
+            Assert.Equal((ushort)0, ft.dSet.segments.FindByid(103).p1);
+            Assert.DoesNotContain(seg, map.segs_map);
+            Assert.Empty(map.segs_sel);
+        }
+
+        static string Dxf(params string[] entities)
+        {
+            return "0\nSECTION\n2\nENTITIES\n" + string.Join("", entities) + "0\nENDSEC\n0\nEOF\n";
+        }
+        static string Line(string layer, double x1, double y1, double x2, double y2)
+        {
+            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "0\nLINE\n8\n{0}\n10\n{1}\n20\n{2}\n30\n0\n11\n{3}\n21\n{4}\n31\n0\n", layer, x1, y1, x2, y2);
+        }
+        static string Text(string layer, double x, double y, string value)
+        {
+            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "0\nTEXT\n8\n{0}\n10\n{1}\n20\n{2}\n30\n0\n40\n50\n1\n{3}\n", layer, x, y, value);
+        }
+
+        [Fact]
+        public void DxfPlanImportsIntoChainedSegments()
+        {
+            var ft = NewProject();
+            // one track of TCU 1 cut by a divider into two routes, their position point texts and a start marker
+            string file = Path.Combine(dir, "plan.dxf");
+            File.WriteAllText(file, Dxf(Line("Gleis1", 0, 0, 2000, 0), Line("Trenner", 1000, -50, 1000, 50),
+                Text("Pos", 500, 60, "101"), Text("Pos", 1500, 60, "102"),
+                Line("Start", 50, -50, 50, 50), Text("Start", 0, -100, "S1")));
+            var dlg = new FormDxfImport(ft, ft.pars);
+            dlg.loadDxf(file);
+            dlg.GetType().GetField("check_show_segs", all).GetValue(dlg).GetType().GetProperty("Checked").SetValue(dlg.GetType().GetField("check_show_segs", all).GetValue(dlg), false);
+            dlg.evaluate();
+            dlg.createSegments();
+            var segs = (DS.segmentsDataTable)dlg.mySegments;
+            var a = segs.FindByid(101);
+            var b = segs.FindByid(102);
+            Assert.Equal(1u, a.start);
+            Assert.Equal(1000u, a.end);
+            Assert.Equal((ushort)101, a.pos_pt);
+            Assert.Equal((short)1, a.start_seg_no);
+            Assert.Equal((ushort)102, a.n1);
+            Assert.Equal(1001u, b.start);
+            Assert.Equal(2000u, b.end);
+            Assert.Equal((ushort)101, b.p1);
+            Assert.Equal((ushort)102, b.pos_pt);
+            Assert.True(b.xend > b.xstart);
+        }
+
+        static int FreePort()
+        {
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            int p = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return p;
+        }
+
+        [Fact]
+        public void SimulationServesThePlcItsVehiclesAndTakesItsCommands()
+        {
+            var ft = NewProject();
+            Plant(ft.dSet);
+            ft.pars.spsn[0].port_cycl = (ushort)FreePort();
+            ft.pars.spsn[0].port_acycl = (ushort)FreePort();
+            var map = new FormMap(ft, false, true, true, ft.consoleWrite);
+            map.Rebuild();
+            ((ToolStripMenuItem)F(map, "menu_virtin_activate")).Checked = true;
+            ((RadioButton)F(map, "rb_tcp_server")).Checked = true;
+            Call(map, "start_virtin");
+            var plc = new SPS_Simu.TCP_cyclic(new SPS_Simu.DSet(), ft.pars);
+            try
+            {
+                // simulated vehicle 5 on segment 102
+                map.segs_sel.Add(map.segs_map.First(x => x.seg_id == 102));
+                ((ToolStripTextBox)F(map, "menu_virtin_veh_txt")).Text = "5";
+                Call(map, "menu_virtin_veh_add_Click", F(map, "menu_virtin_veh_add"), EventArgs.Empty);
+
+                // the PLC (012's cyclic client) enables TCU 1 (bits 0, 4, 5) and commands vehicle 5
+                var ds = (SPS_Simu.DSet)F(plc, "dS");
+                ds.cycl_cmd_tcus.Addcycl_cmd_tcusRow(1, "31");
+                var f = ds.cycl_cmd_fz.Newcycl_cmd_fzRow();
+                f.nr = "5"; f.a = "1F"; f.b = "01"; f.c = "00"; f.d = "00";
+                ds.cycl_cmd_fz.Addcycl_cmd_fzRow(f);
+                int cnt = 0;
+                Assert.True(plc.open("127.0.0.1", ft.pars.spsn[0].port_cycl, ref cnt));
+                string state = "";
+                var veh = ft.dSet.fz.FindByfz_no(5);
+                for (int i = 0; i < 100 && (veh.cmd_a != 0x1F || ds.fz_stat.Select("nr = 5").Length == 0); i++)
+                {
+                    plc.send(new byte[8], 0x01, ft.pars.endian_sps == 0);
+                    System.Threading.Thread.Sleep(20);
+                    Call(map, "ton_process_data_Tick", null, EventArgs.Empty);
+                    plc.update(ref state, 0, out ushort[] st);
+                }
+                Assert.Equal(0x1F, veh.cmd_a);
+                Assert.Equal(0x01, veh.cmd_b);
+                var rows = (SPS_Simu.DSet.fz_statRow[])ds.fz_stat.Select("nr = 5");
+                Assert.Single(rows);
+                Assert.Equal(1u, (uint)rows[0].tcu);
+                Assert.InRange(rows[0].pos1, 1001u, 2000u);
+            }
+            finally
+            {
+                plc.close();
+                Call(map, "virtin_stop");
+                map.tcp.closeServers();
+            }
+        }
+    }
+}

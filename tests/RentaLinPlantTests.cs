@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using dravivio;
+using rentaLin;
+using Xunit;
+
+namespace suite.tests
+{
+    /// <summary>004 rentaLin: the offline jobs of the main window (plant check, CRCs, DKZ import).</summary>
+    [Collection("forms")]   // FormTabellen.imexport and userLvl are static: one test at a time (as RentaLinFormTests)
+    public class RentaLinPlantTests
+    {
+        const BindingFlags BF = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        internal static object Call(object o, string m, params object[] a) { return o.GetType().GetMethod(m, BF).Invoke(o, a); }
+        internal static T Fld<T>(object o, string n) { return (T)o.GetType().GetField(n, BF).GetValue(o); }
+
+        /// <summary>The main window with a new project from the default tables (File ▸ New without its dialogs).</summary>
+        internal static FormTabellen NewProjectForm()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;   // as Program.Main
+            var ft = new FormTabellen();
+            Call(ft, "newProject", false);
+            return ft;
+        }
+
+        static string Log(FormTabellen ft) { return Fld<RichTextBox>(ft, "txt_log_main").Text; }
+
+        [Fact]
+        public void PlantCheckFindsOverlappingSegments()
+        {
+            using (var ft = NewProjectForm())
+            {
+                var a = ft.dSet.segments.FindByid(101); a.start = 1; a.end = 500; a.n1 = 102;
+                var b = ft.dSet.segments.FindByid(102); b.start = 400; b.end = 900; b.p1 = 101;
+                Call(ft, "btn_plant_test_Click", null, EventArgs.Empty);
+                string log = Log(ft);
+                Assert.Contains(CLang.getMsgStrings("msg_0035", "102", "101"), log);
+                Assert.Contains(CLang.getMsgStrings("msg_0027", "2", "0", "2"), log);   // 2 critical, 2 lengths corrected
+                Assert.Equal(500u, a.laenge);
+            }
+        }
+
+        [Fact]
+        public void TableCrcFollowsTheTableValues()
+        {
+            using (var ft = NewProjectForm())
+            {
+                Func<DS.tables_crcRow> crc2 = () => ft.dSet.tables_crc.Cast<DS.tables_crcRow>().Single(r => r.tabIndex == 2);
+                // the sum CRC of TCU 1 (its client row) covers the CRCs of tables 1..20
+                Func<DS.tables_crcRow> sum1 = () => ft.dSet.tables_crc.Cast<DS.tables_crcRow>().Single(r => r.tabIndex == 0 && r.tcu_no == 1);
+                string before = crc2().crc_pc, sumBefore = sum1().scrc_pc;
+                Assert.NotEqual("0xFFFF", before);
+                var row = ft.dSet.data.Cast<DS.dataRow>().First(r => r.tabIndex == 2);
+                row.value_dec = 4711;
+                Call(ft, "refreshALLCRCs");
+                Assert.NotEqual(before, crc2().crc_pc);
+                Assert.NotEqual(sumBefore, sum1().scrc_pc);
+                row.value_dec = 0;
+                Call(ft, "refreshALLCRCs");
+                Assert.Equal(before, crc2().crc_pc);
+                Assert.Equal(sumBefore, sum1().scrc_pc);
+            }
+        }
+
+        static string Tab(params int[] values)
+        {
+            return "20:" + string.Concat(values.Select(v => "[" + v + "]"));
+        }
+
+        [Fact]
+        public void DkzProjectIsImported()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "rl_dkz_" + Guid.NewGuid().ToString("N"));
+            string dkz = Path.Combine(root, "Line1.dkz");
+            Directory.CreateDirectory(dkz);
+            try
+            {
+                File.WriteAllText(Path.Combine(root, "Line1.inf"), "1:[DKZ]\r\n2:[Line1]\r\n3:[-]\r\n");
+                var glob = new StringBuilder("1:[Global]\r\n");
+                string[] p = { "1", "1", "50", "650", "0", "0", "0", "0", "0", "1", "0", "0", "0", "0" };  // lines 1..14
+                foreach (var v in p) glob.Append("[" + v + "]\r\n");
+                for (int t = 1; t <= 32; t++)                    // lines 15..46: [bytes][mode][name][type]
+                    glob.Append(t == 2 ? "[8][1][Abstaende][6]\r\n" : t == 21 ? "[240][1][Anlage][12]\r\n" : "[0][0][-][2]\r\n");
+                File.WriteAllText(Path.Combine(dkz, "GlobPrj.inf"), glob.ToString());
+                File.WriteAllText(Path.Combine(dkz, "00_02_00.tab"), Tab(0x10, 0x00, 0x20, 0x00, 0x30, 0x00, 0x40, 0x01));
+                var seg = new int[240];                          // segment 1: pos_pt 7, start 100, end 599, n1 -> segment 2
+                seg[0] = 7; seg[6] = 100; seg[9] = 0x57; seg[10] = 0x02; seg[14] = 2;
+                File.WriteAllText(Path.Combine(dkz, "01_21_00.tab"), Tab(seg));
+                File.WriteAllText(Path.Combine(dkz, "01_00_00.tab"), Tab(new int[188]));
+
+                using (var ft = NewProjectForm())
+                {
+                    // what menu_import_dkz_Click does once the *.inf file is chosen
+                    var imp = new DKZImport(ft.dSet, Path.Combine(root, "Line1.inf"), ft.consoleWrite, ft.pars);
+                    Assert.True(imp.importPara());
+                    ft.dSet.data.Clear();
+                    Call(ft, "editProject", false);
+                    imp.pars = ft.pars;
+                    Assert.True(imp.importTables());
+
+                    Assert.Equal(50, ft.pars.max_veh_no);
+                    var def = ft.dSet.table_defs.Cast<DS.table_defsRow>().Single(r => r.tab_id == 2);
+                    Assert.Equal("Used", def.mode); Assert.Equal(4, def.count); Assert.Equal("Abstaende", def.name);
+                    var vals = ft.dSet.data.Cast<DS.dataRow>().Where(r => r.tabIndex == 2).OrderBy(r => r.id).Select(r => r.value_dec);
+                    Assert.Equal(new long[] { 0x10, 0x20, 0x30, 0x140 }, vals);
+                    var s1 = ft.dSet.segments.FindByid(101);
+                    Assert.Equal(7, s1.pos_pt); Assert.Equal(100u, s1.start); Assert.Equal(599u, s1.end); Assert.Equal(102, s1.n1);
+                }
+            }
+            finally { Directory.Delete(root, true); }
+        }
+    }
+}
