@@ -17,9 +17,11 @@ namespace suite.tests
 
         public RentaLinFormTests() { Directory.CreateDirectory(dir); }
 
+        readonly System.Collections.Generic.List<Form> forms = new System.Collections.Generic.List<Form>();
+
         public void Dispose()
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            foreach (Form f in forms.Concat(Application.OpenForms.Cast<Form>()).ToList()) f.Dispose();
             try { Directory.Delete(dir, true); } catch { }
         }
 
@@ -27,10 +29,25 @@ namespace suite.tests
         static object F(object o, string n) { return o.GetType().GetField(n, all).GetValue(o); }
         static object Call(object o, string m, params object[] a) { return o.GetType().GetMethod(m, all).Invoke(o, a); }
 
-        /// <summary>A new project as Project ▸ New makes it, without the password/options dialogs.</summary>
-        static FormTabellen NewProject()
+        FormTabellen Main()
         {
             var ft = new FormTabellen(new string[0]);
+            forms.Add(ft);
+            return ft;
+        }
+
+        FormMap Map(FormTabellen ft)
+        {
+            var map = new FormMap(ft, false, true, true, ft.consoleWrite);
+            forms.Add(map);
+            map.Rebuild();
+            return map;
+        }
+
+        /// <summary>A new project as Project ▸ New makes it, without the password/options dialogs.</summary>
+        FormTabellen NewProject()
+        {
+            var ft = Main();
             Call(ft, "newProject", false);
             return ft;
         }
@@ -64,7 +81,7 @@ namespace suite.tests
             ft.dSet.segments.FindByid(103).text = "Weiche";
             string file = Save(ft, "p.idm");
 
-            var ft2 = new FormTabellen(new string[0]);
+            var ft2 = Main();
             Assert.True(ft2.loadProject(file));
             Assert.Equal(ft.dSet.segments.Count, ft2.dSet.segments.Count);
             Assert.Equal(3000u, ft2.dSet.segments.FindByid(103).end);
@@ -92,7 +109,8 @@ namespace suite.tests
                     if (f is FormLoginDlg d && d.Visible)
                     {
                         ((ComboBox)F(d, "cb_name")).Text = "meier";
-                        ((TextBox)F(d, "tb_pw")).Text = ++logins == 1 ? "falsch" : "geheim";
+                        if (++logins > 2) { d.Close(); continue; }   // never leave a dialog open
+                        ((TextBox)F(d, "tb_pw")).Text = logins == 1 ? "falsch" : "geheim";
                         Call(d, "btnOK_Click", null, EventArgs.Empty);
                     }
                     else if (!(f is FormLoginDlg) && f.Modal && f.Visible)
@@ -103,7 +121,7 @@ namespace suite.tests
                 }
             };
             t.Start();
-            var ft2 = new FormTabellen(new string[0]);
+            var ft2 = Main();
             bool ok = ft2.loadProject(file);
             t.Stop();
             Assert.True(ok);
@@ -132,8 +150,7 @@ namespace suite.tests
         {
             var ft = NewProject();
             Plant(ft.dSet);
-            var map = new FormMap(ft, false, true, true, ft.consoleWrite);
-            map.Rebuild();
+            var map = Map(ft);
             Assert.Equal(4, map.segs_map.Count);
 
             Call(map, "splitSeg", map.segs_map.First(x => x.seg_id == 102));
@@ -153,8 +170,7 @@ namespace suite.tests
         {
             var ft = NewProject();
             Plant(ft.dSet);
-            var map = new FormMap(ft, false, true, true, ft.consoleWrite);
-            map.Rebuild();
+            var map = Map(ft);
             var seg = map.segs_map.First(x => x.seg_id == 102);
             map.segs_sel.Add(seg);
             Call(map, "deleteSeg", seg);
@@ -166,6 +182,27 @@ namespace suite.tests
             Assert.Equal((ushort)0, ft.dSet.segments.FindByid(103).p1);
             Assert.DoesNotContain(seg, map.segs_map);
             Assert.Empty(map.segs_sel);
+        }
+
+        [Fact]
+        public void MapDragsASegmentWithTheMouseInEditModeAndStoresItsCoordinates()
+        {
+            var ft = NewProject();
+            Plant(ft.dSet);
+            var map = Map(ft);
+            Call(map, "btn_edit_mode_start_Click", null, EventArgs.Empty);
+            var seg = map.segs_map.First(x => x.seg_id == 102);
+            var row = ft.dSet.segments.FindByid(102);
+            double x0 = row.xstart, y0 = row.ystart;
+            System.Drawing.Point p = seg.ptLine.getPos(0.2);
+            Call(map, "panel_map_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+            Call(map, "panel_map_MouseMove", null, new MouseEventArgs(MouseButtons.Left, 0, p.X + 20, p.Y + 30, 0));
+            Call(map, "panel_map_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, p.X + 20, p.Y + 30, 0));
+            Assert.Contains(seg, map.segs_sel);
+            Assert.Equal(x0 + 20 * map.ratio_map, row.xstart, 0);
+            Assert.Equal(y0 + 30 * map.ratio_map, row.ystart, 0);
+            // the others stay where they are
+            Assert.Equal(0.0, ft.dSet.segments.FindByid(101).xstart);
         }
 
         static string Dxf(params string[] entities)
@@ -226,8 +263,7 @@ namespace suite.tests
             Plant(ft.dSet);
             ft.pars.spsn[0].port_cycl = (ushort)FreePort();
             ft.pars.spsn[0].port_acycl = (ushort)FreePort();
-            var map = new FormMap(ft, false, true, true, ft.consoleWrite);
-            map.Rebuild();
+            var map = Map(ft);
             ((ToolStripMenuItem)F(map, "menu_virtin_activate")).Checked = true;
             ((RadioButton)F(map, "rb_tcp_server")).Checked = true;
             Call(map, "start_virtin");

@@ -211,5 +211,164 @@ namespace suite.tests
                 Assert.StartsWith("Halle 3", System.Text.Encoding.UTF8.GetString(p.ads.getBytes("GVL.act_params_copy.prj_name", 7)));
             }
         }
+
+        /// <summary>The main window with a new project, connected to a PLC stand-in as menu_connect_Click and its thread do.</summary>
+        static FormTabellen ConnectedForm(ServiceHostAndAds p)
+        {
+            var ft = RentaLinPlantTests.NewProjectForm();
+            ft.pars.ads_wcf_ip = p.ads.pars.ads_wcf_ip;
+            ft.ads = p.ads;
+            FormTabellen.imexport = new ImExport(ft.consoleWrite, p.ads, ft.pars);
+            var ver = FormTabellen.imexport.version_act;
+            return ft;
+        }
+
+        [Fact]
+        public void UploadReadsTheProjectFromTheMcu()
+        {
+            var pars = new S_params();
+            using (var p = Plc("127.0.0.46", pars))
+            using (var ft = ConnectedForm(p))
+            {
+                // what the MCU holds: segment 101 of another project
+                var other = new DS();
+                var a = seg(other, 101); a.start = 11; a.end = 222; a.pos_pt = 5; a.text = "MCU";
+                FormTabellen.imexport.SegsToMCU(other, new ToolStripProgressBar(), false, pars);
+                int len = pars.act_seg_count * (pars.datalen + pars.textlen + 4);
+                p.plc.Write1("", 851, "GVL_Tables.allSegments[1]", p.plc.Read1("", 851, "GVL_Tables.allSegments_copy[1]", len));
+
+                using (var answer = new DialogAnswerer(DialogResult.Yes))
+                    ft.menu_from_idm_Click(null, EventArgs.Empty);
+                var s = ft.dSet.segments.FindByid(101);
+                Assert.Equal(11u, s.start); Assert.Equal(222u, s.end); Assert.Equal(5, s.pos_pt); Assert.Equal("MCU", s.text);
+                Assert.Equal("Neues Projekt", ft.pars.prj_name);                        // GVL.act_params.prj_name of the MCU
+                Assert.Equal("127.0.0.46", ft.pars.ads_wcf_ip);                         // the route of this PC is kept
+            }
+        }
+
+        [Fact]
+        public void RestartCommandsReachTheMcu()
+        {
+            var pars = new S_params();
+            using (var p = Plc("127.0.0.47", pars))
+            using (var ft = ConnectedForm(p))
+            {
+                using (var answer = new DialogAnswerer(DialogResult.No))
+                    RentaLinPlantTests.Call(ft, "menu_restart_mcu_Click", null, EventArgs.Empty);
+                Assert.Equal(0L, p.ads.getValue("GVL.setStatus", typeof(ushort)));      // "No": nothing sent
+                using (var answer = new DialogAnswerer(DialogResult.Yes))
+                    RentaLinPlantTests.Call(ft, "menu_restart_mcu_Click", null, EventArgs.Empty);
+                Assert.Equal((long)CACMD.mcu_restart, p.ads.getValue("GVL.setStatus", typeof(ushort)));
+                using (var answer = new DialogAnswerer(DialogResult.Yes))
+                    RentaLinPlantTests.Call(ft, "menu_restart_tcrt_Click", null, EventArgs.Empty);
+                Assert.Equal(altadex.TcAdsService.AdsState.Reset, p.plc.ReadState("", 10000).AdsState);  // TwinCAT system service
+            }
+        }
+
+        [Fact]
+        public void VehicleDataAndAVehicleTableComeFromTheMcu()
+        {
+            var pars = new S_params();
+            using (var p = Plc("127.0.0.48", pars))
+            using (var ft = ConnectedForm(p))
+            {
+                var veh = new byte[64];                                   // GVL_IO.veh_visu_list[1]
+                Array.Copy(BitConverter.GetBytes((ushort)42), 0, veh, 0, 2);
+                Array.Copy(BitConverter.GetBytes(1234u), 0, veh, 4, 4);   // position
+                veh[12] = 0x81;                                           // state A
+                veh[50] = 1;                                              // tcu
+                Array.Copy(BitConverter.GetBytes((ushort)105), 0, veh, 56, 2);   // segment
+                veh[60] = 0x90;                                           // command A
+                p.ads.writeValue("GVL_IO.veh_visu_cnt", (ushort)1);
+                p.plc.Write1("", 851, "GVL_IO.veh_visu_list", veh);
+                p.ads.writeValue("GVL_IO.tcu_visu_cnt", (ushort)1);
+                p.plc.Write1("", 851, "GVL_IO.tcu_visu_list", new byte[] { 1, 0x11, 0x22, 0, 1, 3, 0, 0 });
+
+                var live = new DS();
+                var tcu = live.tcu;
+                var fz = live.fz;
+                Assert.Equal(1, FormTabellen.imexport.fzDataFromMCU(tcu, fz));
+                var f = fz.FindByfz_no(42);
+                Assert.True(f.act); Assert.Equal(1234u, f.pos_1); Assert.Equal(0x81, f.state_a); Assert.Equal(1, f.tcu_no);
+                Assert.Equal(105, f.seg_id); Assert.Equal(0x90, f.cmd_a);
+                var t1 = tcu.FindBynumber(1);
+                Assert.Equal(0x11, t1.command); Assert.Equal(0x22, t1.state); Assert.Equal(1, t1.fz_count); Assert.Equal(3, t1.reg_count);
+
+                // table 2 of vehicle 42: the request goes to the MCU, the MCU answers with the table
+                var tab = RentaLinPlantTests.Fld<System.Collections.Generic.List<TableTab>>(ft, "tabs").Single(t => t.tabParams.tabIndex == 2);
+                Assert.True(FormTabellen.imexport.requestTabFromVeh(tab.tabParams, 42));
+                var job = p.ads.getBytes("ACYCLIC_COMM.job_get_tab", 512);
+                Assert.Equal(81, job[21]); Assert.Equal(42, BitConverter.ToUInt16(job, 22)); Assert.Equal(1, job[503]);
+                var answer = new byte[476];
+                answer[6] = 0x34; answer[7] = 0x12;                       // after the 6-byte header
+                p.plc.Write1("", 851, "ACYCLIC_COMM.job_get_tab.data", answer);
+                p.ads.writeValue("ACYCLIC_COMM.job_get_tab.done", (byte)2);
+                byte[] data = null;
+                Assert.Equal(2, FormTabellen.imexport.importTabFromVeh(tab, ref data));
+                Assert.Equal(240, data.Length);
+                Assert.Equal(0x34, data[0]); Assert.Equal(0x12, data[1]);
+                Assert.Equal(0L, p.ads.getValue("ACYCLIC_COMM.job_get_tab.done", typeof(byte)));   // handshake reset
+            }
+        }
+
+        [Fact]
+        public void DebugBufferOfTheMcuIsLoggedToAFile()
+        {
+            var pars = new S_params();
+            string file = Path.Combine(Path.GetTempPath(), "rl_debug_" + Guid.NewGuid().ToString("N") + ".txt");
+            using (var p = Plc("127.0.0.49", pars))
+            using (var ft = ConnectedForm(p))
+            {
+                var buf = new byte[100];
+                Array.Copy(BitConverter.GetBytes((ushort)4711), 0, buf, 0, 2);
+                Array.Copy(BitConverter.GetBytes((ushort)815), 0, buf, 98, 2);
+                p.plc.Write1("", 851, "GVL.fbDebug.adsBuffer", buf);
+                p.ads.writeValue("GVL.fbDebug.new_buffer", (byte)1);
+                using (new DialogAnswerer(DialogResult.OK, file))
+                    RentaLinPlantTests.Call(ft, "menu_debug_Click", null, EventArgs.Empty);       // on: asks for the file
+                RentaLinPlantTests.Call(ft, "ton_debug_Tick", null, EventArgs.Empty);             // the timer's poll
+                Assert.Equal(0L, p.ads.getValue("GVL.fbDebug.new_buffer", typeof(byte)));        // buffer taken
+                RentaLinPlantTests.Call(ft, "menu_debug_Click", null, EventArgs.Empty);           // off: closes the file
+            }
+            try
+            {
+                var lines = File.ReadAllLines(file);
+                Assert.Equal(50, lines.Length);
+                Assert.Equal("4711", lines[0]);
+                Assert.Equal("815", lines[49]);
+            }
+            finally { File.Delete(file); }
+        }
+
+        [Fact]
+        public void EthernetIpSettingsAreReadAndWritten()
+        {
+            var pars = new S_params();
+            using (var p = Plc("127.0.0.50", pars))
+            using (var ft = ConnectedForm(p))
+            {
+                ft.adsStatus = FormTabellen.ADS_CONNECTED;
+                ft.btn_ads_icon.BackColor = Color.Green;                 // as setAdsStatus shows a connection
+                p.ads.writeValue("GVL_Const.PN_MAX_MODULE_COUNT", (ushort)1);
+                p.ads.writeValue("GVL_Const.EIP_DEVICE_COUNT", (byte)1);
+                p.ads.writeValue("TCP_PN.str_EIP_Settings[1].nIPAddr", 0x0A000105u);      // the PLC keeps the address high byte first
+                p.ads.writeValue("TCP_PN.str_EIP_Settings[1].nSubNet", 0xFFFFFF00u);
+                p.ads.writeValue("TCP_PN.str_EIP_Settings[1].nGateway", 0x0A000101u);
+                using (var f = new FormENIP(ft))
+                {
+                    RentaLinPlantTests.Call(f, "FormENIP_Load", null, EventArgs.Empty);
+                    RentaLinPlantTests.Call(f, "timer1_Tick", null, EventArgs.Empty);
+                    Assert.Equal("10.0.1.5", RentaLinPlantTests.Fld<TextBox>(f, "txt_pn_ip").Text);
+                    Assert.Equal("255.255.255.0", RentaLinPlantTests.Fld<TextBox>(f, "txt_pn_sub").Text);
+                    Assert.Equal("10.0.1.1", RentaLinPlantTests.Fld<TextBox>(f, "txt_pn_gateway").Text);
+
+                    f.txt_pn_ip_new.Text = "10.0.2.7"; f.txt_pn_sub_new.Text = "255.255.0.0"; f.txt_pn_gateway_new.Text = "10.0.2.1";
+                    RentaLinPlantTests.Call(f, "btn_save_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal("10.0.2.7", System.Text.Encoding.ASCII.GetString(p.ads.getBytes("TCP_PN.fBs_eip_params_set[1].sIP_Addr", 8)));
+                Assert.Equal("10.0.2.1", System.Text.Encoding.ASCII.GetString(p.ads.getBytes("TCP_PN.fBs_eip_params_set[1].sGateway", 8)));
+                Assert.Equal(1L, p.ads.getValue("TCP_PN.fBs_eip_params_set[1].bExecute", typeof(byte)));
+            }
+        }
     }
 }

@@ -113,5 +113,118 @@ namespace suite.tests
             }
             finally { Directory.Delete(root, true); }
         }
+
+        /// <summary>A minimal .xlsx with the given cells (row, column from 1, value).</summary>
+        static void WriteXlsx(string file, params Tuple<int, int, object>[] cells)
+        {
+            var rows = new StringBuilder();
+            foreach (var r in cells.GroupBy(c => c.Item1).OrderBy(g => g.Key))
+            {
+                rows.Append("<row r=\"" + r.Key + "\">");
+                foreach (var c in r.OrderBy(c => c.Item2))
+                {
+                    string at = (char)('A' + c.Item2 - 1) + r.Key.ToString();
+                    rows.Append(c.Item3 is string
+                        ? "<c r=\"" + at + "\" t=\"inlineStr\"><is><t>" + c.Item3 + "</t></is></c>"
+                        : "<c r=\"" + at + "\"><v>" + c.Item3 + "</v></c>");
+                }
+                rows.Append("</row>");
+            }
+            using (var zip = new Ionic.Zip.ZipFile())
+            {
+                zip.AddEntry("[Content_Types].xml", "<?xml version=\"1.0\"?><Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>");
+                zip.AddEntry("_rels/.rels", "<?xml version=\"1.0\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
+                zip.AddEntry("xl/workbook.xml", "<?xml version=\"1.0\"?><workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets><sheet name=\"Texte\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
+                zip.AddEntry("xl/_rels/workbook.xml.rels", "<?xml version=\"1.0\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
+                zip.AddEntry("xl/worksheets/sheet1.xml", "<?xml version=\"1.0\"?><worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>" + rows + "</sheetData></worksheet>");
+                zip.Save(file);
+            }
+        }
+
+        [Fact]
+        public void ExcelTextsGoToTheSegmentsOfTheirPosition()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "rl_texts_" + Guid.NewGuid().ToString("N") + ".xlsx");
+            WriteXlsx(file, Tuple.Create(1, 1, (object)"Segmenttexte"),
+                      Tuple.Create(8, 1, (object)"Nr"), Tuple.Create(8, 2, (object)3), Tuple.Create(8, 3, (object)"Weiche Nord"),
+                      Tuple.Create(8, 5, (object)9), Tuple.Create(8, 6, (object)"ohne Segment"));
+            try
+            {
+                using (var ft = NewProjectForm())
+                {
+                    ft.dSet.segments.FindByid(101).pos_pt = 3;
+                    ft.dSet.segments.FindByid(205).pos_pt = 3;
+                    using (new DialogAnswerer(DialogResult.OK, file))
+                        Call(ft, "menu_xls_Click", null, EventArgs.Empty);
+                    Assert.Equal("Weiche Nord", ft.dSet.segments.FindByid(101).text);
+                    Assert.Equal("Weiche Nord", ft.dSet.segments.FindByid(205).text);
+                    string log = Log(ft);
+                    Assert.Contains(CLang.getMsgStrings("msg_0050", 1, 9, "ohne Segment"), log);   // no segment at position 9
+                    Assert.Contains(CLang.getMsgStrings("msg_0016"), log);
+                }
+            }
+            finally { File.Delete(file); }
+        }
+
+        [Fact]
+        public void ParameterTableImportsATabFile()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "rl_tab_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "00_02_00.tab");          // table 2, vehicle type 0
+            File.WriteAllText(file, "Tabelle 2\r\n" + Tab(0x34, 0x12, 0xFF, 0x00, 0x01, 0x00));
+            try
+            {
+                using (var ft = NewProjectForm())
+                {
+                    var tab = Fld<System.Collections.Generic.List<TableTab>>(ft, "tabs").Single(t => t.tabParams.tabIndex == 2);
+                    using (new DialogAnswerer(DialogResult.OK, file))
+                        Call(tab, "btn_mu_import_Click", null, EventArgs.Empty);
+                    var vals = ft.dSet.data.Cast<DS.dataRow>().Where(r => r.tabIndex == 2).OrderBy(r => r.nr).Select(r => r.value_dec).Take(4);
+                    Assert.Equal(new long[] { 0x1234, 0xFF, 0x01, 0 }, vals);   // 2-byte values, low byte first (swap off)
+                    Assert.Contains(CLang.getMsgStrings("msg_0059", 32, 6), Log(ft));                 // 6 of 32 bytes: logged red
+                }
+            }
+            finally { Directory.Delete(dir, true); }
+        }
+    }
+
+    /// <summary>
+    /// Answers the modal windows the code under test opens, as a user would: message boxes with
+    /// the given answer, file dialogs with the given file and "Open"/"Save". Runs as a WinForms
+    /// timer, which ticks inside the modal loop. Keeps the texts of the message boxes it answered.
+    /// </summary>
+    internal sealed class DialogAnswerer : IDisposable
+    {
+        readonly Timer timer = new Timer { Interval = 150 };
+        public readonly System.Collections.Generic.List<string> Seen = new System.Collections.Generic.List<string>();
+        public string File;
+
+        public DialogAnswerer(DialogResult answer, string file = null)
+        {
+            File = file;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || !f.Visible) continue;
+                    var fileBox = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList);
+                    var open = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save");
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        Seen.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        f.DialogResult = answer;
+                    }
+                    else if (fileBox != null && open != null && File != null)
+                    {
+                        fileBox.Text = File;
+                        open.PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose() { timer.Stop(); timer.Dispose(); }
     }
 }

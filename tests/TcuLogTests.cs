@@ -14,7 +14,7 @@ namespace suite.tests
     [Collection("forms")]
     public class TcuLogTests : IDisposable
     {
-        static readonly string configDir = Path.Combine(Path.GetTempPath(), "tcu_log_tests_" + Guid.NewGuid().ToString("N"));
+        readonly string configDir = Path.Combine(Path.GetTempPath(), "tcu_log_tests_" + Guid.NewGuid().ToString("N"));
         TcuStandIn.TcuStandIn sim;
         TCULogMain form;
 
@@ -22,7 +22,7 @@ namespace suite.tests
         {
             // the program's settings folder (ApplicationData) points at a folder of this test run
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configDir);
-            string dir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\LJU\";
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU") + "/";
             Directory.CreateDirectory(dir);
             File.WriteAllText(dir + "tcu_log.xml", "<AppDataSet xmlns=\"http://tempuri.org/AppDataSet.xsd\"><pars><ipLocal>127.0.0.1</ipLocal>"
                 + "<portLocal>" + CtcuTests.FreePort("127.0.0.1") + "</portLocal></pars></AppDataSet>");

@@ -700,6 +700,7 @@ namespace dcs_configurator
 
                 // Actually open VCOM port
                 serialPortDcs.Open();
+                pollSerialUnderMono(serialPortDcs, serialPortDcs_DataReceived);
                 
                 // Saves the portName after successful opening of the port
                 Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\SOFTWARE\VALVIMEX\dcs_configurator", "vcom_port", serialPortDcs.PortName);

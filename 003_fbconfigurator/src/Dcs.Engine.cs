@@ -194,8 +194,9 @@ namespace fb_configurator
                     }
                     {
                         int pg = (step - 1) * EEP_PAGES_PER_READ;
+                        // the pages are stored by taskNextStep (action 30), not decoded into config
                         if (pg < Command.EEP_PAGES)
-                            return taskSend(Command.EEP_RD, (byte)pg, (byte)0, (byte)(Math.Min(EEP_PAGES_PER_READ, Command.EEP_PAGES - pg) * Command.EEP_BYTES_PER_PAGE));
+                            return taskSendStep(Command.EEP_RD, TaskStep.REQUEST_PREPARED, r => { }, (byte)pg, (byte)0, (byte)(Math.Min(EEP_PAGES_PER_READ, Command.EEP_PAGES - pg) * Command.EEP_BYTES_PER_PAGE));
                         if (pg < Command.EEP_PAGES + EEP_PAGES_PER_READ)
                         {
                             frmwDwnAction = 0;

@@ -70,11 +70,15 @@ namespace fb_configurator
         private bool ValidateControls(Control parent)
         {
             bool ok = true;
-            foreach (Control c in parent.Controls)
+            // a copy: asking the error provider may add its icon windows to the parent (Mono), they are skipped
+            parent.SuspendLayout();
+            foreach (Control c in new System.Collections.ArrayList(parent.Controls))
             {
+                if (c.GetType().DeclaringType == typeof(ErrorProvider)) continue;
                 ok &= ValidateControls(c);
                 if ("" != errorProviderFb.GetError(c)) ok = false;
             }
+            parent.ResumeLayout(false);
             return ok;
         }
 

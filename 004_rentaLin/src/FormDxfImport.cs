@@ -22,7 +22,7 @@ namespace rentaLin
     /// preview shows them in FormDXFMap; "create" writes one segment row per route into
     /// mySegments (a copy of the project's segment table), which the caller takes over.
     /// </summary>
-    public class FormDxfImport : Form
+    public partial class FormDxfImport : Form
     {
         public DataTable mySegments;
         public S_params pars;
@@ -35,16 +35,7 @@ namespace rentaLin
         List<PosPt> posPts = new List<PosPt>();
         C2DLineBaseSet dividers = new C2DLineBaseSet();
         FormDXFMap preview;
-
-        Button btn_dxf_import, btn_refresh, btn_create_segs, btn_close;
-        Label lbl_layers, lbl_devider_layer, lbl_start_layer, lbl_tcu_layer, lbl_filter, lbl_zoom;
-        ListBox list_layers, list_sel_layers;
-        ComboBox cb_divider_layer, cb_start_layer, cb_tcu_layer;
-        NumericUpDown num_gap, num_zoom;
-        CheckBox check_empty_segs, check_show_segs;
-        GroupBox grp_select_layers, grp_cuts, gb_create_segments;
-        DataGridView grid_start_positions;
-        TextBox txt_log;
+        bool reversed;      // btn_reverse: the routes run against their drawing direction
 
         public FormDxfImport(FormTabellen main, S_params pars)
         {
@@ -54,50 +45,26 @@ namespace rentaLin
             CLang.changeCaptions(this, Name + "_");
         }
 
-        void InitializeComponent()
+        void list_layers_DoubleClick(object sender, EventArgs e) { moveLayer(list_layers, list_sel_layers); }
+        void list_sel_layers_DoubleClick(object sender, EventArgs e) { moveLayer(list_sel_layers, list_layers); }
+
+        void FormDxfImport_FormClosed(object sender, FormClosedEventArgs e)
         {
-            Name = "FormDxfImport";
-            Text = "DXF-Import";
-            ClientSize = new Size(760, 560);
-            StartPosition = FormStartPosition.CenterParent;
-            btn_dxf_import = new Button { Name = "btn_dxf_import", Text = "DXF öffnen", Location = new Point(8, 8), Size = new Size(120, 28) };
-            grp_select_layers = new GroupBox { Name = "grp_select_layers", Text = "Ebenen", Location = new Point(8, 44), Size = new Size(480, 250) };
-            lbl_layers = new Label { Name = "lbl_layers", Text = "Gleise (Doppelklick)", Location = new Point(8, 18), AutoSize = true };
-            list_layers = new ListBox { Name = "list_layers", Location = new Point(8, 36), Size = new Size(150, 200) };
-            list_sel_layers = new ListBox { Name = "list_sel_layers", Location = new Point(166, 36), Size = new Size(150, 200) };
-            lbl_devider_layer = new Label { Name = "lbl_devider_layer", Text = "Trenner", Location = new Point(324, 18), AutoSize = true };
-            cb_divider_layer = new ComboBox { Name = "cb_divider_layer", Location = new Point(324, 36), Size = new Size(148, 21), DropDownStyle = ComboBoxStyle.DropDownList };
-            lbl_start_layer = new Label { Name = "lbl_start_layer", Text = "Start/Ende", Location = new Point(324, 66), AutoSize = true };
-            cb_start_layer = new ComboBox { Name = "cb_start_layer", Location = new Point(324, 84), Size = new Size(148, 21), DropDownStyle = ComboBoxStyle.DropDownList };
-            lbl_tcu_layer = new Label { Name = "lbl_tcu_layer", Text = "Positionspunkte", Location = new Point(324, 114), AutoSize = true };
-            cb_tcu_layer = new ComboBox { Name = "cb_tcu_layer", Location = new Point(324, 132), Size = new Size(148, 21), DropDownStyle = ComboBoxStyle.DropDownList };
-            grp_select_layers.Controls.AddRange(new Control[] { lbl_layers, list_layers, list_sel_layers, lbl_devider_layer, cb_divider_layer, lbl_start_layer, cb_start_layer, lbl_tcu_layer, cb_tcu_layer });
-            grp_cuts = new GroupBox { Name = "grp_cuts", Text = "Schnitte", Location = new Point(496, 44), Size = new Size(256, 110) };
-            lbl_filter = new Label { Name = "lbl_filter", Text = "max. Lücke", Location = new Point(8, 22), AutoSize = true };
-            num_gap = new NumericUpDown { Name = "num_gap", Location = new Point(120, 20), Size = new Size(80, 20), Maximum = 100000, Value = 10 };
-            lbl_zoom = new Label { Name = "lbl_zoom", Text = "Zoom", Location = new Point(8, 50), AutoSize = true };
-            num_zoom = new NumericUpDown { Name = "num_zoom", Location = new Point(120, 48), Size = new Size(80, 20), DecimalPlaces = 3, Increment = 0.01m, Minimum = 0.001m, Maximum = 100, Value = 0.1m };
-            check_show_segs = new CheckBox { Name = "check_show_segs", Text = "Vorschau", Location = new Point(8, 78), AutoSize = true, Checked = true };
-            grp_cuts.Controls.AddRange(new Control[] { lbl_filter, num_gap, lbl_zoom, num_zoom, check_show_segs });
-            gb_create_segments = new GroupBox { Name = "gb_create_segments", Text = "Segmente", Location = new Point(496, 160), Size = new Size(256, 134) };
-            grid_start_positions = new DataGridView { Name = "grid_start_positions", Location = new Point(8, 20), Size = new Size(240, 76), AllowUserToAddRows = false, RowHeadersVisible = false };
-            grid_start_positions.Columns.Add("grid_start_positions_no", "Start");
-            grid_start_positions.Columns.Add("grid_start_positions_start", "Position");
-            grid_start_positions.Columns[0].ReadOnly = true;
-            check_empty_segs = new CheckBox { Name = "check_empty_segs", Text = "vorher alle Segmente leeren", Location = new Point(8, 104), AutoSize = true, Checked = true };
-            gb_create_segments.Controls.AddRange(new Control[] { grid_start_positions, check_empty_segs });
-            btn_refresh = new Button { Name = "btn_refresh", Text = "Auswerten", Location = new Point(136, 8), Size = new Size(120, 28), Enabled = false };
-            btn_create_segs = new Button { Name = "btn_create_segs", Text = "Segmente erzeugen", Location = new Point(496, 302), Size = new Size(150, 28), Enabled = false };
-            btn_close = new Button { Name = "btn_close", Text = "Schließen", Location = new Point(652, 302), Size = new Size(100, 28), DialogResult = DialogResult.Cancel };
-            txt_log = new TextBox { Name = "txt_log", Location = new Point(8, 338), Size = new Size(744, 214), Multiline = true, ScrollBars = ScrollBars.Both, ReadOnly = true, WordWrap = false };
-            Controls.AddRange(new Control[] { btn_dxf_import, btn_refresh, grp_select_layers, grp_cuts, gb_create_segments, btn_create_segs, btn_close, txt_log });
-            CancelButton = btn_close;
-            btn_dxf_import.Click += btn_dxf_import_Click;
-            btn_refresh.Click += btn_refresh_Click;
-            btn_create_segs.Click += btn_create_segs_Click;
-            list_layers.DoubleClick += (s, e) => moveLayer(list_layers, list_sel_layers);
-            list_sel_layers.DoubleClick += (s, e) => moveLayer(list_sel_layers, list_layers);
-            FormClosed += (s, e) => { if (preview != null) preview.Close(); };
+            if (preview != null) preview.Close();
+        }
+
+        /// <summary>Turns the reading direction of all routes (plans drawn against the driving direction).</summary>
+        void btn_reverse_Click(object sender, EventArgs e)
+        {
+            reversed = !reversed;
+            evaluate();
+        }
+
+        /// <summary>A zoom typed in is held (check_fest) and redraws the preview.</summary>
+        void num_zoom_ValueChanged(object sender, EventArgs e)
+        {
+            check_fest.Checked = true;
+            if (preview != null && !preview.IsDisposed && check_show_segs.Checked) showPreview();
         }
 
         void moveLayer(ListBox from, ListBox to)
@@ -138,7 +105,7 @@ namespace rentaLin
                 else list_layers.Items.Add(n);
             }
             log(file + ": " + dxf.Lines.Count + " lines, " + dxf.Arcs.Count + " arcs, " + dxf.Circles.Count + " circles, " + dxf.Texts.Count + " texts");
-            btn_refresh.Enabled = true;
+            btn_refresh.Enabled = btn_reverse.Enabled = true;
         }
 
         static C2DPoint pt(Vector3 v) { return new C2DPoint(v.X, v.Y); }
@@ -172,12 +139,13 @@ namespace rentaLin
                 pieces.Add(new C_part(pieces.Count, new C2DLine(pt(l.StartPoint), pt(l.EndPoint)), gap, pieces, tcuOfLayer(l.Layer.ToString()), txt_log));
             foreach (Arc a in dxf.Arcs.Where(x => trackLayers.Contains(x.Layer.ToString())))
             {
-                // DXF arcs run counter-clockwise from StartAngle to EndAngle: the centre lies left of the chord.
+                // DXF arcs run counter-clockwise from StartAngle to EndAngle: the arc lies right of the chord,
+                // the centre left of it up to a half circle, right of it beyond.
                 double a0 = a.StartAngle * Math.PI / 180, a1 = a.EndAngle * Math.PI / 180, sweep = a1 - a0;
                 while (sweep <= 0) sweep += 2 * Math.PI;
                 C2DPoint p0 = new C2DPoint(a.Center.X + a.Radius * Math.Cos(a0), a.Center.Y + a.Radius * Math.Sin(a0));
                 C2DPoint p1 = new C2DPoint(a.Center.X + a.Radius * Math.Cos(a1), a.Center.Y + a.Radius * Math.Sin(a1));
-                pieces.Add(new C_part(pieces.Count, new C2DArc(p0, p1, a.Radius, sweep > Math.PI, sweep <= Math.PI), gap, pieces, tcuOfLayer(a.Layer.ToString()), txt_log));
+                pieces.Add(new C_part(pieces.Count, new C2DArc(p0, p1, a.Radius, sweep > Math.PI, true), gap, pieces, tcuOfLayer(a.Layer.ToString()), txt_log));
             }
             int counter = 0;
             foreach (C_part p in pieces) p.splitFirstPart(dividers, p.begin, cut, ref counter);
@@ -191,7 +159,7 @@ namespace rentaLin
                 src[0].mergeParts(null, null, ref src, ref parts, ref removed);
                 if (src.Count == n) src.RemoveAt(0);
             }
-            for (int i = 0; i < parts.Count; i++) { parts[i].index = i; parts[i].reset(parts, gap); parts[i].calcPoints(); }
+            for (int i = 0; i < parts.Count; i++) { parts[i].index = i; parts[i].reset(parts, gap); parts[i].calcPoints(); if (reversed) parts[i].reverse(); }
             log(pieces.Count + " pieces, " + cut.Count + " after cutting, " + parts.Count + " routes, " + removed.Count + " left out");
 
             // start and end markers: a text with the lines of the start layer near it
@@ -255,8 +223,15 @@ namespace rentaLin
         {
             double minX = parts.SelectMany(p => new[] { p.begin.x, p.end.x }).DefaultIfEmpty(0).Min(), minY = parts.SelectMany(p => new[] { p.begin.y, p.end.y }).DefaultIfEmpty(0).Min();
             double maxX = parts.SelectMany(p => new[] { p.begin.x, p.end.x }).DefaultIfEmpty(1).Max(), maxY = parts.SelectMany(p => new[] { p.begin.y, p.end.y }).DefaultIfEmpty(1).Max();
-            float z = (float)num_zoom.Value;
             if (preview == null || preview.IsDisposed) preview = new FormDXFMap(new Point(20, 20), new Point(Left + Width, Top));
+            if (!check_fest.Checked)
+            {   // the plan fits the preview window unless the zoom is held (check_fest)
+                double fit = Math.Min((preview.panel2.Width - 60) / Math.Max(1, maxX - minX), (preview.panel2.Height - 60) / Math.Max(1, maxY - minY));
+                num_zoom.ValueChanged -= num_zoom_ValueChanged;
+                num_zoom.Value = Math.Max(num_zoom.Minimum, Math.Min(num_zoom.Maximum, (decimal)fit));
+                num_zoom.ValueChanged += num_zoom_ValueChanged;
+            }
+            float z = (float)num_zoom.Value;
             preview.setPan(new SizeF((float)(maxX - minX) * z, (float)(maxY - minY) * z));
             Bitmap bmp = new Bitmap(Math.Max(1, preview.panel1.Width), Math.Max(1, preview.panel1.Height));
             using (Graphics g = Graphics.FromImage(bmp))
@@ -327,7 +302,7 @@ namespace rentaLin
                 ushort[] n = p.next.Select(x => x.id).Take(3).ToArray(), pv = p.prev.Select(x => x.id).Take(3).ToArray();
                 r.n1 = n.Length > 0 ? n[0] : (ushort)0; r.n2 = n.Length > 1 ? n[1] : (ushort)0; r.n3 = n.Length > 2 ? n[2] : (ushort)0;
                 r.p1 = pv.Length > 0 ? pv[0] : (ushort)0; r.p2 = pv.Length > 1 ? pv[1] : (ushort)0; r.p3 = pv.Length > 2 ? pv[2] : (ushort)0;
-                r.start_seg_no = (short)(p.startSeg ? p.startNumber : p.endSeg ? -p.endNumber : 0);
+                r.start_seg_no = (short)(p.startSeg ? p.startNumber : p.endSeg ? p.endNumber : 0);
                 r.start_code = (int)p.startCode;
                 r.xstart = X(p.begin.x); r.ystart = Y(p.begin.y);
                 r.xend = X(p.end.x); r.yend = Y(p.end.y);

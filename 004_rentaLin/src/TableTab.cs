@@ -24,8 +24,10 @@ namespace rentaLin {
         bool activating;
 
         #region DllImport zum Liefern der Fokus fÃ¼r flackerfreie Darstellung
-        [System.Runtime.InteropServices.DllImport("user32.dll")]
-        private static extern bool LockWindowUpdate(IntPtr hWndLock);
+        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "LockWindowUpdate")]
+        private static extern bool LockWindowUpdateWin(IntPtr hWndLock);
+        // user32 exists on Windows only; under Mono the grid is simply not locked
+        private static bool LockWindowUpdate(IntPtr hWndLock) { return Environment.OSVersion.Platform == PlatformID.Win32NT && LockWindowUpdateWin(hWndLock); }
 
         ~TableTab()
         {
@@ -584,6 +586,8 @@ namespace rentaLin {
         private void grid_Scroll(object sender, ScrollEventArgs e)
         {
             DataGridView grd = (DataGridView)sender;
+            // Mono also raises Scroll when an empty grid is resized (Windows does not)
+            if (grd.Rows.Count == 0) return;
 
             // Ensure a selected row and a current cell exist, so the other grids have a row to
             // follow.

@@ -383,7 +383,7 @@ namespace tcu_log {
             
             private System.Data.DataColumn columntestveh_number;
             
-            internal parsDataTable() : 
+            public parsDataTable() : 
                     base("pars") {
                 this.InitClass();
             }
@@ -1218,7 +1218,7 @@ namespace tcu_log {
             
             private System.Data.DataColumn columnnewBgn;
             
-            internal dt_tcusDataTable() : 
+            public dt_tcusDataTable() : 
                     base("dt_tcus") {
                 this.InitClass();
             }
@@ -2408,7 +2408,7 @@ namespace tcu_log {
             
             private System.Data.DataColumn columnrepeat_new;
             
-            internal log_parameterDataTable() : 
+            public log_parameterDataTable() : 
                     base("log_parameter") {
                 this.InitClass();
             }
@@ -2797,7 +2797,7 @@ namespace tcu_log {
             
             private System.Data.DataColumn columniterations;
             
-            internal logsDataTable() : 
+            public logsDataTable() : 
                     base("logs") {
                 this.InitClass();
             }
@@ -3453,7 +3453,7 @@ namespace tcu_log {
             
             private System.Data.DataColumn columnvalue64;
             
-            internal filterDataTable() : 
+            public filterDataTable() : 
                     base("filter") {
                 this.InitClass();
             }
@@ -4186,7 +4186,7 @@ namespace tcu_log {
             
             private System.Data.DataColumn columnPROJEKT_BEZ;
             
-            internal MACADRESSENDataTable() : 
+            public MACADRESSENDataTable() : 
                     base("MACADRESSEN") {
                 this.InitClass();
             }
@@ -4775,7 +4775,7 @@ namespace tcu_log {
             
             private System.Data.DataColumn columnKUNDE;
             
-            internal PENTASNDataTable() : 
+            public PENTASNDataTable() : 
                     base("PENTASN") {
                 this.InitClass();
             }

@@ -24,7 +24,7 @@ namespace tcu_log
 
         static string appDir
         {
-            get { return Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\LJU\"; }
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU") + Path.DirectorySeparatorChar; }
         }
 
         /// <summary>

@@ -96,9 +96,9 @@ namespace tcu_log
             try
             {
                 // Settings are read from the roaming application data folder when present.
-                if (System.IO.File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\LJU\tcu_log.xml"))
+                if (System.IO.File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU", "tcu_log.xml")))
                 {
-                    dataSet.pars.ReadXml(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\LJU\tcu_log.xml");
+                    dataSet.pars.ReadXml(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU", "tcu_log.xml"));
                 }
                 // Only the first settings row is used (see the break). Null cells in it are set to
                 // false so typed access does not fail.
@@ -139,13 +139,13 @@ namespace tcu_log
                 filter1 = new AppDataSet.filterDataTable();
                 filter2 = new AppDataSet.filterDataTable();
 
-                if (System.IO.File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\LJU\filter1.xml"))
+                if (System.IO.File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU", "filter1.xml")))
                 {
-                    filter1.ReadXml(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\LJU\filter1.xml");
+                    filter1.ReadXml(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU", "filter1.xml"));
                 }
-                if (System.IO.File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\LJU\filter2.xml"))
+                if (System.IO.File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU", "filter2.xml")))
                 {
-                    filter2.ReadXml(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\LJU\filter2.xml");
+                    filter2.ReadXml(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU", "filter2.xml"));
                 }
             }
             catch (Exception ex)
@@ -189,7 +189,7 @@ namespace tcu_log
 
             try
             {
-                string file_name = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\LJU\" + "tcu_list.xml";
+                string file_name = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU", "tcu_list.xml");
                 if (File.Exists(file_name))
                 {
                     // Both the list and the table are cleared before reading, so saved units are

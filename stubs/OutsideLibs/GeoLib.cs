@@ -2,7 +2,8 @@
 // Only the members the DXF import of 004 (C_part, PosPt, C_pathStartEnd) calls, written from those callers.
 // Coordinates are y-up (DXF). An arc is given by its end points, radius and the two side flags: the centre
 // lies right (CentreOnRight) or left of the chord from->to, the arc itself right (ArcOnRight) or left of it.
-// Distances and crossings of arcs are computed on a fine polyline (1 degree steps).
+// Distances and crossings of arcs are computed on a fine polyline (1 degree steps). GetPointFrom/GetPointTo
+// hand out copies: a caller that moves such a point (C_part.reverse) does not move the line.
 using System;
 using System.Collections.Generic;
 
@@ -129,11 +130,11 @@ namespace GeoLib
     {
         C2DPoint from, to;
 
-        public C2DLine(C2DPoint from, C2DPoint to) { this.from = from; this.to = to; }
+        public C2DLine(C2DPoint from, C2DPoint to) { this.from = new C2DPoint(from); this.to = new C2DPoint(to); }
         public C2DLine(C2DLine l) { from = new C2DPoint(l.from); to = new C2DPoint(l.to); }
 
-        public override C2DPoint GetPointFrom() { return from; }
-        public override C2DPoint GetPointTo() { return to; }
+        public override C2DPoint GetPointFrom() { return new C2DPoint(from); }
+        public override C2DPoint GetPointTo() { return new C2DPoint(to); }
         public override double GetLength() { return from.Distance(to); }
         public override C2DPoint GetPointOn(double t) { return new C2DPoint(from.x + t * (to.x - from.x), from.y + t * (to.y - from.y)); }
         protected override List<C2DPoint> Points() { return new List<C2DPoint> { from, to }; }
@@ -153,11 +154,11 @@ namespace GeoLib
 
         public void Set(C2DPoint from, C2DPoint to, double radius, bool centreOnRight, bool arcOnRight)
         {
-            this.from = from; this.to = to; Radius = radius; CentreOnRight = centreOnRight; ArcOnRight = arcOnRight;
+            this.from = new C2DPoint(from); this.to = new C2DPoint(to); Radius = radius; CentreOnRight = centreOnRight; ArcOnRight = arcOnRight;
         }
 
-        public override C2DPoint GetPointFrom() { return from; }
-        public override C2DPoint GetPointTo() { return to; }
+        public override C2DPoint GetPointFrom() { return new C2DPoint(from); }
+        public override C2DPoint GetPointTo() { return new C2DPoint(to); }
 
         public C2DPoint GetCircleCentre()
         {

@@ -123,7 +123,7 @@ namespace ServiceManagement
     /// <summary>Admin share (\\host\C$) of the MCU PC, here a local folder per host.</summary>
     public class SmbFileContainer
     {
-        private readonly string host;
+        private string host;
         private readonly ConsoleWrite log;
 
         public SmbFileContainer(string ip, string user, string pw, ConsoleWrite logWrite)
@@ -137,10 +137,16 @@ namespace ServiceManagement
             return Path.Combine(Path.GetTempPath(), "SmbFileContainer", ip);
         }
 
-        /// <summary>The share is reachable when the host answers a ping.</summary>
+        /// <summary>Connects to the share of a host; it is reachable when the host answers a ping.
+        /// Later copies go to this host.</summary>
         public bool IsValidConnection(string ip)
         {
-            try { return new Ping().Send(ip, 1000).Status == IPStatus.Success; }
+            try
+            {
+                if (new Ping().Send(ip, 1000).Status != IPStatus.Success) return false;
+                host = ip;
+                return true;
+            }
             catch { return false; }
         }
 

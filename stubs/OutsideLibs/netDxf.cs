@@ -2,7 +2,7 @@
 // 004 (FormDxfImport, PosPt, C_part) calls: it reads an ASCII DXF file (pairs of group code and value lines)
 // and keeps the LINE, ARC, CIRCLE and TEXT entities of its ENTITIES section with their layers.
 // Group codes read: 0 entity type, 8 layer, 10/20/30 first point, 11/21/31 second point, 40 radius or text
-// height, 50/51 start/end angle (degrees, counter-clockwise), 1 text value.
+// height, 50/51 start/end angle (degrees, counter-clockwise), 1 text value, 72/73 text justification.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -63,7 +63,9 @@ namespace netDxf
                         doc.Circles.Add(new Circle { Layer = layer, Center = vec(g, 10), Radius = num(g, 40) });
                         break;
                     case "TEXT":
-                        doc.Texts.Add(new Text { Layer = layer, Position = vec(g, 10), Height = num(g, 40), Value = g.ContainsKey(1) ? g[1] : "" });
+                        // a justified text (72/73 not 0) stands at its alignment point 11, else at 10
+                        bool aligned = (num(g, 72) != 0 || num(g, 73) != 0) && g.ContainsKey(11);
+                        doc.Texts.Add(new Text { Layer = layer, Position = vec(g, aligned ? 11 : 10), Height = num(g, 40), Value = g.ContainsKey(1) ? g[1] : "" });
                         break;
                 }
             }

@@ -32,6 +32,7 @@ namespace SOEM
   public enum SlaveState : ushort
   {
     Unknow = 0,
+    None = 0,
     Init = 1,
     PreOperational = 2,
     Boot = 3,

@@ -4,6 +4,9 @@ using System.Diagnostics;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using DB_Server_Parameter = MCUService.DB_Server_Parameter;
+using C_DB_msg = MCUService.C_msg;
+using DATABASETYPE = MCUService.DATABASETYPE;
 
 namespace tcu_udp
 {

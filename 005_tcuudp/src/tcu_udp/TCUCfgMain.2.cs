@@ -15,6 +15,7 @@ using System.Net.Sockets;
 using System.Data.SqlClient;
 using dravivio;
 using rentaLin;
+using tcu_log;
 
 namespace tcu_udp
 {
@@ -203,13 +204,13 @@ namespace tcu_udp
             }
 
             // save tcu list to xml-file
-            if (!Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\VALVIMEX"))
+            if (!Directory.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU")))
             {
-                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\VALVIMEX");
+                Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU"));
             }
-            dS.dt_tcus.WriteXml(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\VALVIMEX\\tcu_list.xml");
+            dS.dt_tcus.WriteXml(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU", "tcu_list.xml"));
             // save parameter to xml-file
-            string full_path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\VALVIMEX\\tcu_configurator.xml";
+            string full_path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU", "tcu_configurator.xml");
             dS.pars.WriteXml(full_path);
             if (dhcp != null)
             {
@@ -499,6 +500,7 @@ namespace tcu_udp
                 return;
             }
             tcuList.Remove(tcu);
+            dS.dt_tcus.Removedt_tcusRow(tcu.data);
             tcu.dispose();
         }
 

@@ -9,13 +9,11 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using altadex;
-using dhcp_server_;
+using tcu_log;
 using System.ServiceProcess;
 using System.IO;
 using System.Net.NetworkInformation;
-using dbDataSetTableAdapters;
 using dravivio;
-using Tommy;
 
 
 
@@ -283,8 +281,8 @@ void btn_scan_qr_Click(object sender, EventArgs e)
                 fo.Close();
             }
 
-            string filePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\VALVIMEX";
-            string fileName = filePath + "\\tcu_configurator.xml";
+            string filePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU");
+            string fileName = Path.Combine(filePath, "tcu_configurator.xml");
             if (!Directory.Exists(filePath))
                 Directory.CreateDirectory(filePath);
 
@@ -504,7 +502,7 @@ void btn_scan_qr_Click(object sender, EventArgs e)
                 drow.WNR = DRAVIVIO.parse2ulong(txt_wnr_db.Text.Replace("VALVIMEX-", "").Replace("GALRIZO-", "")),
                 drow.BGN = DRAVIVIO.parse2ulong(txt_bgn_db.Text), sqlEscape(drow.ZEIT = txt_time_db.Text),
                 drow.BOOKED = book_no, sqlEscape(drow.NOTICE = txt_notice_db.Text),
-                drow.FA = DRAVIVIO.parse2ulong(txt_fa_db.Text), sqlEscape(drow.KUNDE = txt_customer_db.Text), drow.ID);
+                drow.FA = DRAVIVIO.parse2long(txt_fa_db.Text), sqlEscape(drow.KUNDE = txt_customer_db.Text), drow.ID);
             decimal id = drow.ID;
             refreshMacs(id.ToString());
         }

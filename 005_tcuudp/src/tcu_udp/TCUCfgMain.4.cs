@@ -15,7 +15,8 @@ using System.Drawing;
 using System.Xml;
 using System.Text;
 using tcu_udp.Properties;
-using Print;
+using tcu_log;
+using FormProgress = SPS_Simu.FormProgress;
 
 
 namespace tcu_udp
@@ -38,7 +39,7 @@ namespace tcu_udp
         {
             // Close interface
             txt_fz_registered.Visible = closeEC() > 0;
-            txt_ec_in_result.BackColor = txt_ec_out_result.BackColor = txt_lju_result.BackColor = Color.Gray;
+            txt_ec_in_result.BackColor = txt_ec_out_result.BackColor = txt_valvimex_result.BackColor = Color.Gray;
             NbSlaves = 0;
             bCloseEC = true;
             // Gives the interface thread time to see bCloseEC and leave its loop on its own. It is
@@ -529,17 +530,17 @@ namespace tcu_udp
 
             // Log only on a change of colour, so the message appears once per transition and not
             // on every tick.
-            if (!active && txt_lju_result.BackColor == Color.Green)
+            if (!active && txt_valvimex_result.BackColor == Color.Green)
             {
                 ecLogWrite("msg_0000", new object[]{"Verbindung zum Fahrzeug verloren"}, Color.Red);
             }
 
-            if (active && txt_lju_result.BackColor == Color.Red)
+            if (active && txt_valvimex_result.BackColor == Color.Red)
             {
                 ecLogWrite("msg_0000", new object[]{"Verbindung zum Fahrzeug hergestellt" }, Color.Green);
             }
 
-            txt_lju_result.BackColor = active ? Color.Green : 
+            txt_valvimex_result.BackColor = active ? Color.Green : 
                 (btn_conn_close.Enabled && NbSlaves >= 1) ? Color.Red : Color.Gray;
 
             string inStr = "IN:";
@@ -762,7 +763,7 @@ namespace tcu_udp
                 tabParams.fzType = dravivio.DRAVIVIO.parse2byte(cb_fz_type.Text);
                 TableTab tt = new TableTab(tabParams, new ConsoleWrite(ft.consoleWrite), ft.dSet);
                 tabs.Add(tt);
-                tt.setVehList(true, myVehicle_no);
+                tt.setVehList(true, new object[] { myVehicle_no });
                 tt.onActivated(false);
             }
         }
@@ -868,7 +869,7 @@ namespace tcu_udp
                     myVehicle_no = state_veh.nr;
                     foreach (TableTab t in tabs)
                     {
-                        t.setVehList(true, myVehicle_no);
+                        t.setVehList(true, new object[] { myVehicle_no });
                     }
                 }
                 // Restarted only at the end, so a slow vehicle read does not stack up ticks.

@@ -1,7 +1,4 @@
-using jalneTix_SPS;
-using altaDex;
-using altaDex.Udp;
-using altaDex.Common;
+using tcu_log;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

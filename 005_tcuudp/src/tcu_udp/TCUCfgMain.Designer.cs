@@ -220,7 +220,8 @@ namespace tcu_udp {
       this.nOTICEDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
       this.grid_mac_booked = new System.Windows.Forms.DataGridViewTextBoxColumn();
       ((System.ComponentModel.ISupportInitialize)(this.grid_tcus)).BeginInit();
-      ((System.ComponentModel.ISupportInitialize)(this.dttcusBindingSource)).BeginInit();
+      // no BeginInit for dttcusBindingSource: Mono rejects its Sort (below) while it initialises
+      // ((System.ComponentModel.ISupportInitialize)(this.dttcusBindingSource)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.dS)).BeginInit();
       this.statusStrip1.SuspendLayout();
       this.panel2.SuspendLayout();
@@ -2382,6 +2383,7 @@ namespace tcu_udp {
       // tmrStart
       // 
       this.tmrStart.Enabled = true;
+      this.tmrStart.Tick += new System.EventHandler(this.tmrStart_Tick);
       // 
       // grid_mac_macstring
       // 

@@ -4,6 +4,8 @@ using altadex;
 using SmallDHCPServer_C;
 using SOEM;
 using SPS_Simu;
+using tcu_log;
+using DB_Server_Parameter = MCUService.DB_Server_Parameter;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -237,6 +239,7 @@ namespace tcu_udp
         private Label lbl_in;
         private Label lbl_out;
         private Button btn_telsalix_open;
+        private Button btn_load_jalnetix;
         private Button btn_send_params;
         private Button btn_acyclic_show;
         private Button btn_show_tab;
@@ -446,7 +449,7 @@ namespace tcu_udp
                     logWrite("msg_0000", new object[] { "Can't connect to DB." }, Color.Red, true);
                     // Reads the highest BOOKED value and stores it in pars.row.book_no; a null or
                     // unparsable result is left to DRAVIVIO.parse2uint.
-                    pars.row.book_no = dravivio.DRAVIVIO.parse2uint(sql.select("SELECT MAX(BOOKED) FROM MACADRESSEN"));
+                    pars.row.book_no = dravivio.DRAVIVIO.parse2uint(sql.select("SELECT MAX(BOOKED) FROM MACADRESSEN", null, true));
                     // Every row carrying the current maximum BOOKED number is moved up by one,
                     // e.g. a maximum of 7 makes those rows 8 while book_no stays 7.
                     sql.updateInsert("UPDATE MACADRESSEN SET BOOKED = {0} WHERE BOOKED = {1}", pars.row.book_no + 1, pars.row.book_no);
@@ -473,7 +476,7 @@ namespace tcu_udp
             {
                 // Settings live under the roaming ApplicationData folder; a missing file keeps
                 // defaults and a corrupt one clears the pars table.
-                string loaded_file = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\LJU\tcu_configurator.xml";
+                string loaded_file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU", "tcu_configurator.xml");
                 if (System.IO.File.Exists(loaded_file))
                 {
                     dS.pars.ReadXml(loaded_file);
@@ -526,7 +529,7 @@ namespace tcu_udp
 
             try
             {
-                string loaded_tcu_list = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\LJU\tcu_list.xml";
+                string loaded_tcu_list = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU", "tcu_list.xml");
                 if (File.Exists(loaded_tcu_list))
                 {
                     // The in-memory list and the table are cleared first so reloading does not
@@ -637,7 +640,7 @@ namespace tcu_udp
 
         }
         ////////////////////////////////// L O G //////////////////////////////////
-        private string logWrite(string s, object[] values, Color color, bool newline)
+        private string logWrite(string s, object[] values, Color color, bool newline = true)
         {
             // The caret is moved to the end with zero length so the colour applies only to the
             // appended text.
@@ -673,7 +676,7 @@ namespace tcu_udp
         /// <summary>
         /// Same pattern for the fieldbus output box, adding a space after text without a newline.
         /// </summary>
-        private string ecLogWrite(string s, object[] values, Color color, bool newline)
+        private string ecLogWrite(string s, object[] values, Color color, bool newline = true)
         {
             txt_ec_out.SelectionStart = txt_ec_out.TextLength;
             txt_ec_out.SelectionLength = 0;

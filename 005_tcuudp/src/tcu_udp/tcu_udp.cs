@@ -9,19 +9,21 @@ namespace tcu_udp
   // ------------------------------------------------------------
   // Global Delegates & Event Types
   // ------------------------------------------------------------
-  public delegate void           TCUUpdated(CTCU tcu);
+  // TCUUpdated and ConsoleWrite are built once: tcu_log.TCUUpdated (006) and altadex.ConsoleWrite, same signatures.
+  // public delegate void           TCUUpdated(CTCU tcu);
   /// <summary>
   /// The callback receives a format string with its values and the colour, and returns a string.
   /// </summary>
-  public delegate string ConsoleWrite(string s, object[] values, Color color, bool newLine);
+  // public delegate string ConsoleWrite(string s, object[] values, Color color, bool newLine);
 
   // -----------------------------------------------------
   // Enum Type
   // -----------------------------------------------------
-  public enum DATABASETYPE
-  {
-    MSSQL,
-    ORACLE,
-    MYSQL
-  }
+  // DATABASETYPE is built once, in 009 (MCUService.DATABASETYPE, same values), with DB_Server_Parameter.
+  //public enum DATABASETYPE
+  //{
+  //  MSSQL,
+  //  ORACLE,
+  //  MYSQL
+  //}
 }

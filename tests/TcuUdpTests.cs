@@ -1,0 +1,104 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using dravivio;
+using tcu_log;
+using tcu_udp;
+using Xunit;
+
+namespace suite.tests
+{
+    /// <summary>tcu_udp (005): firmware files, the address checks of "Übertragen", the options.</summary>
+    [Collection("forms")]
+    public class TcuUdpTests
+    {
+        static CParams parse(byte asciiType, params string[] lines)
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllLines(file, lines);
+            CParams pars = new CParams(new dbDataSet());
+            pars.asciiType = asciiType;
+            using (StreamReader r = new StreamReader(file))
+                pars.srecStream = r;
+            return pars;
+        }
+
+        [Fact]
+        public void SRecordFileIsCutIntoBlocksAndABadChecksumIsReported()
+        {
+            // S0 header, two S3 data lines of 4 bytes at 0x00001000/0x00001004, S7 end
+            CParams pars = parse(1, "S00600004844521B", "S3090000100001020304DC", "S3090000100405060708C8", "S70500001000EA");
+            Assert.Equal("", pars.srecError);
+            Assert.Single(pars.outList);
+            Assert.Equal(0x1000u, pars.outList[0].fileAdr);
+            Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, new ArraySegment<byte>(pars.outList[0].data, 9, 8));
+
+            pars = parse(1, "S3090000100001020304DC", "S3090000100405060708C9");
+            Assert.Equal(CLang.getMsgStrings("msg_1037", null), pars.srecError);
+        }
+
+        [Fact]
+        public void IntelHexLinesGetTheirBankAddress()
+        {
+            // extended linear address 0x0801, then 4 data bytes at offset 0x0010, end of file
+            CParams pars = parse(2, ":020000040801F1", ":040010001122334442", ":00000001FF");
+            Assert.Equal("", pars.srecError);
+            Assert.Equal(0x08010010u, pars.outList[0].fileAdr);
+            Assert.Equal(4, pars.outList[0].fileLen);
+
+            pars = parse(2, ":040010001122334442", ":040014");
+            Assert.Equal(CLang.getMsgStrings("msg_1038", null), pars.srecError);
+        }
+
+        [Theory]
+        [InlineData("192.168.1.5", "255.255.255.0", true)]
+        [InlineData("192.168.1.0", "255.255.255.0", false)]     // the network itself
+        [InlineData("192.168.1.255", "255.255.255.0", false)]   // its broadcast address
+        public void TransferChecksTheNewAddressAgainstItsSubnet(string ip, string mask, bool accepted)
+        {
+            IPAddress a = IPAddress.Parse(ip), m = IPAddress.Parse(mask);
+            // the check of btn_set_tcu_values_Click
+            bool rejected = a.GetMaskedAddress(m).ToString() == "0.0.0.0" || a.GetBroadcastAddress(m).Equals(a);
+            Assert.Equal(accepted, !rejected);
+            Assert.Equal("192.168.1.0", a.GetNetworkAddress(m).ToString());
+        }
+
+        [Fact]
+        public void OptionsAreKeptOverARestartAndTheFirmwareFileIsLoaded()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "tcu_udp_tests_" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", dir);
+            string cfg = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU");
+            Directory.CreateDirectory(cfg);
+            File.WriteAllText(Path.Combine(cfg, "tcu_configurator.xml"), "<DS xmlns=\"http://tempuri.org/AppDataSet.xsd\"><pars><ipLocal>127.0.0.1</ipLocal><portLocal>"
+                + CtcuTests.FreePort("127.0.0.1") + "</portLocal></pars></DS>");
+            string fw = Path.Combine(dir, "fw.s19");
+            File.WriteAllLines(fw, new[] { "S3090000100001020304DC" });
+
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            TCUCfgMain form = new TCUCfgMain();
+            form.Show();
+            Application.DoEvents();
+            CParams pars = (CParams)typeof(TCUCfgMain).GetField("pars", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            pars.row.portRemote = 50123;
+            pars.row.srecFile = fw;
+            pars.outList.Clear();
+            typeof(TCUCfgMain).GetMethod("loadOptions", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { false });
+            ToolStripStatusLabel srec = (ToolStripStatusLabel)typeof(TCUCfgMain).GetField("lbl_srec", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Assert.Equal(Color.Green, srec.BackColor);
+            Assert.Single(pars.outList);
+            form.Close();
+
+            form = new TCUCfgMain();
+            form.Show();
+            Application.DoEvents();
+            pars = (CParams)typeof(TCUCfgMain).GetField("pars", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Assert.Equal(50123, pars.row.portRemote);
+            Assert.Equal(fw, pars.row.srecFile);
+            form.Close();
+        }
+    }
+}
