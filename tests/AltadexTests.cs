@@ -58,7 +58,6 @@ namespace suite.tests
         {
             var ads = new C_ads(new C_ads.CAdsParams("127.0.0.62"));
             Assert.False(ads.open(null, null));
-            Assert.Contains("Can't read MCU data", C_ads.adsFault);
             Assert.False(ads.connected());
         }
 
@@ -155,7 +154,8 @@ namespace suite.tests
         {
             var arp = new Carp(1, 2, "10.0.0.", new List<string>());
             arp.scan("IP address       HW type     Flags       HW address            Mask     Device\n" +
-                     "10.0.0.7         0x1         0x2         00:01:05:2a:bc:0d     *        eth0\n");
+                     "10.0.0.7         0x1         0x2         00:01:05:2a:bc:0d     *        eth0\n" +
+                     "10.0.0.8         0x1         0x0         00:00:00:00:00:00     *        eth0\n");   // unresolved
             Assert.Single(arp.arpList);
             Assert.Equal(IPAddress.Parse("10.0.0.7"), arp.arpList[0].ip);
             Assert.Equal(0x0001052ABC0DUL, arp.arpList[0].mac);

@@ -53,13 +53,11 @@ namespace suite.tests
         {
             public Dcs dcs = new Dcs();
             public readonly Pty pty = new Pty();
-            public readonly Pty bt;
             public readonly DcsDevice dev;
 
-            public DcsLink(bool checkFirmware = false, bool withBt = false)
+            public DcsLink(bool checkFirmware = false)
             {
-                if (withBt) bt = new Pty();
-                dev = new DcsDevice(pty.B, withBt ? bt.B : null, checkFirmware);
+                dev = new DcsDevice(pty.B, checkFirmware);
                 dev.Start();
             }
 
@@ -104,7 +102,7 @@ namespace suite.tests
                 }
             }
 
-            public void Dispose() { dev.Stop(); pty.Dispose(); if (null != bt) bt.Dispose(); }
+            public void Dispose() { dev.Stop(); pty.Dispose(); }
         }
 
         static readonly Dcs.Tasks[] Connect = { Dcs.Tasks.TASK_Connect, Dcs.Tasks.TASK_FirmwareCrc, Dcs.Tasks.TASK_TchOn, Dcs.Tasks.TASK_Bluetooth };
@@ -305,21 +303,25 @@ namespace suite.tests
         }
 
         [Fact]
-        public void BluetoothCheckRequestsCarryTheRoundTrip()
+        public void BluetoothRoundTripThroughTheCheckSlave()
         {
-            using (var l = new DcsLink(withBt: true))
+            using (var master = new DcsLink())
+            using (var slave = new DcsLink(checkFirmware: true))
             {
-                // the master port of the check writes, the DCS reports it in BT_CHECKRX and sends it back with BT_CHECKTX
-                l.bt.Write(Encoding.ASCII.GetBytes("abc+"));
+                master.dev.LinkRadio(slave.dev);
+                master.Ok(Dcs.Tasks.TASK_BluetoothAllow);
+                // the master's port carries the string transparently to the slave, which reports it (BT_CHECKRX)
+                master.pty.Write(Encoding.ASCII.GetBytes("abc+"));
                 Thread.Sleep(200);
                 string srx = null;
-                l.dcs.request = new Dcs.Request(Dcs.Command.BT_CHECKRX, new object[0], r => srx = Encoding.ASCII.GetString(r.inBuff, 2, r.inBuff[0]));
-                l.Exchange();
+                slave.dcs.request = new Dcs.Request(Dcs.Command.BT_CHECKRX, new object[0], r => srx = Encoding.ASCII.GetString(r.inBuff, 2, r.inBuff[0]));
+                slave.Exchange();
                 Assert.Equal("abc+", srx);
-                l.dcs.request = new Dcs.Request(Dcs.Command.BT_CHECKTX, new object[] { Encoding.ASCII.GetBytes(srx) });
-                l.Exchange();
+                // and sends it back (BT_CHECKTX): it leaves the master's port as it is
+                slave.dcs.request = new Dcs.Request(Dcs.Command.BT_CHECKTX, new object[] { Encoding.ASCII.GetBytes(srx) });
+                slave.Exchange();
                 byte[] mrx;
-                Assert.True(l.bt.Rx.TryTake(out mrx, 2000));
+                Assert.True(master.pty.Rx.TryTake(out mrx, 2000));
                 Assert.Equal("abc+", Encoding.ASCII.GetString(mrx));
             }
         }

@@ -15,7 +15,11 @@ namespace suite.tests
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "rentalin_form_" + Guid.NewGuid().ToString("N"));
 
-        public RentaLinFormTests() { Directory.CreateDirectory(dir); }
+        public RentaLinFormTests()
+        {
+            Directory.CreateDirectory(dir);
+            WindowsFormsSynchronizationContext.AutoInstall = false;   // as rentaLin's Program.Main (WCF calls of C_ads)
+        }
 
         readonly System.Collections.Generic.List<Form> forms = new System.Collections.Generic.List<Form>();
 
@@ -124,6 +128,7 @@ namespace suite.tests
             var ft2 = Main();
             bool ok = ft2.loadProject(file);
             t.Stop();
+            t.Dispose();
             Assert.True(ok);
             Assert.Equal(2, logins);
             Assert.Equal(1, errors);
@@ -146,6 +151,29 @@ namespace suite.tests
         }
 
         [Fact]
+        public void LanguageMenuSwitchesTheLanguageAndKeepsTheChoice()
+        {
+            var ft = NewProject();
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(FormTabellen).Assembly.GetType("rentaLin.Properties.Settings").GetProperty("Default").GetValue(null);
+            object before = settings["lang"];
+            try
+            {
+                Call(ft, "menu_language_click", F(ft, "menu_de_de"), EventArgs.Empty);
+                Assert.Equal("de-DE", dravivio.CLang.language);
+                Assert.Equal("de-DE", settings["lang"]);
+                Assert.True(((ToolStripMenuItem)F(ft, "menu_de_de")).Checked);
+                Call(ft, "menu_language_click", F(ft, "menu_en_gb"), EventArgs.Empty);
+                Assert.Equal("en-GB", settings["lang"]);
+                Assert.False(((ToolStripMenuItem)F(ft, "menu_de_de")).Checked);
+            }
+            finally
+            {
+                settings["lang"] = before;
+                settings.Save();
+            }
+        }
+
+        [Fact]
         public void MapShowsTheSegmentsWithCoordinatesAndSplitsOne()
         {
             var ft = NewProject();
@@ -163,6 +191,45 @@ namespace suite.tests
             Assert.Equal((ushort)103, b.n1);
             Assert.Equal(b.id, ft.dSet.segments.FindByid(103).p1);
             Assert.Equal(5, map.segs_map.Count);
+        }
+
+        [Fact]
+        public void MapMergesTwoNeighbours()
+        {
+            var ft = NewProject();
+            Plant(ft.dSet);
+            var map = Map(ft);
+            map.segs_sel.Add(map.segs_map.First(x => x.seg_id == 102));
+            map.segs_sel.Add(map.segs_map.First(x => x.seg_id == 103));
+            Call(map, "menu_merge_Click", null, EventArgs.Empty);
+            var r = ft.dSet.segments.FindByid(102);
+            Assert.Equal(1001u, r.start);
+            Assert.Equal(3000u, r.end);
+            Assert.Equal(2000u, r.laenge);
+            Assert.Equal((ushort)104, r.n1);
+            Assert.Equal((ushort)102, ft.dSet.segments.FindByid(104).p1);
+            Assert.Equal(0u, ft.dSet.segments.FindByid(103).end);
+            Assert.Equal(3, map.segs_map.Count);
+        }
+
+        [Fact]
+        public void MapZoomsAndFitsThePlan()
+        {
+            var ft = NewProject();
+            Plant(ft.dSet);
+            var map = Map(ft);
+            var end = map.segs_map.First(x => x.seg_id == 104);
+            Call(map, "btn_fit_Click", null, EventArgs.Empty);
+            var panelRef = (Control)F(map, "panel_ref");
+            Assert.InRange(end.lineEndMap.X, panelRef.Width / 2, panelRef.Width);   // the whole plan fills the view
+            double r = map.ratio_map;
+            int x = end.lineEndMap.X;
+            Call(map, "btn_zoom_in_Click", null, EventArgs.Empty);
+            Assert.Equal(r / 1.5, map.ratio_map, 6);
+            Assert.True(end.lineEndMap.X > x);
+            Assert.True(((Control)F(map, "panel_map")).Width >= end.lineEndMap.X);   // the map grows so it can be scrolled to
+            Call(map, "btn_zoom_out_Click", null, EventArgs.Empty);
+            Assert.Equal(r, map.ratio_map, 6);
         }
 
         [Fact]
@@ -247,6 +314,49 @@ namespace suite.tests
             Assert.True(b.xend > b.xstart);
         }
 
+        [Fact]
+        public void LiveViewPutsTheVehiclesOfTheMcuOnTheirSegments()
+        {
+            var ft = NewProject();
+            Plant(ft.dSet);
+            // the PLC stand-in reports vehicle 5 at position 1500 on segment 102 (one 64-byte visu record)
+            var plc = new PlcStandIn.PlcMemory(File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PlcStandIn.seed.txt")));
+            var host = PlcStandIn.Program.Start(plc, "127.0.0.71", 8003);
+            ft.pars.ads_wcf_ip = "127.0.0.71";
+            var ads = new altadex.C_ads(new altadex.C_ads.CAdsParams(ft.pars));
+            try
+            {
+                Assert.True(ads.open(null, null), altadex.C_ads.adsFault);
+                ft.ads = ads;
+                FormTabellen.imexport = new ImExport(ft.consoleWrite, ads, ft.pars);
+                var rec = new MemoryStream();
+                var w = new BinaryWriter(rec);
+                w.Write((ushort)5); w.Write((ushort)0); w.Write(1500u); w.Write((ushort)102); w.Write((short)0);
+                w.Write(new byte[] { 1, 2, 3, 4 }); w.Write(0u); w.Write(new byte[30]); w.Write((byte)1); w.Write((byte)0);
+                w.Write(1500u); w.Write((ushort)102); w.Write((ushort)0); w.Write(new byte[] { 0x11, 0x01, 0, 0 });
+                Assert.Equal(64, rec.Length);
+                plc.Write1("", 851, "GVL_IO.veh_visu_cnt", BitConverter.GetBytes((ushort)1));
+                plc.Write1("", 851, "GVL_IO.veh_visu_list", rec.ToArray());
+
+                var map = Map(ft);
+                Assert.True(ads.connected());   // else btn_live_start shows its (modal) message
+                Call(map, "btn_live_start_Click", null, EventArgs.Empty);
+                Call(map, "ton_process_data_Tick", null, EventArgs.Empty);
+                var v = ft.dSet.fz.FindByfz_no(5);
+                Assert.NotNull(v);
+                Assert.Equal(1500u, v.pos_1);
+                Assert.Equal(0x11, v.cmd_a);
+                var seg = map.segs_map.First(x => x.seg_id == 102);
+                Assert.Contains(seg.my_veh_list, x => x.no == 5);
+                Call(map, "live_stop");
+            }
+            finally
+            {
+                ads.close();
+                host.Close();
+            }
+        }
+
         static int FreePort()
         {
             var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
@@ -298,6 +408,19 @@ namespace suite.tests
                 Assert.Single(rows);
                 Assert.Equal(1u, (uint)rows[0].tcu);
                 Assert.InRange(rows[0].pos1, 1001u, 2000u);
+
+                // released (cmd_a bits 7 and 4) and driving forward (cmd_b 1), the vehicle moves on along its segments
+                uint pos = veh.pos_1;
+                f.a = "90";
+                for (int i = 0; i < 100 && veh.pos_1 < pos + 20; i++)
+                {
+                    plc.send(new byte[8], 0x01, ft.pars.endian_sps == 0);
+                    System.Threading.Thread.Sleep(20);
+                    Call(map, "ton_process_data_Tick", null, EventArgs.Empty);
+                    plc.update(ref state, 0, out ushort[] st);
+                }
+                Assert.True(veh.pos_1 >= pos + 20, veh.pos_1 + " <= " + pos);
+                Assert.Equal(veh.pos_1 > 2000 ? (ushort)103 : (ushort)102, veh.seg_id);
             }
             finally
             {

@@ -370,5 +370,81 @@ namespace suite.tests
                 Assert.Equal(1L, p.ads.getValue("TCP_PN.fBs_eip_params_set[1].bExecute", typeof(byte)));
             }
         }
+
+        [Fact]
+        public void SingleTableGoesDownAndComesBackUp()
+        {
+            var pars = new S_params();
+            using (var p = Plc("127.0.0.51", pars))
+            using (var ft = ConnectedForm(p))
+            {
+                var tab = RentaLinPlantTests.Fld<System.Collections.Generic.List<TableTab>>(ft, "tabs").Single(t => t.tabParams.tabIndex == 2);
+                Func<int, DS.dataRow> pc = i => ft.dSet.data.Cast<DS.dataRow>().Where(r => r.tabIndex == 2).OrderBy(r => r.nr).ElementAt(i);
+                pc(0).value_dec = 0x1234; pc(1).value_dec = 77;
+                using (new DialogAnswerer(DialogResult.Yes))
+                    RentaLinPlantTests.Call(tab, "btn_down_single_Click", null, EventArgs.Empty);
+                Assert.Equal((long)CACMD.write_tabs1_32, p.ads.getValue("GVL.setStatus", typeof(ushort)));
+                var b = p.ads.getBytes("GVL_Tables.tables_01_20[2]", 4);
+                Assert.Equal(new byte[] { 0x34, 0x12, 77, 0 }, b);
+
+                pc(0).value_dec = 5;                                       // changed on the PC only
+                RentaLinPlantTests.Call(tab, "btn_refresh_Click", null, EventArgs.Empty);   // MCU column
+                Assert.Equal(0x1234, tab.myTableData.myMCURows[0].value_dec);
+                Assert.Equal(77, tab.myTableData.myMCURows[1].value_dec);
+            }
+        }
+
+        [Fact]
+        public void ErrorListIsSavedLoadedAndFiltered()
+        {
+            var ds = new DS();
+            string file = Path.Combine(Path.GetTempPath(), "rl_errors_" + Guid.NewGuid().ToString("N") + ".xml");
+            using (var sl = new Stoerliste(null, ds))
+            {
+                foreach (var rec in new[] { FaultRecord(0x02, 3), FaultRecord(0x05, 4), FaultRecord(0xD2, 4) })
+                {
+                    var row = ds.errorlist.NewerrorlistRow();
+                    Assert.True(sl.getError(rec, 0, row));
+                    ds.errorlist.AdderrorlistRow(row);
+                }
+                using (new DialogAnswerer(DialogResult.OK, file))
+                    RentaLinPlantTests.Call(sl, "btn_save_Click", null, EventArgs.Empty);
+                ds.errorlist.Clear();
+                using (new DialogAnswerer(DialogResult.OK, file))
+                    RentaLinPlantTests.Call(sl, "btn_load_Click", null, EventArgs.Empty);
+                Assert.Equal(3, ds.errorlist.Rows.Count);
+                Assert.False(ds.errorlist.Cast<DS.errorlistRow>().Single(r => r.cid == 0xD2).isError);   // watchdog: no error
+
+                var grid = RentaLinPlantTests.Fld<Zuby.ADGV.AdvancedDataGridView>(sl, "grid_errors");
+                var bs = RentaLinPlantTests.Fld<BindingSource>(sl, "errorlistBindingSource");
+                grid.SetColumnFilter("tcu", "4");                          // the header menu of column "tcu"
+                Assert.Equal(2, bs.Count);
+                RentaLinPlantTests.Call(sl, "btn_del_filter_Click", null, EventArgs.Empty);
+                Assert.Equal(3, bs.Count);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void SegmentsAreComparedWithTheMcu()
+        {
+            var pars = new S_params();
+            using (var p = Plc("127.0.0.52", pars))
+            using (var ft = ConnectedForm(p))
+            {
+                ft.adsStatus = FormTabellen.ADS_CONNECTED;
+                var other = new DS();
+                var a = seg(other, 101); a.start = 7; a.end = 70;
+                FormTabellen.imexport.SegsToMCU(other, new ToolStripProgressBar(), false, pars);
+                int len = pars.act_seg_count * (pars.datalen + pars.textlen + 4);
+                p.plc.Write1("", 851, "GVL_Tables.allSegments[1]", p.plc.Read1("", 851, "GVL_Tables.allSegments_copy[1]", len));
+
+                RentaLinPlantTests.Call(ft, "menu_segcmp_mcu_Click", null, EventArgs.Empty);
+                Assert.True(RentaLinPlantTests.Fld<bool>(ft, "bCompareSegments"));
+                var cmp = RentaLinPlantTests.Fld<DS>(ft, "dsCmp").segments.FindByid(101);
+                Assert.Equal(7u, cmp.start); Assert.Equal(70u, cmp.end);
+                Assert.Equal(0u, ft.dSet.segments.FindByid(101).end);      // the project stays as it is
+            }
+        }
     }
 }

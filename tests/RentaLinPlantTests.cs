@@ -187,6 +187,122 @@ namespace suite.tests
             }
             finally { Directory.Delete(dir, true); }
         }
+
+        /// <summary>A project file with segment 101 at pos_pt 1, laid out at (100,100)-(190,100).</summary>
+        static string SavedProject()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "rl_prj_" + Guid.NewGuid().ToString("N") + ".idm");
+            using (var ft = NewProjectForm())
+            {
+                var s = ft.dSet.segments.FindByid(101);
+                s.pos_pt = 1; s.start = 1; s.end = 500; s.xstart = 100; s.ystart = 100; s.xend = 190; s.yend = 100; s.xinfo = 145; s.start_seg_no = 111;
+                typeof(FormTabellen).GetField("xmlfile", BF).SetValue(ft, file);
+                Assert.True(ft.saveIdm());
+            }
+            return file;
+        }
+
+        [Fact]
+        public void LayoutIsCopiedFromAnotherProjectFile()
+        {
+            string file = SavedProject();
+            try
+            {
+                using (var ft = NewProjectForm())
+                {
+                    var s = ft.dSet.segments.FindByid(101);
+                    s.pos_pt = 1;
+                    using (new DialogAnswerer(DialogResult.OK, file))
+                        Call(ft, "menu_layout_from_file_Click", null, EventArgs.Empty);
+                    Assert.Equal(100, s.xstart); Assert.Equal(190, s.xend); Assert.Equal(145, s.xinfo); Assert.Equal((short)111, s.start_seg_no);
+                    Assert.Equal(0u, s.start);                              // only the layout is copied
+                }
+            }
+            finally { File.Delete(file); }
+        }
+
+        [Fact]
+        public void SegmentsAreComparedWithAnotherProjectFile()
+        {
+            string file = SavedProject();
+            try
+            {
+                using (var ft = NewProjectForm())
+                {
+                    using (new DialogAnswerer(DialogResult.OK, file))
+                        Call(ft, "menu_segcmp_file_Click", null, EventArgs.Empty);
+                    Assert.True(Fld<bool>(ft, "bCompareSegments"));
+                    var cmp = Fld<DS>(ft, "dsCmp");
+                    Assert.Equal(500u, cmp.segments.FindByid(101).end);
+                    Assert.Equal(0u, ft.dSet.segments.FindByid(101).end);
+                    Call(ft, "menu_segcmp_file_Click", null, EventArgs.Empty);   // toggles it off
+                    Assert.False(Fld<bool>(ft, "bCompareSegments"));
+                }
+            }
+            finally { File.Delete(file); }
+        }
+
+        [Fact]
+        public void SelectedSegmentsAreRenumberedAndChained()
+        {
+            using (var ft = NewProjectForm())
+            {
+                for (int id = 101; id <= 103; id++)
+                {
+                    var r = ft.dSet.segments.FindByid(id);
+                    r.start = (uint)(id - 100) * 100; r.end = r.start + 99;
+                }
+                ft.dSet.segments.FindByid(101).pos_pt = 5;
+                ft.Show();                                                  // the grid builds its rows
+                Fld<TabControl>(ft, "tabControl1").SelectedTab = Fld<TabPage>(ft, "tab_plant");   // F5: plant tab
+                Call(ft, "calcSegments");
+                Application.DoEvents();
+                var grid = Fld<DataGridView>(ft, "grid_segments");
+                var fid = Fld<DataGridViewColumn>(ft, "fid");
+                grid.ClearSelection();
+                foreach (DataGridViewRow row in grid.Rows)
+                    if (DRAVIVIO.parse2int(row.Cells[fid.Index].Value) >= 101 && DRAVIVIO.parse2int(row.Cells[fid.Index].Value) <= 103)
+                        row.Selected = true;
+                Assert.Equal(3, grid.SelectedRows.Count);
+
+                Call(ft, "btn_pospt_down_Click", null, EventArgs.Empty);   // renumber pos_pt from the first
+                Call(ft, "btn_link_down_Click", null, EventArgs.Empty);    // chain them through n1/p1
+                var a = ft.dSet.segments.FindByid(101); var b = ft.dSet.segments.FindByid(102); var c = ft.dSet.segments.FindByid(103);
+                Assert.Equal(new[] { 5, 6, 7 }, new int[] { a.pos_pt, b.pos_pt, c.pos_pt });
+                Assert.Equal(102, a.n1); Assert.Equal(101, b.p1); Assert.Equal(103, b.n1); Assert.Equal(102, c.p1);
+                Assert.Equal(0, c.n1);
+            }
+        }
+
+        [Fact]
+        public void FlagDialogWritesTheTickedBitsToTheSegment()
+        {
+            using (var ft = NewProjectForm())
+            {
+                var seg = ft.dSet.segments.FindByid(101);
+                seg.start = 1; seg.end = 100; seg.flag = 0x0001;
+                ft.Show();
+                Fld<TabControl>(ft, "tabControl1").SelectedTab = Fld<TabPage>(ft, "tab_plant");
+                Call(ft, "calcSegments");
+                Application.DoEvents();
+                var grid = Fld<DataGridView>(ft, "grid_segments");
+                var hex = Fld<DataGridViewColumn>(ft, "fflag_hex");
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                string[] texts = null;
+                using (new DialogAnswerer(DialogResult.OK, null, f =>
+                {
+                    var boxes = f.Controls.OfType<CheckBox>().ToList();
+                    texts = boxes.Select(b => b.Text).ToArray();
+                    boxes[7].Checked = true;                                 // stop point in the middle
+                    f.Controls.OfType<Button>().First(b => b.Name == "btn_ok").PerformClick();
+                }))
+                    Call(ft, "grid_segments_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(hex.Index, 0, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
+                Assert.Equal("07  " + ft.dSet.flags.FindBynr(7).description, texts[7]);   // flag texts of the project
+                Assert.Equal(0x81, seg.flag);
+                Assert.Equal("0x0081", grid.Rows[0].Cells[hex.Index].Value);
+            }
+        }
     }
 
     /// <summary>
@@ -200,7 +316,7 @@ namespace suite.tests
         public readonly System.Collections.Generic.List<string> Seen = new System.Collections.Generic.List<string>();
         public string File;
 
-        public DialogAnswerer(DialogResult answer, string file = null)
+        public DialogAnswerer(DialogResult answer, string file = null, Action<Form> other = null)
         {
             File = file;
             timer.Tick += (s, e) =>
@@ -220,6 +336,8 @@ namespace suite.tests
                         fileBox.Text = File;
                         open.PerformClick();
                     }
+                    else if (other != null)
+                        other(f);
                 }
             };
             timer.Start();

@@ -125,7 +125,12 @@ namespace suite.tests
                 c.send(new byte[8], 0x01, true);
                 poll(c, out _, () => ds.fz_stat.Select("nr = 12").Length > 0);
 
-                Assert.True(server.update(null, null, out C_header_sps_mcu cmd, out List<C_fz_cmd> fz));
+                C_header_sps_mcu cmd = null;
+                List<C_fz_cmd> fz = null;
+                var until = DateTime.Now.AddSeconds(3);
+                while (!server.update(null, null, out cmd, out fz) && DateTime.Now < until)
+                    System.Threading.Thread.Sleep(20);
+                Assert.NotEmpty(fz);
                 Assert.Equal(0x01, cmd.idm_cmd);
                 Assert.Equal(12, fz[0].fz_nr);
                 Assert.Equal(0x80, fz[0].cmd_c);

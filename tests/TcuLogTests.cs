@@ -17,6 +17,7 @@ namespace suite.tests
         readonly string configDir = Path.Combine(Path.GetTempPath(), "tcu_log_tests_" + Guid.NewGuid().ToString("N"));
         TcuStandIn.TcuStandIn sim;
         TCULogMain form;
+        readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
 
         public TcuLogTests()
         {
@@ -32,6 +33,7 @@ namespace suite.tests
         {
             if (form != null && !form.IsDisposed) form.Close();
             if (sim != null) sim.Stop();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfigHome);
         }
 
         static object F(object o, string name)

@@ -1,5 +1,6 @@
 using System;
 using fb_configurator;
+using UserBreakException = fb_configurator.FormFb.UserBreakException;
 using utility;
 using System.Data;
 using System.Diagnostics;

@@ -2,6 +2,7 @@ namespace dcs_configurator
 {
     using System;
     using fb_configurator;
+    using DS = rentaLin.DS;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;

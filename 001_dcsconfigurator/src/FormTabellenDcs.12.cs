@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
@@ -105,16 +104,6 @@ namespace dcs_configurator
             public string product_serial_number = "";
             public string product_week = "";
             public bool product_autoweek = false;
-        }
-
-        /** Ausnahme wegen eines Benutzer-Programmabbruchs. */
-        [System.Serializable]
-        public class UserBreakException : Exception
-        {
-            protected UserBreakException() { }
-            public UserBreakException(string message) : base(message) { }
-            public UserBreakException(string message, Exception innerException) : base(message, innerException) { }
-            protected UserBreakException(SerializationInfo info, StreamingContext context) : base(info, context) { }
         }
     }
 }

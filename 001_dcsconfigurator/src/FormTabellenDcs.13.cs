@@ -7,7 +7,6 @@ using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
-using EnCryptDecrypt;
 using fb_configurator;
 using utility;
 
@@ -23,35 +22,14 @@ namespace dcs_configurator
         delegate void LogTextCallback(string text, string message, int progress);
         delegate void FormClosingCallback(object sender, FormClosingEventArgs e);
 
-        /// <summary>
-        /// Asks for user and password; returns the user's level, 1 for a project without users and
-        /// lvl when cancelled. A wrong name or password asks again.
-        /// </summary>
         private int login(int lvl)
         {
-            if (dSet.benutzer.Rows.Count == 0)
-                return 1;
-            FormLoginDlg d = new FormLoginDlg(userName, dSet.benutzer);
-            if (d.ShowDialog() != DialogResult.OK)
-                return lvl;
-            userName = d.bname;
-            DataRow[] rows = dSet.benutzer.Select("BNAME = '" + (userName ?? "").Replace("'", "''") + "'", "BCODE");
-            if (rows.Length == 0 || rows[0]["BPW"].ToString() != Crypt.Encrypt(d.bpw ?? ""))
-            {
-                dravivio.CLang.tl8dialog("Benutzername oder Passwort falsch. | Anmelden", "msg_dlg", null, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return login(lvl);
-            }
-            return dravivio.DRAVIVIO.parse2int(rows[0]["BLEVEL"].ToString());
+            return FormTools.login(dSet.benutzer, ref userName, lvl);
         }
 
-        /// <summary>Switches the UI language, ticks its menu entry and keeps it in the registry.</summary>
         void setLanguage(string language)
         {
-            if ("de-DE" != language) language = "en-GB";
-            dravivio.CLang.setLang(language, this, this.Name + "_");
-            menu_de_de.Checked = "de-DE" == language;
-            menu_en_gb.Checked = "en-GB" == language;
-            Registry.SetValue("HKEY_CURRENT_USER\\SOFTWARE\\VALVIMEX\\dcs_configurator", "language", language);
+            FormTools.setLanguage(this, language, menu_de_de, menu_en_gb, "HKEY_CURRENT_USER\\SOFTWARE\\VALVIMEX\\dcs_configurator");
         }
 
         private void menu_language_click(object sender, EventArgs e)
@@ -59,50 +37,27 @@ namespace dcs_configurator
             setLanguage((sender as ToolStripMenuItem).Text);
         }
 
-        /// <summary>Validates every child control; true when no control shows an error.</summary>
         private bool ValidateControls(Control parent)
         {
-            bool ok = true;
-            // a copy: asking the error provider may add its icon windows to the parent (Mono), they are skipped
-            parent.SuspendLayout();
-            foreach (Control c in new System.Collections.ArrayList(parent.Controls))
-            {
-                if (c.GetType().DeclaringType == typeof(ErrorProvider)) continue;
-                ok &= ValidateControls(c);
-                if ("" != errorProviderDcs.GetError(c)) ok = false;
-            }
-            parent.ResumeLayout(false);
-            return ok;
+            return FormTools.ValidateControls(parent, errorProviderDcs);
         }
 
-        /// <summary>A found value is shown red when it differs from its preset (line by line for lists).</summary>
         private void redFound(Control found, Control preset)
         {
-            RichTextBox rf = found as RichTextBox, rp = preset as RichTextBox;
-            if (null != rf && null != rp)
-            {
-                string[] p = rp.Lines;
-                int start = rf.SelectionStart, length = rf.SelectionLength;
-                for (int i = 0; i < rf.Lines.Length; i++)
-                {
-                    rf.Select(rf.GetFirstCharIndexFromLine(i), rf.Lines[i].Length);
-                    rf.SelectionColor = (i < p.Length && p[i] == rf.Lines[i]) ? Color.Black : Color.Red;
-                }
-                rf.Select(start, length);
-                return;
-            }
-            found.ForeColor = found.Text != preset.Text ? Color.Red : Color.Black;
+            FormTools.redFound(found, preset);
         }
 
         private void menu_edit_users_Click(object sender, EventArgs e)
         {
-            new FormBenutzer(dSet, consoleWrite).ShowDialog();
+            rentaLin.FormTabellen.userLvl = userLvl;
+            new FormBenutzer(dSet, (s, v, c, n, w) => consoleWrite(s, v, c, n)).ShowDialog();
             pars.changed = true;
         }
 
         private void menu_rights_Click(object sender, EventArgs e)
         {
-            new FormRights(dSet, consoleWrite, (byte)userLvl).ShowDialog();
+            rentaLin.FormTabellen.userLvl = userLvl;
+            new rentaLin.FormRights(dSet, (s, v, c, n, w) => consoleWrite(s, v, c, n), (byte)userLvl).ShowDialog();
         }
 
         private void menu_info_Click(object sender, EventArgs e)
@@ -129,18 +84,17 @@ namespace dcs_configurator
 
         private void check_Enter(object sender, EventArgs e)
         {
-            ((Control)sender).BackColor = Color.LightYellow;
+            FormTools.check_Enter(sender);
         }
 
         private void check_Leave(object sender, EventArgs e)
         {
-            ((Control)sender).BackColor = SystemColors.Control;
+            FormTools.check_Leave(sender);
         }
 
         private void panel_Click(object sender, EventArgs e)
         {
-            foreach (Control c in ((Control)sender).Controls)
-                if (c is CheckBox) { ((CheckBox)c).Checked = !((CheckBox)c).Checked; return; }
+            FormTools.panel_Click(sender);
         }
 
         private void project_changed(object sender, EventArgs e)
@@ -186,20 +140,11 @@ namespace dcs_configurator
 
         private void btn_dcs_export_Click(object sender, EventArgs e)
         {
-            string lastFile = (string)Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\VALVIMEX\\dcs_configurator", "lastDcsListExportFile", "");
             try
             {
-                SaveFileDialog sFD = new SaveFileDialog();
-                sFD.Filter = tl8("DCS export | *.dcs8exp", "file_filter");
-                if ("" == lastFile) sFD.FileName = "DCS-Export.dcs8exp";
-                else { sFD.InitialDirectory = Path.GetDirectoryName(lastFile); sFD.FileName = Path.GetFileName(lastFile); }
-                if (sFD.ShowDialog() == DialogResult.OK)
-                {
-                    lastFile = sFD.FileName;
-                    Registry.SetValue("HKEY_CURRENT_USER\\SOFTWARE\\VALVIMEX\\dcs_configurator", "lastDcsListExportFile", lastFile);
-                    File.WriteAllLines(lastFile, rtf_dcs_list.Lines);
+                string lastFile = FormTools.exportLines("HKEY_CURRENT_USER\\SOFTWARE\\VALVIMEX\\dcs_configurator", "lastDcsListExportFile", tl8("DCS export | *.dcs8exp", "file_filter"), "DCS-Export.dcs8exp", rtf_dcs_list.Lines);
+                if (null != lastFile)
                     consoleWrite("DCS-Liste wurde nach '{0}' gespeichert.", new string[] { lastFile }, Color.Black);
-                }
             }
             catch (Exception ex)
             {
@@ -267,13 +212,9 @@ namespace dcs_configurator
         /// <summary>Checks the DCS list: doubled entries and entries longer than MAX_DCS_UUID_LENGTH.</summary>
         private void dcs_Validated(object sender, EventArgs e)
         {
-            string error = "", tmp = "";
+            string error = "";
             string[] lines = rtf_dcs_list.Lines;
-            List<string> doubled = new List<string>();
-            for (int i = 0; i < lines.Length - 1; i++)
-                if ("" != lines[i].Trim() && -1 != Array.IndexOf(lines, lines[i], i + 1) && !doubled.Contains(lines[i]))
-                    doubled.Add(lines[i]);
-            foreach (string s in doubled) tmp += Environment.NewLine + "   >>> " + s;
+            string tmp = FormTools.doubledEntries(lines);
             if ("" != tmp) error += tl8err("Eintrag doppelt in der Liste:") + tmp + Environment.NewLine;
             tmp = "";
             foreach (string s in lines) if (s.Length > MAX_DCS_UUID_LENGTH) tmp += Environment.NewLine + "   >>> " + s;

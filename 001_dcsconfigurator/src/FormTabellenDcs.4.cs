@@ -1,5 +1,7 @@
 using System;
 using fb_configurator;
+using UserBreakException = fb_configurator.FormFb.UserBreakException;
+using FormChangePW = rentaLin.FormChangePW;
 using utility;
 using System.Drawing;
 using System.IO.Ports;

@@ -128,7 +128,7 @@ namespace dcs_configurator
                     // Discards whatever is left on the master side before timing starts.
                     int standingBytes = serialPortBtMaster.BytesToRead;
                     byte[] inBuff = new byte[standingBytes];
-                    serialPortBtMaster.Read(inBuff, 0, standingBytes);
+                    if (0 < standingBytes) serialPortBtMaster.Read(inBuff, 0, standingBytes); // Mono: Read waits for data even when 0 bytes are asked for
                     string responseMsg1 = Encoding.GetEncoding("ISO-8859-1").GetString(inBuff);
                     logText(string.Format(tl8("Bereinige Buffer {0}", "BT_CHECKRX"), "mrx") + ">>>" + responseMsg1 + "<<<", string.Format(tl8("Bereinige Buffer {0}", "BT_CHECKRX"), "mrx"), 0);
 

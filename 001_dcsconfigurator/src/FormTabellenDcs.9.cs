@@ -2,6 +2,7 @@ namespace dcs_configurator
 {
     using System;
     using fb_configurator;
+    using UserBreakException = fb_configurator.FormFb.UserBreakException;
     using System.Diagnostics;
     using System.IO;
     using System.Drawing;

@@ -1,5 +1,6 @@
 using System;
 using ConsoleWrite = altadex.ConsoleWrite;
+using DS = rentaLin.DS;
 using fb_configurator;
 using utility;
 using System.Drawing;

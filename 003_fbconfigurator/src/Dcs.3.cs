@@ -431,7 +431,7 @@ namespace fb_configurator
 				this.dcsProduktname = dcsProduktname.PadRight(32, ' ');
 				this.uuid_base = uuid_base;
 				this.uuid_dcs = uuid_dcs.PadRight(3, ' ');
-				try { for (int i = 0; i < 30; i++) { this.uuid_mobil[i] = uuid_mobil[i].TrimEnd(); } } catch { err |= 1 << 8; }
+				try { for (int i = 0; i < 30; i++) { this.uuid_mobil[i] = (i < uuid_mobil.Length ? uuid_mobil[i] : "").TrimEnd(); } } catch { err |= 1 << 8; }
 				this.dcsFirmwaredatum = dcsFirmwaredatum.PadRight(8, ' ');
 				dcsFahrzeugsoftwaredatum = dcsFahrzeugFirmwaredatum.PadRight(20, ' ');
 				dcsFahrzeugsoftwareversion = dcsFahrzeugFirmwareversion.PadRight(8, ' ');

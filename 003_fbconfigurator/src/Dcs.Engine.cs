@@ -176,9 +176,10 @@ namespace fb_configurator
                         int blk = step / 2;
                         if ((ulong)blk * Command.FW_BYTES_PER_BLOCK <= frmwBuffLen)
                         {
+                            // the block number is one byte: a larger image fails to prepare instead of wrapping
                             if (0 == step % 2)
-                                return taskSend(Command.FW_WR, (byte)blk, page(frmwBuff, (int)((blk - 1) * Command.FW_BYTES_PER_BLOCK), (int)Command.FW_BYTES_PER_BLOCK));
-                            return taskSend(Command.FW_RD, (byte)blk);
+                                return taskSend(Command.FW_WR, blk, page(frmwBuff, (int)((blk - 1) * Command.FW_BYTES_PER_BLOCK), (int)Command.FW_BYTES_PER_BLOCK));
+                            return taskSend(Command.FW_RD, blk);
                         }
                     }
                     break;

@@ -5,8 +5,8 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using altadex;
-using AppDataSet = fb_configurator.DS;
+using AppDataSet = rentaLin.DS;
+using ConsoleWrite = rentaLin.ConsoleWrite;
 
 namespace fb_configurator
 {

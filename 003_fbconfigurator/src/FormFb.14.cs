@@ -6,7 +6,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
-using EnCryptDecrypt;
 
 namespace fb_configurator
 {
@@ -30,35 +29,14 @@ namespace fb_configurator
         // 20 hex digits, blank, name of 3, blank, vehicle number up to 3 digits
         int MAX_DCS_UUID_LENGTH = 28;
 
-        /// <summary>
-        /// Asks for user and password; returns the user's level, 1 for a project without users,
-        /// -1 when cancelled. A wrong name or password asks again.
-        /// </summary>
         private int login()
         {
-            if (dSet.benutzer.Rows.Count == 0)
-                return 1;
-            FormLoginDlg d = new FormLoginDlg(userName, dSet.benutzer);
-            if (d.ShowDialog() != DialogResult.OK)
-                return -1;
-            userName = d.bname;
-            DataRow[] rows = dSet.benutzer.Select("BNAME = '" + (userName ?? "").Replace("'", "''") + "'", "BCODE");
-            if (rows.Length == 0 || rows[0]["BPW"].ToString() != Crypt.Encrypt(d.bpw ?? ""))
-            {
-                dravivio.CLang.tl8dialog("Benutzername oder Passwort falsch. | Anmelden", "msg_dlg", null, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return login();
-            }
-            return dravivio.DRAVIVIO.parse2int(rows[0]["BLEVEL"].ToString());
+            return FormTools.login(dSet.benutzer, ref userName, -1);
         }
 
-        /// <summary>Switches the UI language, ticks its menu entry and keeps it in the registry.</summary>
         void setLanguage(string language)
         {
-            if ("de-DE" != language) language = "en-GB";
-            dravivio.CLang.setLang(language, this, this.Name + "_");
-            menu_de_de.Checked = "de-DE" == language;
-            menu_en_gb.Checked = "en-GB" == language;
-            Registry.SetValue("HKEY_CURRENT_USER\\SOFTWARE\\VALVIMEX\\fb_configurator", "language", language);
+            FormTools.setLanguage(this, language, menu_de_de, menu_en_gb, "HKEY_CURRENT_USER\\SOFTWARE\\VALVIMEX\\fb_configurator");
         }
 
         private void menu_language_click(object sender, EventArgs e)
@@ -66,20 +44,9 @@ namespace fb_configurator
             setLanguage((sender as ToolStripMenuItem).Text);
         }
 
-        /// <summary>Validates every child control; true when no control shows an error.</summary>
         private bool ValidateControls(Control parent)
         {
-            bool ok = true;
-            // a copy: asking the error provider may add its icon windows to the parent (Mono), they are skipped
-            parent.SuspendLayout();
-            foreach (Control c in new System.Collections.ArrayList(parent.Controls))
-            {
-                if (c.GetType().DeclaringType == typeof(ErrorProvider)) continue;
-                ok &= ValidateControls(c);
-                if ("" != errorProviderFb.GetError(c)) ok = false;
-            }
-            parent.ResumeLayout(false);
-            return ok;
+            return FormTools.ValidateControls(parent, errorProviderFb);
         }
 
         private void RemoveProvidedErrors(Control c)
@@ -87,23 +54,9 @@ namespace fb_configurator
             errorProviderFb.SetError(c, "");
         }
 
-        /// <summary>A found value is shown red when it differs from its preset (line by line for lists).</summary>
         private void redFound(Control found, Control preset)
         {
-            RichTextBox rf = found as RichTextBox, rp = preset as RichTextBox;
-            if (null != rf && null != rp)
-            {
-                string[] p = rp.Lines;
-                int start = rf.SelectionStart, length = rf.SelectionLength;
-                for (int i = 0; i < rf.Lines.Length; i++)
-                {
-                    rf.Select(rf.GetFirstCharIndexFromLine(i), rf.Lines[i].Length);
-                    rf.SelectionColor = (i < p.Length && p[i] == rf.Lines[i]) ? Color.Black : Color.Red;
-                }
-                rf.Select(start, length);
-                return;
-            }
-            found.ForeColor = found.Text != preset.Text ? Color.Red : Color.Black;
+            FormTools.redFound(found, preset);
         }
 
         private void differentFound(Control found, Control preset)
@@ -184,12 +137,14 @@ namespace fb_configurator
 
         private void menu_edit_users_Click(object sender, EventArgs e)
         {
-            new FormBenutzer(dSet, (s, v, c, n) => consoleWrite(s, v, c, n)).ShowDialog();
+            rentaLin.FormTabellen.userLvl = userLvl;
+            new FormBenutzer(dSet, consoleWrite).ShowDialog();
         }
 
         private void menu_rights_Click(object sender, EventArgs e)
         {
-            new FormRights(dSet, (s, v, c, n) => consoleWrite(s, v, c, n), 1).ShowDialog();
+            rentaLin.FormTabellen.userLvl = userLvl;
+            new FormRights(dSet, consoleWrite, (byte)userLvl).ShowDialog();
         }
 
         private void menu_info_Click(object sender, EventArgs e)
@@ -215,18 +170,17 @@ namespace fb_configurator
 
         private void check_Enter(object sender, EventArgs e)
         {
-            ((Control)sender).BackColor = Color.LightYellow;
+            FormTools.check_Enter(sender);
         }
 
         private void check_Leave(object sender, EventArgs e)
         {
-            ((Control)sender).BackColor = SystemColors.Control;
+            FormTools.check_Leave(sender);
         }
 
         private void panel_Click(object sender, EventArgs e)
         {
-            foreach (Control c in ((Control)sender).Controls)
-                if (c is CheckBox) { ((CheckBox)c).Checked = !((CheckBox)c).Checked; return; }
+            FormTools.panel_Click(sender);
         }
 
         private void project_changed(object sender, EventArgs e)
@@ -263,20 +217,11 @@ namespace fb_configurator
 
         private void btn_fbList_export_Click(object sender, EventArgs e)
         {
-            string filename = (string)Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\VALVIMEX\\fb_configurator", "lastFbListExportFile", "");
             try
             {
-                SaveFileDialog sFD = new SaveFileDialog();
-                sFD.Filter = tl8("FB export | *.fb8exp", "file_filter");
-                if ("" == filename) sFD.FileName = "FB-Export.fb8exp";
-                else { sFD.InitialDirectory = Path.GetDirectoryName(filename); sFD.FileName = Path.GetFileName(filename); }
-                if (DialogResult.OK == sFD.ShowDialog())
-                {
-                    filename = sFD.FileName;
-                    Registry.SetValue("HKEY_CURRENT_USER\\SOFTWARE\\VALVIMEX\\fb_configurator", "lastFbListExportFile", filename);
-                    File.WriteAllLines(filename, rtbListFb.getEntries());
+                string filename = FormTools.exportLines("HKEY_CURRENT_USER\\SOFTWARE\\VALVIMEX\\fb_configurator", "lastFbListExportFile", tl8("FB export | *.fb8exp", "file_filter"), "FB-Export.fb8exp", rtbListFb.getEntries());
+                if (null != filename)
                     consoleWrite("FB-Liste wurde nach '{0}' gespeichert.", new String[] { filename }, Color.Black, true, false);
-                }
             }
             catch (Exception ex)
             {
@@ -294,12 +239,8 @@ namespace fb_configurator
 
         private void fbList_Validated(object sender, EventArgs e)
         {
-            string x = "";
-            string[] lines = rtbListFb.getEntries();
-            for (int i = 0; i < lines.Length - 1; i++)
-                if ("" != lines[i] && -1 != Array.IndexOf<string>(lines, lines[i], i + 1) && !x.Contains(">>> " + lines[i] + Environment.NewLine))
-                    x += "   >>> " + lines[i] + Environment.NewLine;
-            errorProviderFb.SetError(rtb_fbList, "" == x ? "" : tl8err("Eintrag doppelt in der Liste:") + Environment.NewLine + x);
+            string x = FormTools.doubledEntries(rtbListFb.getEntries());
+            errorProviderFb.SetError(rtb_fbList, "" == x ? "" : tl8err("Eintrag doppelt in der Liste:") + x + Environment.NewLine);
         }
 
         private void rtb_fbList_SelectionChanged(object sender, EventArgs e)

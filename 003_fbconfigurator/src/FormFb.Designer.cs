@@ -369,7 +369,7 @@ namespace fb_configurator
             this.ton_connection_dcs = new System.Windows.Forms.Timer(this.components);
             this.timerTimeoutDcs = new System.Windows.Forms.Timer(this.components);
             this.serialPortDcs = new System.IO.Ports.SerialPort(this.components);
-            this.dSet = new fb_configurator.DS();
+            this.dSet = new rentaLin.DS();
             this.panel_head.SuspendLayout();
             this.gb_fb_number.SuspendLayout();
             this.menuStrip_form.SuspendLayout();

@@ -1,3 +1,6 @@
+global using DS = rentaLin.DS;                      // the user and rights tables of the suite
+global using FormChangePW = rentaLin.FormChangePW;
+global using FormRights = rentaLin.FormRights;
 using System.Data;
 
 namespace fb_configurator
@@ -9,9 +12,9 @@ namespace fb_configurator
     public class Rights
     {
         public byte user_edit = 1;
-        public byte use = 2;
-        public byte super_use = 3;
-        public byte expert_use = 4;
+        public byte use = 9;
+        public byte super_use = 10;
+        public byte expert_use = 11;
 
         private DS dSet;
 
@@ -21,7 +24,7 @@ namespace fb_configurator
 
         /// <summary>
         /// Fills the rights rows that the table lacks: use for every level, super_use for levels
-        /// 1..3, expert_use for 1..2 and user_edit for level 1.
+        /// 1..3, expert_use for 1..2 and user_edit for level 1 (the ids of the suite's rights table).
         /// </summary>
         public Rights(DS dSet)
         {

@@ -402,7 +402,7 @@ namespace fb_configurator
 				responseOkLenMax = 4+3+PKG_DATA_MAX_LEN
 			};
 			/// <summary>
-			/// Block, offset and data give 1+1+n payload bytes, from 3 to 14.
+			/// Block, offset and data give 1+1+n payload bytes, from 3 to 2+EEP_BYTES_PER_PAGE.
 			/// </summary>
 			public static Command EEP_WR = new Command() {
 				id="EEP_WR", name="write eeprom chunk", requestNr = 0x66,responseNr = 0x78,

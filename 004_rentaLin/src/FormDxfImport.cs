@@ -90,6 +90,7 @@ namespace rentaLin
         public void loadDxf(string file)
         {
             dxf = DxfDocument.Load(file);
+            reversed = false;
             list_layers.Items.Clear();
             list_sel_layers.Items.Clear();
             foreach (ComboBox cb in new[] { cb_divider_layer, cb_start_layer, cb_tcu_layer }) cb.Items.Clear();
@@ -176,9 +177,6 @@ namespace rentaLin
                 startEnds.Add(se);
                 foreach (C_part p in parts) if (p.isStartEnd(se)) break;
             }
-            grid_start_positions.Rows.Clear();
-            foreach (C_pathStartEnd se in startEnds.Where(x => x.number > 0 && x.part != null))
-                grid_start_positions.Rows.Add(se.number, se.startCode > 0 ? se.startCode : 1);
 
             // position points: each route takes its nearest label
             posPts = dxf.Texts.Where(x => x.Layer.ToString() == ppLayer).Select(t => new PosPt(t, dxf, list_sel_layers.Items, dividers)).ToList();
@@ -201,18 +199,31 @@ namespace rentaLin
             for (int i = 0; i < tcu_parts.Length; i++) tcu_parts[i] = new List<C_part>();
             foreach (C_part p in parts) tcu_parts[Math.Max(pars.tcu_min, Math.Min(pars.tcu_max, (int)p.tcu_no)) - pars.tcu_min].Add(p);
             numberParts();
+
+            // start position of each chain: the code of its start marker, else behind the chain before
+            grid_start_positions.Rows.Clear();
+            uint pos = 1;
+            foreach (C_pathStartEnd se in startEnds.Where(x => x.number > 0 && x.part != null).OrderBy(x => x.number))
+            {
+                if (se.startCode > 0) pos = se.startCode;
+                grid_start_positions.Rows.Add(se.number, pos);
+                List<C_part> chain = new List<C_part>();
+                for (C_part c = se.part; c != null && !chain.Contains(c); c = c.endSeg ? null : c.next.FirstOrDefault(x => !x.startSeg))
+                    chain.Add(c);
+                pos += (uint)chain.Sum(c => Math.Max(1, Math.Round(c.length)));
+            }
             btn_create_segs.Enabled = parts.Count > 0;
             if (check_show_segs.Checked) showPreview();
         }
 
-        /// <summary>Ids TCU*100 + 1.. in reading order (chains from their start), per TCU.</summary>
+        /// <summary>Ids TCU*100 + 1.. in reading order (chains from their start or first route), per TCU.</summary>
         void numberParts()
         {
             for (int i = 0; i < tcu_parts.Length; i++)
             {
                 ushort id = (ushort)((pars.tcu_min + i) * 100 + 1);
                 List<C_part> order = new List<C_part>();
-                foreach (C_part s in tcu_parts[i].Where(x => x.startSeg).Concat(tcu_parts[i]))
+                foreach (C_part s in tcu_parts[i].Where(x => x.startSeg).Concat(tcu_parts[i].Where(x => x.prev.Count == 0)).Concat(tcu_parts[i]))
                     for (C_part c = s; c != null && !order.Contains(c) && tcu_parts[i].Contains(c); c = c.next.FirstOrDefault(x => !order.Contains(x)))
                         order.Add(c);
                 foreach (C_part c in order) c.id = id++;
@@ -221,8 +232,9 @@ namespace rentaLin
 
         void showPreview()
         {
-            double minX = parts.SelectMany(p => new[] { p.begin.x, p.end.x }).DefaultIfEmpty(0).Min(), minY = parts.SelectMany(p => new[] { p.begin.y, p.end.y }).DefaultIfEmpty(0).Min();
-            double maxX = parts.SelectMany(p => new[] { p.begin.x, p.end.x }).DefaultIfEmpty(1).Max(), maxY = parts.SelectMany(p => new[] { p.begin.y, p.end.y }).DefaultIfEmpty(1).Max();
+            // extent of the plan (arcs may bulge beyond their ends)
+            List<C2DPoint> ext = parts.SelectMany(p => p.c2d_parts).SelectMany(l => Enumerable.Range(0, 9).Select(k => l.GetPointOn(k / 8.0))).DefaultIfEmpty(new C2DPoint(0, 0)).ToList();
+            double minX = ext.Min(p => p.x), minY = ext.Min(p => p.y), maxX = ext.Max(p => p.x), maxY = ext.Max(p => p.y);
             if (preview == null || preview.IsDisposed) preview = new FormDXFMap(new Point(20, 20), new Point(Left + Width, Top));
             if (!check_fest.Checked)
             {   // the plan fits the preview window unless the zoom is held (check_fest)
@@ -242,7 +254,7 @@ namespace rentaLin
                 {
                     Pen pen = new Pen(p.startSeg ? Color.LightGreen : p.endSeg ? Color.Red : Color.White, 2);
                     foreach (C2DLineBase l in p.c2d_parts)
-                        for (int k = 0; k < 8; k++) preview.drawMe(pen, m(l.GetPointOn(k / 8.0)), m(l.GetPointOn((k + 1) / 8.0)), g);
+                        for (int k = 0; k < 32; k++) preview.drawMe(pen, m(l.GetPointOn(k / 32.0)), m(l.GetPointOn((k + 1) / 32.0)), g);
                     if (p.mid1P != null && p.mid2P != null)
                         preview.drawArrow(pen, new[] { m(p.begin), m(p.mid1P), m(p.mid2P), m(p.end) }, g);
                     if (p.mid1P != null)

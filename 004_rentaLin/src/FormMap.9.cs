@@ -468,6 +468,16 @@ namespace rentaLin
                     seg.my_veh_list.Add(v);
                     if (seg.segData.tcu_no < tcu_fz_counts.Count) tcu_fz_counts[seg.segData.tcu_no]++;
                 }
+                // In the simulation the free way ahead of each vehicle (the MCU reports it live) is
+                // searched along the links, as deep as the project's search depth.
+                if (menu_virtin_activate.Checked)
+                    foreach (VehInfoBox v in veh_list.Where(x => x.actSeg != null))
+                    {
+                        v.pos_temp = v.row.pos_1;
+                        uint d = v.bBackward ? getDistanceBackward(v, v.actSeg, pars.max_search_depth, v.row.pos_1, 0, false)
+                            : getDistanceForward(v, v.actSeg, pars.max_search_depth, v.row.pos_1, 0, false);
+                        if (v.row.distance != d) v.row.distance = d;
+                    }
                 foreach (CSegment seg in segs_map) seg.update_veh_list(panel_map);
                 if (bRefreshVehList) { grid_veh.Refresh(); bRefreshVehList = false; }
                 refreshCMDFlagWindows();
@@ -483,7 +493,7 @@ namespace rentaLin
 
         /// <summary>
         /// Live view: vehicles and TCUs of the MCU into dS.fz/dS.tcu; new vehicles get a box,
-        /// vanished ones are removed, changed commands/states go to the vehicle log.
+        /// vanished ones turn inactive, changed commands/states go to the vehicle log.
         /// </summary>
         private bool readLiveData()
         {
@@ -511,9 +521,10 @@ namespace rentaLin
                 if (menu_veh_log_start.Checked) writeVehLog(f, row);
                 if (!row.ItemArray.SequenceEqual(f.ItemArray)) row.ItemArray = f.ItemArray;
             }
-            foreach (VehInfoBox v in veh_list.ToList())
-                if (vehDT_temp.FindByfz_no(v.no) == null && !fzs_2_delete.Contains(v.no))
-                    fzs_2_delete.Add(v.no);
+            // Vehicles the MCU no longer reports stay, marked as not active (as fzDataFromMCU does).
+            foreach (VehInfoBox v in veh_list)
+                if (vehDT_temp.FindByfz_no(v.no) == null && v.row.act)
+                    v.row.act = false;
             return true;
         }
 

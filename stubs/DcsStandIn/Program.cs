@@ -4,8 +4,10 @@
 // escape byte 0x1B. It keeps the device state -- EEPROM (8 KB: DCS-ID, product data, device list), firmware
 // blocks with the saved CRC-32, log memory with its ring header, Bluetooth state -- and answers each command
 // from that state, so what was written reads back.
-// Second mode (--bt-slave PORT): it also plays the Bluetooth check slave: the bytes the program writes to its
-// Bluetooth master port arrive over the "radio" in BT_CHECKRX answers, BT_CHECKTX data goes back out there.
+// Second mode (--bt-slave PORT2): a second DCS with the check firmware, the Bluetooth check slave, on PORT2,
+// linked by "radio" to the first: bytes written to the first DCS's port outside frames while it allows
+// Bluetooth go over the radio and show up in the slave's BT_CHECKRX answers; the slave's BT_CHECKTX data comes
+// out of the first DCS's port as it is (the round trip of the Bluetooth test).
 //
 //   mono DcsStandIn.exe PORT [--check] [--bt-slave PORT2]
 //   --check: the DCS runs the check firmware (version suffix 80, MEM_CHECK answers)
@@ -33,8 +35,14 @@ namespace DcsStandIn
                 if ("--check" == args[i]) check = true;
                 if ("--bt-slave" == args[i] && i + 1 < args.Length) bt = args[++i];
             }
-            DcsDevice dev = new DcsDevice(args[0], bt, check);
+            DcsDevice dev = new DcsDevice(args[0], check);
             dev.Start();
+            if (null != bt)
+            {
+                DcsDevice slave = new DcsDevice(bt, true);
+                slave.LinkRadio(dev);
+                slave.Start();
+            }
             Console.WriteLine("DCS stand-in on " + args[0] + (bt != null ? ", Bluetooth check slave on " + bt : ""));
             dev.Join();
             return 0;
@@ -57,15 +65,15 @@ namespace DcsStandIn
         public bool TchOn;
         int memCheck;
 
-        readonly string port, btPort;
-        FileStream stream, btStream, btIn;
-        Thread thread, btThread;
+        readonly string port;
+        FileStream stream, output;
+        Thread thread;
+        DcsDevice radio;
         readonly Queue<byte> btRx = new Queue<byte>();
 
-        public DcsDevice(string port, string btSlavePort = null, bool checkFirmware = false)
+        public DcsDevice(string port, bool checkFirmware = false)
         {
             this.port = port;
-            btPort = btSlavePort;
             FirmwareVersion = checkFirmware ? "DCS8_80" : "DCS8_12";
             // DCS-ID: vehicle 7, base UUID 11 07 ..., DCS part "DCS", vehicle digits 0 0 7
             byte[] id = { 0x00, 0x07, 0x11, 0x07, 0x20, 0x19, 0x05, 0x14, 0x00, 0x00, 0x00, 0x42, (byte)'D', (byte)'C', (byte)'S', 0, 0, 7 };
@@ -96,40 +104,27 @@ namespace DcsStandIn
             while (n < addr + len) LogMemory[n++] = (byte)(n - addr);
         }
 
+        /// <summary>Bluetooth link between two stand-ins (the test's master and its check slave).</summary>
+        public void LinkRadio(DcsDevice other) { radio = other; other.radio = this; }
+
         public void Start()
         {
-            stream = new FileStream(port, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            // one stream per direction: the radio partner writes from its own thread
+            stream = new FileStream(port, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+            output = new FileStream(port, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
             thread = new Thread(Serve) { IsBackground = true, Name = "DCS stand-in" };
             thread.Start();
-            if (null != btPort)
-            {
-                // one stream per direction: the slave's reading thread and BT_CHECKTX write at the same time
-                btStream = new FileStream(btPort, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
-                btIn = new FileStream(btPort, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
-                btThread = new Thread(ServeBt) { IsBackground = true, Name = "BT check slave" };
-                btThread.Start();
-            }
         }
 
         public void Join() { thread.Join(); }
 
         public void Stop()
         {
-            try { stream.Close(); } catch { }
-            try { if (null != btStream) { btStream.Close(); btIn.Close(); } } catch { }
+            try { stream.Close(); output.Close(); } catch { }
         }
 
-        void ServeBt()
-        {
-            byte[] b = new byte[256];
-            try
-            {
-                int n;
-                while ((n = btIn.Read(b, 0, b.Length)) > 0)
-                    lock (btRx) for (int i = 0; i < n; i++) btRx.Enqueue(b[i]);
-            }
-            catch { }
-        }
+        /// <summary>Bytes arriving over Bluetooth.</summary>
+        void Receive(byte x) { lock (btRx) btRx.Enqueue(x); }
 
         void Serve()
         {
@@ -144,7 +139,13 @@ namespace DcsStandIn
                     for (int i = 0; i < n; i++)
                     {
                         byte x = b[i];
-                        if (null == frame) { if (STX == x) { frame = new List<byte>(); esc = false; } continue; }
+                        if (null == frame)
+                        {
+                            if (STX == x) { frame = new List<byte>(); esc = false; }
+                            // outside frames, with Bluetooth allowed, the port is the transparent channel
+                            else if (null != radio && 0 != (BtState & 1)) radio.Receive(x);
+                            continue;
+                        }
                         if (!esc && ESC == x) { esc = true; continue; }
                         if (!esc && ETX == x) { Handle(frame.ToArray()); frame = null; continue; }
                         esc = false;
@@ -269,8 +270,8 @@ namespace DcsStandIn
                         for (int i = 0; i < a.Length; i++) a[i] = btRx.Dequeue();
                         return a;
                     }
-                case 0x1e: // BT_CHECKTX data: send it out over Bluetooth
-                    if (null != btStream) { btStream.Write(p, 0, p.Length); btStream.Flush(); }
+                case 0x1e: // BT_CHECKTX data: send it out over Bluetooth (it leaves the partner's port as it is)
+                    if (null != radio) radio.Send(p);
                     return new byte[] { 0, 0 };
             }
             return null;
@@ -289,7 +290,7 @@ namespace DcsStandIn
             Send(o.ToArray());
         }
 
-        void Send(byte[] b) { lock (stream) { stream.Write(b, 0, b.Length); stream.Flush(); } }
+        void Send(byte[] b) { lock (output) { output.Write(b, 0, b.Length); output.Flush(); } }
 
         static void Put(byte[] b, int at, string s) { byte[] x = Encoding.GetEncoding("ISO-8859-1").GetBytes(s); Array.Copy(x, 0, b, at, x.Length); }
         static void Be32(byte[] b, int at, uint v) { b[at] = (byte)(v >> 24); b[at + 1] = (byte)(v >> 16); b[at + 2] = (byte)(v >> 8); b[at + 3] = (byte)v; }

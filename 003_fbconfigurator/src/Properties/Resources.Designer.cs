@@ -31,8 +31,6 @@ namespace fb_configurator.Properties {
         internal static global::System.Drawing.Bitmap printer_icon_24 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("printer_icon_24", Culture); } }
         internal static global::System.Drawing.Bitmap sq_plus_icon_invers { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("sq_plus_icon_invers", Culture); } }
         internal static global::System.Drawing.Bitmap trash_icon_24 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("trash_icon_24", Culture); } }
-        internal static global::System.Drawing.Bitmap cancel_icon_24 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("cancel_icon_24", Culture); } }
-        internal static global::System.Drawing.Bitmap skip_track_16 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("skip_track_16", Culture); } }
         internal static global::System.Drawing.Bitmap Fernbedienung_Layout_2018_09_17_415x931 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Fernbedienung_Layout_2018_09_17_415x931", Culture); } }
         internal static string defaultTables_de_DE { get { return ResourceManager.GetString("defaultTables_de_DE", Culture); } }
         internal static string defaultTables_en_GB { get { return ResourceManager.GetString("defaultTables_en_GB", Culture); } }

@@ -11,6 +11,8 @@ namespace tcu_udp
         [STAThread]
         static void Main()
         {
+            // Mono: synchronous WCF calls (C_ads of the TelsaLix window) hang on a thread with the WinForms context
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 

@@ -841,6 +841,7 @@ namespace tcu_udp
                             t.bGetFromVehicle = false;
                             // The vehicle read subindex is 0x50 + table index − 1. Table 1 gives
                             // 0x50, table 3 gives 0x52.
+                            if (fa == null) fa = new FormAcyclic(dsAciclic);   // the acyclic window may not have been opened yet
                             DSacyclic.answersRow answer = fa.readSpecialVeh(DRAVIVIO.int2hex((t.tabParams.tabIndex - 1 + 0x50), DRAVIVIO.TABTYP.t_byte, true));
                             // Only an error code of "0x00" counts as a successful read. Any other
                             // answer is dumped to the log as raw bytes.

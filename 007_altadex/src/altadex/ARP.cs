@@ -116,6 +116,10 @@ namespace altadex
 
         public void startScan()
         {
+            // Ping posts its replies to the caller's context, so they arrive on this (UI) thread, which
+            // reads arpList. A program may have switched that context off (Mono/WCF): set it for the sends.
+            var context = SynchronizationContext.Current;
+            if (context == null) SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             foreach (var ip in dhcp_adresses)
                 sendNewPing(ip, 1000, waiter);
 
@@ -128,6 +132,7 @@ namespace altadex
                 sendNewPing(ping_mask + i.ToString(), 1000, waiter);
                 Application.DoEvents();
             }
+            SynchronizationContext.SetSynchronizationContext(context);
         }
 
         /// <summary>
@@ -218,7 +223,7 @@ namespace altadex
 
         /// <summary>
         /// Fills arpList from the text of /proc/net/arp (header line, then
-        /// "IP  HW-type  Flags  HW-address  Mask  Device" per row).
+        /// "IP  HW-type  Flags  HW-address  Mask  Device" per row), resolved rows only.
         /// </summary>
         public void scan(string procNetArp)
         {
@@ -228,6 +233,8 @@ namespace altadex
                 var col = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
                 IPAddress ip;
                 if (col.Length < 4 || !IPAddress.TryParse(col[0], out ip)) continue;
+                // Flag 0x2 (complete): rows without it have no hardware address yet.
+                if ((Convert.ToInt32(col[2], 16) & 2) == 0) continue;
                 arpList.Add(new Sarp() { ip = ip, mac = DRAVIVIO.parse2macUint64(col[3].Replace(":", "")) });
             }
         }
