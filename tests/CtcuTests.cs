@@ -31,6 +31,17 @@ namespace suite.tests
             return true;
         }
 
+        /// <summary>A settings file as the programs write it: every column, local address 127.0.0.1 and a free port.</summary>
+        internal static void WriteSettings(string file)
+        {
+            AppDataSet ds = new AppDataSet();
+            AppDataSet.parsRow row = ds.pars.NewparsRow();
+            row.ipLocal = "127.0.0.1";
+            row.portLocal = (ushort)FreePort("127.0.0.1");
+            ds.pars.AddparsRow(row);
+            ds.pars.WriteXml(file);
+        }
+
         TcuStandIn.TcuStandIn sim;
         clsUDP udp;
         CParams pars;

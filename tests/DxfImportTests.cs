@@ -47,15 +47,17 @@ namespace suite.tests
             bool opened = false;
             t.Tick += (s, e) =>
             {
-                var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
-                if (f is FormDxfImport dlg && !opened)
+                var dlg = Application.OpenForms.OfType<FormDxfImport>().FirstOrDefault(x => x.Visible);
+                var match = Application.OpenForms.OfType<FormDxfMatchTCU>().FirstOrDefault(x => x.Visible);
+                if (match != null && other != null) other(match);
+                else if (dlg != null && !opened)
                 {
                     opened = true;
                     dlg.loadDxf(file);     // "DXF öffnen" after the file dialog
                     ((Button)dlg.Controls.Find("btn_refresh", true)[0]).PerformClick();
-                    ((Button)dlg.Controls.Find("btn_create_segs", true)[0]).PerformClick();
+                    // posted, so this tick returns and the timer can drive a dialog that "create" opens
+                    dlg.BeginInvoke((Action)(() => ((Button)dlg.Controls.Find("btn_create_segs", true)[0]).PerformClick()));
                 }
-                else if (f != null && !(f is FormDxfImport) && other != null) other(f);
             };
             t.Start();
             ft.GetType().GetMethod("menu_dxf_import_Click", all).Invoke(ft, new object[] { null, EventArgs.Empty });

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace suite.tests
 {
-    /// <summary>004 rentaLin: the main window (FormTabellen), the map (FormMap) and the DXF import, through their own members.</summary>
+    /// <summary>004 rentaLin: the main window (FormTabellen) and the map (FormMap), through their own members.</summary>
     [Collection("forms")]
     public class RentaLinFormTests : IDisposable
     {
@@ -272,48 +272,6 @@ namespace suite.tests
             Assert.Equal(0.0, ft.dSet.segments.FindByid(101).xstart);
         }
 
-        static string Dxf(params string[] entities)
-        {
-            return "0\nSECTION\n2\nENTITIES\n" + string.Join("", entities) + "0\nENDSEC\n0\nEOF\n";
-        }
-        static string Line(string layer, double x1, double y1, double x2, double y2)
-        {
-            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "0\nLINE\n8\n{0}\n10\n{1}\n20\n{2}\n30\n0\n11\n{3}\n21\n{4}\n31\n0\n", layer, x1, y1, x2, y2);
-        }
-        static string Text(string layer, double x, double y, string value)
-        {
-            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "0\nTEXT\n8\n{0}\n10\n{1}\n20\n{2}\n30\n0\n40\n50\n1\n{3}\n", layer, x, y, value);
-        }
-
-        [Fact]
-        public void DxfPlanImportsIntoChainedSegments()
-        {
-            var ft = NewProject();
-            // one track of TCU 1 cut by a divider into two routes, their position point texts and a start marker
-            string file = Path.Combine(dir, "plan.dxf");
-            File.WriteAllText(file, Dxf(Line("Gleis1", 0, 0, 2000, 0), Line("Trenner", 1000, -50, 1000, 50),
-                Text("Pos", 500, 60, "101"), Text("Pos", 1500, 60, "102"),
-                Line("Start", 50, -50, 50, 50), Text("Start", 0, -100, "S1")));
-            var dlg = new FormDxfImport(ft, ft.pars);
-            dlg.loadDxf(file);
-            dlg.GetType().GetField("check_show_segs", all).GetValue(dlg).GetType().GetProperty("Checked").SetValue(dlg.GetType().GetField("check_show_segs", all).GetValue(dlg), false);
-            dlg.evaluate();
-            dlg.createSegments();
-            var segs = (DS.segmentsDataTable)dlg.mySegments;
-            var a = segs.FindByid(101);
-            var b = segs.FindByid(102);
-            Assert.Equal(1u, a.start);
-            Assert.Equal(1000u, a.end);
-            Assert.Equal((ushort)101, a.pos_pt);
-            Assert.Equal((short)1, a.start_seg_no);
-            Assert.Equal((ushort)102, a.n1);
-            Assert.Equal(1001u, b.start);
-            Assert.Equal(2000u, b.end);
-            Assert.Equal((ushort)101, b.p1);
-            Assert.Equal((ushort)102, b.pos_pt);
-            Assert.True(b.xend > b.xstart);
-        }
-
         [Fact]
         public void LiveViewPutsTheVehiclesOfTheMcuOnTheirSegments()
         {
@@ -355,6 +313,50 @@ namespace suite.tests
                 ads.close();
                 host.Close();
             }
+        }
+
+        [Fact]
+        public void UdpWindowListsTheReceivedVehiclePackets()
+        {
+            var udp = new FormUDP();
+            forms.Add(udp);
+            var h = udp.Handle;
+            int port;
+            using (var probe = new System.Net.Sockets.UdpClient(0)) port = ((System.Net.IPEndPoint)probe.Client.LocalEndPoint).Port;
+            ((NumericUpDown)F(udp, "num_port")).Value = port;
+            Call(udp, "btn_start_Click", null, EventArgs.Empty);
+            try
+            {
+                var job = new byte[512];
+                job[14] = 0x0E; job[20] = 3; job[21] = 0x31; job[22] = 7; job[503] = 1;
+                using (var c = new System.Net.Sockets.UdpClient())
+                    c.Send(job, job.Length, "127.0.0.1", port);
+                var list = (ListBox)F(udp, "list_data");
+                for (int i = 0; i < 100 && list.Items.Count == 0; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+                Assert.Single(list.Items);
+                Assert.Contains("tcu 3  idx 49  veh 7  done 1", list.Items[0].ToString());
+            }
+            finally
+            {
+                Call(udp, "stop");
+            }
+        }
+
+        [Fact]
+        public void ProcessDataWindowDecodesAFrameHandedInBySimulation()
+        {
+            var ft = NewProject();
+            var spy = new FormSpyMain(ft, true);
+            forms.Add(spy);
+            var frame = new byte[944];
+            frame[0] = 1;                   // a frame is decoded only when its first byte is 1
+            frame[1] = 0x42;
+            frame[7] = 0x41;                // bytes 6/7: the MCU command
+            spy.tin.refresh(frame);
+            Call(spy.tin, "ton_copy_Tick", null, EventArgs.Empty);
+            var types = ((SpyDSet)F(spy.tin, "spyDSet")).types;
+            Assert.Equal(0x0142, types[0].value);                          // "Telegram no.", 2 bytes H/L
+            Assert.Equal(0x41, types.Cast<SpyDSet.typesRow>().First(r => r.name == "Command MCU").value);
         }
 
         static int FreePort()

@@ -25,8 +25,7 @@ namespace suite.tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configDir);
             string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU") + "/";
             Directory.CreateDirectory(dir);
-            File.WriteAllText(dir + "tcu_log.xml", "<AppDataSet xmlns=\"http://tempuri.org/AppDataSet.xsd\"><pars><ipLocal>127.0.0.1</ipLocal>"
-                + "<portLocal>" + CtcuTests.FreePort("127.0.0.1") + "</portLocal></pars></AppDataSet>");
+            CtcuTests.WriteSettings(dir + "tcu_log.xml");
         }
 
         public void Dispose()

@@ -66,16 +66,15 @@ namespace suite.tests
             Assert.Equal("192.168.1.0", a.GetNetworkAddress(m).ToString());
         }
 
-        [Fact(Skip = "waits for 004 DS.xsd fz.fz_no default (see readme_notes/requests.md)")]
-        public void OptionsAreKeptOverARestartAndTheFirmwareFileIsLoaded()
+        [Fact]
+        public void OptionsAndTheTcuListAreKeptOverARestartAndTheFirmwareFileIsLoaded()
         {
             string dir = Path.Combine(Path.GetTempPath(), "tcu_udp_tests_" + Guid.NewGuid().ToString("N"));
             string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", dir);
             string cfg = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LJU");
             Directory.CreateDirectory(cfg);
-            File.WriteAllText(Path.Combine(cfg, "tcu_configurator.xml"), "<DS xmlns=\"http://tempuri.org/AppDataSet.xsd\"><pars><ipLocal>127.0.0.1</ipLocal><portLocal>"
-                + CtcuTests.FreePort("127.0.0.1") + "</portLocal></pars></DS>");
+            CtcuTests.WriteSettings(Path.Combine(cfg, "tcu_configurator.xml"));
             string fw = Path.Combine(dir, "fw.s19");
             File.WriteAllLines(fw, new[] { "S3090000100001020304DC" });
 
@@ -83,35 +82,41 @@ namespace suite.tests
             TCUCfgMain form = new TCUCfgMain();
             form.Show();
             Application.DoEvents();
-            CParams pars = (CParams)typeof(TCUCfgMain).GetField("pars", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            CParams pars = (CParams)typeof(TCUCfgMain).GetField("pars", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
             pars.row.portRemote = 50123;
             pars.row.srecFile = fw;
             pars.outList.Clear();
             typeof(TCUCfgMain).GetMethod("loadOptions", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { false });
-            ToolStripStatusLabel srec = (ToolStripStatusLabel)typeof(TCUCfgMain).GetField("lbl_srec", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            ToolStripStatusLabel srec = (ToolStripStatusLabel)typeof(TCUCfgMain).GetField("lbl_srec", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
             Assert.Equal(Color.Green, srec.BackColor);
             Assert.Single(pars.outList);
+            var list = (System.Collections.Generic.List<CTCU>)typeof(TCUCfgMain).GetField("tcuList", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+            list.Add(new CTCU(pars, "127.0.0.9", null, null, null));      // a TCU in the list, saved on close
             form.Close();
 
             form = new TCUCfgMain();
             form.Show();
             Application.DoEvents();
-            pars = (CParams)typeof(TCUCfgMain).GetField("pars", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            pars = (CParams)typeof(TCUCfgMain).GetField("pars", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
             Assert.Equal(50123, pars.row.portRemote);
             Assert.Equal(fw, pars.row.srecFile);
+            list = (System.Collections.Generic.List<CTCU>)typeof(TCUCfgMain).GetField("tcuList", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+            Assert.Equal("127.0.0.9", Assert.Single(list).ip_act);
             form.Close();
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfigHome);
         }
 
-        [Fact(Skip = "waits for 004 DS.xsd fz.fz_no default (see readme_notes/requests.md)")]
+        [Fact]
         public void EtherCatImagesFollowTheCommandGridsAndFillTheStatusGrids()
         {
             var adapters = TCUCfgMain.GetAvailableInterfaces();
             if (adapters.Count == 0) return;                          // the cycle runs only on a real adapter
             WindowsFormsSynchronizationContext.AutoInstall = false;
             TCUCfgMain form = new TCUCfgMain();
-            Func<string, object> f = n => typeof(TCUCfgMain).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-            ((ComboBox)f("cb_ec_adapter")).Text = adapters[0].Item1;
+            Func<string, object> f = n => typeof(TCUCfgMain).GetField(n, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+            ComboBox cb = (ComboBox)f("cb_ec_adapter");
+            cb.Items.Add(adapters[0].Item1);
+            cb.SelectedIndex = cb.Items.Count - 1;
             System.Data.DataRow veh = (System.Data.DataRow)f("cmd_veh"), tcu = (System.Data.DataRow)f("cmd_tcu");
             tcu["a"] = "05"; veh["nr"] = 300; veh["a"] = "12"; veh["b"] = "34";
             ((TextBox)f("txt_cmd_distance")).Text = "1000";
@@ -127,6 +132,49 @@ namespace suite.tests
             Assert.Equal(10000, Convert.ToInt32(state["pos1"]));
             Assert.Equal(7, Convert.ToInt32(((System.Data.DataRow)f("state_tcu"))["nr"]));
             form.Dispose();
+        }
+
+        [Fact]
+        public void ProjectTablesAreWrittenToTheTcuObjects()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            TCUCfgMain form = new TCUCfgMain();
+            rentaLin.FormTabellen ft = (rentaLin.FormTabellen)typeof(TCUCfgMain).GetField("ft", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+            var written = new System.Collections.Generic.List<TCUCfgMain.EcAcyclic>();
+            bool stop = false;
+            // stands in for the EtherCAT thread: takes each acyclic request and reports it done
+            var bus = new System.Threading.Thread(() =>
+            {
+                while (!stop)
+                {
+                    TCUCfgMain.EcAcyclic r = TCUCfgMain.ecReadWrite;
+                    if (r != null && !r.bDone) { lock (written) written.Add(r); r.bDone = true; }
+                    System.Threading.Thread.Sleep(2);
+                }
+            });
+            bus.Start();
+            // a project: TelsaLix's default tables
+            string defaults = (string)typeof(rentaLin.FormTabellen).Assembly.GetType("rentaLin.Properties.Resources")
+                .GetProperty("defaultTables_en_GB", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            ft.dSet.ReadXml(new StringReader(defaults));
+            System.Data.DataRow[] def1 = ft.dSet.table_defs.Select("tab_id = 1");
+            Assert.NotEmpty(def1);
+            def1[0]["mode"] = "AutoSync";
+            try
+            {
+                Assert.True(form.tables_0_ToMCU(ft.dSet, ft.pars));
+                Assert.True(form.tables1_20ToMCU(ft.dSet, ft.pars));
+            }
+            finally
+            {
+                stop = true;
+                bus.Join();
+                form.Dispose();
+            }
+            Assert.Equal(127, written[0].sub);
+            Assert.Equal(188, written[0].len);
+            Assert.Equal(16, written[1].sub);                       // table 1 -> subindex 16, its own length
+            Assert.Equal(Convert.ToInt32(def1[0]["bytes"]), written[1].len);
         }
     }
 }

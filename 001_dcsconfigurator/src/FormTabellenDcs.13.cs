@@ -50,7 +50,7 @@ namespace dcs_configurator
         private void menu_edit_users_Click(object sender, EventArgs e)
         {
             rentaLin.FormTabellen.userLvl = userLvl;
-            new FormBenutzer(dSet, (s, v, c, n, w) => consoleWrite(s, v, c, n)).ShowDialog();
+            new rentaLin.FormBenutzer(dSet, (s, v, c, n, w) => consoleWrite(s, v, c, n)).ShowDialog();
             pars.changed = true;
         }
 
@@ -62,7 +62,7 @@ namespace dcs_configurator
 
         private void menu_info_Click(object sender, EventArgs e)
         {
-            dravivio.CLang.tl8dialog("{0} | Info", "msg_dlg", new object[] { programName }, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            new altadex.FormAbout(programName, Icon).ShowDialog();
         }
 
         /// <summary>Shows whether the production extensions (registry value "extended") are enabled.</summary>
@@ -116,7 +116,7 @@ namespace dcs_configurator
         private void text_project_loglines_TextChanged(object sender, EventArgs e)
         {
             int n;
-            errorProviderDcs.SetError(text_project_loglines, int.TryParse(text_project_loglines.Text, out n) && n >= 100 ? "" : tl8err("Zahl ab 100"));
+            errorProviderDcs.SetError(text_project_loglines, int.TryParse(text_project_loglines.Text, out n) && n > 0 ? "" : tl8err("Bitte geben Sie eine Zahl größer 0 ein."));
             project_changed(sender, e);
         }
 

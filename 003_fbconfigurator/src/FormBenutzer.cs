@@ -5,8 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using AppDataSet = rentaLin.DS;
-using ConsoleWrite = rentaLin.ConsoleWrite;
 
 namespace fb_configurator
 {

@@ -55,7 +55,19 @@ namespace fb_configurator
 
         public void dbgPrint(string message)
         {
-            if (!check_dbg.Checked && message.Contains("dbg:")) return;
+            // the protocol layers' lines by their prefix (">>VCOM/Tx", "<RCP/Rx", "SEQ"), "dbg:" lines, the rest
+            string t = message.TrimStart('<', '>');
+            bool show = message.Contains("dbg:") ? check_dbg.Checked
+                : t.StartsWith("VCOM/") ? check_vcom.Checked
+                : t.StartsWith("RCP/") ? check_rcp.Checked
+                : t.StartsWith("SEQ") ? check_seq.Checked
+                : check_other.Checked;
+            if (show) print(message);
+        }
+
+        /// <summary>A line of the console, coloured by the red and green word lists.</summary>
+        void print(string message)
+        {
             Color color = Color.Black;
             foreach (string w in rtb_show_red.Lines) if (w.Trim() != "" && message.Contains(w.Trim())) color = Color.Red;
             foreach (string w in rtb_show_green.Lines) if (w.Trim() != "" && message.Contains(w.Trim())) color = Color.Green;
@@ -77,23 +89,27 @@ namespace fb_configurator
         private void btn_run_Click(object sender, EventArgs e)
         {
             Match m = Regex.Match(cb_example.Text, "txCheck\\(\"(?<data>[^\"]*)\"(\\s*,\\s*timeoutMs:\\s*(?<t>\\d+))?");
-            if (!m.Success) { dbgPrint("no txCheck(...) in the line"); return; }
+            Match mx = Regex.Match(cb_example.Text, "expectedException:\\s*\"(?<x>[^\"]*)\"");
+            string expectedException = mx.Success ? mx.Groups["x"].Value.Replace("\\n", "\n") : "<no exception expected>";
+            if (!m.Success) { print("no txCheck(...) in the line"); return; }
             string data = m.Groups["data"].Value.Replace(">RCP", "").Replace("0x", "");
             byte[] bytes;
             try { bytes = Utils.hexBytes(data, " ", true); }
-            catch (Exception ex) { dbgPrint("took: " + ex.Message); return; }
-            if (bytes.Length < 2) { dbgPrint("took: at least opcode and command are needed"); return; }
+            catch (Exception ex) { print("took: " + ex.Message); return; }
+            if (bytes.Length < 2) { print("took: at least opcode and command are needed"); return; }
             int timeoutMs = m.Groups["t"].Success ? int.Parse(m.Groups["t"].Value) : 1000;
             DateTime start = DateTime.Now;
             m_fb.tx(bytes, 0, -1, timeoutMs,
                 delegate (ProtocolPacket responsePacket)
                 {
                     ProtocolPacket.Region body = responsePacket.GetBody();
-                    dbgPrint(string.Format("took {0:0} ms: <RCP {1}", (DateTime.Now - start).TotalMilliseconds, Utils.hexString(body.bytes, body.offset, body.length, -1, "", " ", "0x")));
+                    print(string.Format("took {0:0} ms: <RCP {1}", (DateTime.Now - start).TotalMilliseconds, Utils.hexString(body.bytes, body.offset, body.length, -1, "", " ", "0x")));
                 },
                 delegate (Exception ex, ref bool abort, ProtocolPacket responsePacket, ProtocolPacket requestPacket)
                 {
-                    dbgPrint(string.Format("took {0:0} ms: exception {1}", (DateTime.Now - start).TotalMilliseconds, ex.Message));
+                    // an exception the line expects is a pass ("took"), any other one a failure
+                    bool expected = expectedException.Contains(ex.Message);
+                    print(string.Format("{0} {1:0} ms: exception {2}", expected ? "took" : "FAILED after", (DateTime.Now - start).TotalMilliseconds, ex.Message));
                 });
         }
     }

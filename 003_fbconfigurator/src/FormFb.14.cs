@@ -102,8 +102,8 @@ namespace fb_configurator
             }
         }
 
-        /// <summary>Closes the FB link; keepPort leaves the port to another program (the loader).</summary>
-        private void disconnectFb(bool keepPort)
+        /// <summary>Closes the FB link and its port (forFlash: the external loader takes the port over next).</summary>
+        private void disconnectFb(bool forFlash)
         {
             if (ConnStatus.DISCONNECTED == connStatusFb && !serialPortFb.IsOpen) return;
             setFbStatus(ConnStatus.DISCONNECTING);
@@ -149,12 +149,16 @@ namespace fb_configurator
 
         private void menu_info_Click(object sender, EventArgs e)
         {
-            dravivio.CLang.tl8dialog("{0} Version {1} | Info", "msg_dlg", new object[] { programName, Application.ProductVersion }, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            new altadex.FormAbout(programName, Icon).ShowDialog();
         }
 
+        /// <summary>Opens the extended check when the registry value "extended_check" enables it.</summary>
         private void menu_extension_Click(object sender, EventArgs e)
         {
-            btn_extended_check_open_Click(sender, e);
+            if (extended_checkAllowed)
+                btn_extended_check_open_Click(sender, e);
+            else
+                dravivio.CLang.tl8dialog("Keine Erweiterungen freigeschaltet. | Erweiterungen", "msg_dlg", null, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void tabControl_form_SelectedIndexChanged(object sender, EventArgs e)
@@ -200,7 +204,7 @@ namespace fb_configurator
         private void text_project_loglines_TextChanged(object sender, EventArgs e)
         {
             int n;
-            errorProviderFb.SetError(text_project_loglines, int.TryParse(text_project_loglines.Text, out n) && n >= 100 ? "" : tl8err("Zahl ab 100"));
+            errorProviderFb.SetError(text_project_loglines, int.TryParse(text_project_loglines.Text, out n) && n > 0 ? "" : tl8err("Bitte geben Sie eine Zahl größer 0 ein."));
             project_changed(sender, e);
         }
 
@@ -209,10 +213,9 @@ namespace fb_configurator
             project_changed(sender, e);
         }
 
-        /// <summary>The base UUID is the text "VALVIMEXRemote " style prefix of at most 15 characters.</summary>
+        /// <summary>The FB project fields have no format rule of their own (the FB number is checked in fb_number_Validated).</summary>
         private void project_Validated(object sender, EventArgs e)
         {
-            errorProviderFb.SetError(text_project_uuid10, text_project_uuid10.Text.Length > 15 ? tl8err("Höchstens 15 Zeichen") : "");
         }
 
         private void btn_fbList_export_Click(object sender, EventArgs e)

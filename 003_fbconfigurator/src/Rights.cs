@@ -1,6 +1,8 @@
 global using DS = rentaLin.DS;                      // the user and rights tables of the suite
 global using FormChangePW = rentaLin.FormChangePW;
 global using FormRights = rentaLin.FormRights;
+global using FormBenutzer = rentaLin.FormBenutzer;
+global using FormLoginDlg = rentaLin.FormLoginDlg;
 using System.Data;
 
 namespace fb_configurator

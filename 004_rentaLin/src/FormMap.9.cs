@@ -70,7 +70,7 @@ namespace rentaLin
             Deactivate += (s, e) => heldKeys.Clear();
         }
 
-        /// <summary>Share of the map one minimap pixel shows (minimap width / map width).</summary>
+        /// <summary>Minimap pixels per map pixel (minimap width / map width).</summary>
         double minimap_map_ratio { get { return panel_map.Width == 0 ? 1 : (double)panel_minimap.Width / panel_map.Width; } }
         /// <summary>Left edge of the minimap selection as a share of the minimap width.</summary>
         double minimap_h_scroll_ratio { get { return panel_minimap.Width == 0 ? 0 : (double)clip_new.X / panel_minimap.Width; } }

@@ -50,8 +50,12 @@ namespace fb_configurator.protocol
             catch (Exception) { }
         }
 
+        // Mono's SerialPort never raises DataReceived: there the poll asks the port itself.
+        static readonly bool isMono = null != Type.GetType("Mono.Runtime");
+
         public bool HasEvents()
         {
+            if (isMono && m_serialPort.IsOpen) serialPort_DataReceived(m_serialPort, null);
             lock (m_received) return m_received.Count > 0;
         }
 

@@ -620,7 +620,7 @@ namespace tcu_udp
                     else
                     {
                         webBrowser1.DocumentText = "";
-                        webBrowser1.Url = null;
+                        webBrowser1.Navigate("about:blank");   // Url = null throws under Mono
                     }
                 }
                 catch (Exception ex)

@@ -385,7 +385,7 @@ void btn_scan_qr_Click(object sender, EventArgs e)
                 else
                 {
                     webBrowser1.DocumentText = "";
-                    webBrowser1.Url = null;
+                    webBrowser1.Navigate("about:blank");   // Url = null throws under Mono
                 }
             }
             catch(Exception ex) { MessageBox.Show(ex.Message); }

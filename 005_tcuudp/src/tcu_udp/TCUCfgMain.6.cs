@@ -47,6 +47,8 @@ namespace tcu_udp
                     grid_tcus.CurrentCell = row.Cells[col_actTcu.Index];
                 }
             }
+            // the bound "current values" boxes follow a changed row of the sorted list only after a reset (Mono)
+            dttcusBindingSource.ResetBindings(false);
             txt_id_TextChanged(null, null);
         }
 

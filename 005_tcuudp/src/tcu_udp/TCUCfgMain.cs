@@ -308,7 +308,9 @@ namespace tcu_udp
             map = new FormMap(ft, false, true, true, ft.consoleWrite);
             // The vehicle row is created from the fz table and must be added before map.Rebuild so
             // the map sees it.
-            veh = new VehInfoBox(ft.dSet.fz.NewfzRow(), map, ft.consoleWrite, ft.pars);
+            DS.fzRow fzRow = ft.dSet.fz.NewfzRow();
+            fzRow.fz_no = 0;    // the fresh row needs its vehicle number (DS.fz.fz_no has no default value)
+            veh = new VehInfoBox(fzRow, map, ft.consoleWrite, ft.pars);
             ft.dSet.fz.Rows.Add(veh.row);
             map.Rebuild();
             // The null check comes after FormSPS already received ft.ds_simu, so a newly created
@@ -391,7 +393,9 @@ namespace tcu_udp
             ft = new FormTabellen();
             ft.sps = new FormSPS(ft.ds_simu, ft.pars, null);
             map = new FormMap(ft, false, true, true, ft.consoleWrite);
-            veh = new VehInfoBox(ft.dSet.fz.NewfzRow(), map, ft.consoleWrite, ft.pars);
+            DS.fzRow fzRow = ft.dSet.fz.NewfzRow();
+            fzRow.fz_no = 0;    // the fresh row needs its vehicle number (DS.fz.fz_no has no default value)
+            veh = new VehInfoBox(fzRow, map, ft.consoleWrite, ft.pars);
             ft.dSet.fz.Rows.Add(veh.row);
             map.Rebuild();
             ft.sps.grid_cycl_status_tcu_no.ReadOnly = true;

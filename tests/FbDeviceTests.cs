@@ -1,0 +1,225 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using fb_configurator;
+using FbStandIn;
+using Xunit;
+
+namespace suite.tests
+{
+    /// <summary>
+    /// 003's FB jobs through ValvimexFb (protocol stack Sequence -> RCP -> Bus -> serial, the EEPROM images) and the
+    /// service forms, against the FB stand-in on a socat pty pair.
+    /// </summary>
+    public class FbDeviceTests
+    {
+        internal sealed class FbLink : IDisposable
+        {
+            readonly Process socat;
+            public readonly FbDevice dev;
+            public readonly SerialPort port;
+            public readonly Form form = new Form();
+            public readonly ValvimexFb fb;
+            public readonly ValvimexFb.Config config;
+
+            public FbLink()
+            {
+                string d = Path.Combine(Path.GetTempPath(), "fbdev_" + Guid.NewGuid().ToString("N"));
+                socat = Process.Start(new ProcessStartInfo("socat", "-d -d pty,raw,echo=0,link=" + d + "_a pty,raw,echo=0,link=" + d + "_b") { UseShellExecute = false, RedirectStandardError = true });
+                for (int i = 0; i < 100 && !(File.Exists(d + "_a") && File.Exists(d + "_b")); i++) Thread.Sleep(50);
+                dev = new FbDevice(d + "_b");
+                dev.Start();
+                port = new SerialPort(d + "_a", 115200);
+                OpenPty(port);
+                IntPtr h = form.Handle; // the protocol stack's poll timer runs on the form's thread
+                fb = new ValvimexFb(port, form);
+                config = new ValvimexFb.Config(fb);
+            }
+
+            /// <summary>
+            /// Opens the port as Mono's SerialPort.Open does, without setting DTR/RTS: a pty refuses those ioctls
+            /// (the programs run with stubs/ptyshim preloaded instead, which the test host is not).
+            /// </summary>
+            static void OpenPty(SerialPort p)
+            {
+                Type st = typeof(SerialPort).Assembly.GetType("System.IO.Ports.SerialPortStream");
+                BindingFlags fi = BindingFlags.NonPublic | BindingFlags.Instance, fs = BindingFlags.NonPublic | BindingFlags.Static;
+                object s = FormatterServices.GetUninitializedObject(st);
+                int fd = (int)st.GetMethod("open_serial", fs).Invoke(null, new object[] { p.PortName });
+                Assert.True(fd >= 0, "open " + p.PortName);
+                st.GetField("fd", fi).SetValue(s, fd);
+                st.GetField("read_timeout", fi).SetValue(s, -1);
+                st.GetField("write_timeout", fi).SetValue(s, -1);
+                st.GetMethod("set_attributes", fs).Invoke(null, new object[] { fd, p.BaudRate, p.Parity, p.DataBits, p.StopBits, p.Handshake });
+                typeof(SerialPort).GetField("stream", fi).SetValue(p, s);
+                typeof(SerialPort).GetField("is_open", fi).SetValue(p, true);
+            }
+
+            public void Dispose()
+            {
+                var timer = (System.Timers.Timer)typeof(fb_configurator.protocol.ValvimexFbProtocolStack)
+                    .GetField("m_pollTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fb.GetProtocolStack());
+                timer.Dispose();
+                try { port.Close(); } catch { }
+                dev.Stop();
+                form.Dispose();
+                try { socat.Kill(); } catch { }
+                socat.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ConnectReadsTheFoundValuesOfTheFb()
+        {
+            using (var l = new FbLink())
+            {
+                l.dev.Config[6] = 9;
+                l.config.txGet();
+                Assert.True(l.config.doneGet);
+                Assert.Equal("VALVIMEXRemote", l.config.eepromConfig.uuid_fb);
+                Assert.Equal(9, l.config.eepromConfig.brightness);
+                Assert.Equal("75002_02", l.config.info.firmware_bv);
+                Assert.Equal("000815", l.config.info.serial_nr);
+                Assert.Equal("1.5.3", l.config.info.bt_version);
+            }
+        }
+
+        [Fact]
+        public void ConfigurationWrittenToTheFbReadsBack()
+        {
+            using (var l = new FbLink())
+            {
+                l.config.txGet();
+                var c = l.config.eepromConfig;
+                c.uuid_fb = "VALVIMEXRem042"; c.displayOffTime = 300; c.contrast = 5; c.productName = "FB 8 Test";
+                c.txSetConfig("set EEPROM config", null);
+                Assert.True(c.doneSet);
+                var again = new ValvimexFb.Config(l.fb);
+                again.eepromConfig.txGetConfig();
+                Assert.Equal("VALVIMEXRem042", again.eepromConfig.uuid_fb);
+                Assert.Equal(300, again.eepromConfig.displayOffTime);
+                Assert.Equal(5, again.eepromConfig.contrast);
+                Assert.Equal("FB 8 Test", again.eepromConfig.productName);
+            }
+        }
+
+        [Fact]
+        public void DcsListOfThreeUuidsWrittenToTheFbReadsBack()
+        {
+            using (var l = new FbLink())
+            {
+                string[] list = { "0123456789abcdef0123 VAL 1", "ffffffffffffffffffff VAL 999", "00112233445566778899 DCS 42" };
+                var bt = l.config.eepromBluetooth;
+                list.CopyTo(bt.uuid_dcsList, 0);
+                bt.uuid_dcsList_count = 3;
+                bt.txSetBtAll("set EEPROM bluetooth", null);
+                Assert.True(bt.doneSetBtAll);
+                var again = new ValvimexFb.Config(l.fb);
+                again.eepromBluetooth.txGetBtPacket0();
+                again.eepromBluetooth.txGetBtAll();
+                Assert.Equal(3, again.eepromBluetooth.uuid_dcsList_count);
+                Assert.Equal(list, new[] { again.eepromBluetooth.uuid_dcsList[0], again.eepromBluetooth.uuid_dcsList[1], again.eepromBluetooth.uuid_dcsList[2] });
+            }
+        }
+    
+        [Fact]
+        public void SelfTestRunsToItsResultAndReportsAFaultyEeprom()
+        {
+            using (var l = new FbLink())
+            {
+                foreach (bool faulty in new[] { false, true })
+                {
+                    l.dev.EepromFaulty = faulty;
+                    bool busy = true, passed = false;
+                    int polls = 0;
+                    l.fb.txTest(TestCmd.START, TestComponent.EEPROM, 4000);
+                    while (busy && polls++ < 20)
+                        l.fb.txTest(TestCmd.STATUS, new[] { TestComponent.EEPROM }, 1000, r => busy = 0 != (0x02 & r.GetBody().bytes[r.GetBody().offset + 3]));
+                    l.fb.txTest(TestCmd.RESULT, new[] { TestComponent.EEPROM }, 1000, r => passed = 0 != (0x02 & r.GetBody().bytes[r.GetBody().offset + 3]));
+                    Assert.False(busy);
+                    Assert.Equal(!faulty, passed);
+                }
+            }
+        }
+
+        [Fact]
+        public void KeyCheckMarksThePressedKeysAsConnected()
+        {
+            using (var l = new FbLink())
+            using (var f = new FormServiceKey(l.fb))
+            {
+                new Thread(() =>
+                {
+                    l.dev.Keys = "5"; Thread.Sleep(700);
+                    l.dev.Keys = ""; Thread.Sleep(400);
+                    l.dev.Keys = "7"; Thread.Sleep(700);
+                    l.dev.Keys = ""; Thread.Sleep(400);
+                    f.BeginInvoke(new Action(f.Close));
+                }) { IsBackground = true }.Start();
+                f.Show();
+                for (DateTime end = DateTime.Now.AddSeconds(20); f.Visible && DateTime.Now < end; ) { Application.DoEvents(); Thread.Sleep(10); }
+                string result = (string)typeof(FormServiceKey).GetMethod("checkKeyResultLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { false });
+                int q = result.IndexOf('\'');
+                string unconnected = result.Substring(q + 1, result.IndexOf('\'', q + 1) - q - 1);
+                Assert.DoesNotContain("5", unconnected);
+                Assert.DoesNotContain("7", unconnected);
+                Assert.Contains("1", unconnected);
+                Assert.False(l.dev.KeysLocked);
+            }
+        }
+
+        [Fact]
+        public void DisplayCheckSetsBrightnessAndRestoresItOnClose()
+        {
+            using (var l = new FbLink())
+            {
+                l.config.txGet();
+                using (var f = new FormServiceDisplay(l.fb, l.config))
+                {
+                    f.Show();
+                    BindingFlags fi = BindingFlags.NonPublic | BindingFlags.Instance;
+                    ((TrackBar)typeof(FormServiceDisplay).GetField("trackBar_service_brightness", fi).GetValue(f)).Value = 85;
+                    typeof(FormServiceDisplay).GetMethod("trackBar_service_brightness_Scroll", fi).Invoke(f, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(85, l.dev.Config[6]);
+                    Assert.Equal("85", ((Label)typeof(FormServiceDisplay).GetField("lbl_service_brightness_found", fi).GetValue(f)).Text);
+                    ((ComboBox)typeof(FormServiceDisplay).GetField("cb_checkDisplay", fi).GetValue(f)).SelectedIndex = 1;
+                    Assert.Equal((byte)ValvimexFb.DisplayMode.FULL, l.dev.DisplayMode);
+                    Assert.False(l.dev.DisplayReleased);
+                    f.Close();
+                }
+                Assert.Equal(70, l.dev.Config[6]);
+                Assert.True(l.dev.DisplayReleased);
+            }
+        }
+    
+        [Fact]
+        public void ExtendedCheckRunsAnExampleLineAndAnExpectedNak()
+        {
+            using (var l = new FbLink())
+            using (var f = new FormCheck(l.fb, "fb"))
+            {
+                f.Show();
+                f.check_rcp.Checked = true;
+                var examples = new FormFb.S_paramsFb(true).txCheckExampleList;
+                BindingFlags fi = BindingFlags.NonPublic | BindingFlags.Instance;
+                var run = typeof(FormCheck).GetMethod("btn_run_Click", fi);
+                var output = (RichTextBox)typeof(FormCheck).GetField("rtb_output", fi).GetValue(f);
+                f.cb_example.Text = examples.Find(x => x.Contains("FIRMWARE_BV"));
+                run.Invoke(f, new object[] { null, EventArgs.Empty });
+                Assert.Contains("took", output.Text);
+                Assert.Contains("0x37 0x35 0x30 0x30 0x32 0x5F 0x30 0x32", output.Text); // 75002_02
+                output.Clear();
+                f.cb_example.Text = examples.Find(x => x.Contains("/* NAK */")).Replace("7000", "300");
+                run.Invoke(f, new object[] { null, EventArgs.Empty });
+                Assert.Contains("took", output.Text);
+                Assert.Contains("packet timeout", output.Text);
+                Assert.DoesNotContain("FAILED", output.Text);
+            }
+        }
+    }
+}
