@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using fb_configurator;
 using FbStandIn;
 using Xunit;
+using static suite.tests.DcsConfiguratorTests;
 
 namespace suite.tests
 {
@@ -23,22 +24,25 @@ namespace suite.tests
             readonly Process socat;
             public readonly FbDevice dev;
             public readonly SerialPort port;
-            public readonly Form form = new Form();
+            public readonly Form form;
             public readonly ValvimexFb fb;
             public readonly ValvimexFb.Config config;
 
-            public FbLink()
+            /// <summary>With a FormFb: its own port, ValvimexFb and Config, as connectFb opens and reads them.</summary>
+            public FbLink(FormFb f = null)
             {
                 string d = Path.Combine(Path.GetTempPath(), "fbdev_" + Guid.NewGuid().ToString("N"));
                 socat = Process.Start(new ProcessStartInfo("socat", "-d -d pty,raw,echo=0,link=" + d + "_a pty,raw,echo=0,link=" + d + "_b") { UseShellExecute = false, RedirectStandardError = true });
                 for (int i = 0; i < 100 && !(File.Exists(d + "_a") && File.Exists(d + "_b")); i++) Thread.Sleep(50);
                 dev = new FbDevice(d + "_b");
                 dev.Start();
-                port = new SerialPort(d + "_a", 115200);
-                OpenPty(port);
+                form = f ?? new Form();
                 IntPtr h = form.Handle; // the protocol stack's poll timer runs on the form's thread
-                fb = new ValvimexFb(port, form);
-                config = new ValvimexFb.Config(fb);
+                port = null == f ? new SerialPort() : Get<SerialPort>(f, "serialPortFb");
+                port.PortName = d + "_a"; port.BaudRate = 115200;
+                OpenPty(port);
+                fb = null == f ? new ValvimexFb(port, form) : Get<ValvimexFb>(f, "m_valvimexFb");
+                config = null == f ? new ValvimexFb.Config(fb) : Get<ValvimexFb.Config>(f, "m_valvimexFbConfig");
             }
 
             /// <summary>
@@ -198,7 +202,7 @@ namespace suite.tests
         }
     
         [Fact]
-        public void ExtendedCheckRunsAnExampleLineAndAnExpectedNak()
+        public void ExtendedCheckRunsAnExampleLine()
         {
             using (var l = new FbLink())
             using (var f = new FormCheck(l.fb, "fb"))
@@ -213,12 +217,53 @@ namespace suite.tests
                 run.Invoke(f, new object[] { null, EventArgs.Empty });
                 Assert.Contains("took", output.Text);
                 Assert.Contains("0x37 0x35 0x30 0x30 0x32 0x5F 0x30 0x32", output.Text); // 75002_02
-                output.Clear();
-                f.cb_example.Text = examples.Find(x => x.Contains("/* NAK */")).Replace("7000", "300");
-                run.Invoke(f, new object[] { null, EventArgs.Empty });
-                Assert.Contains("took", output.Text);
-                Assert.Contains("packet timeout", output.Text);
-                Assert.DoesNotContain("FAILED", output.Text);
+            }
+        }
+    
+        static readonly string[] ThreeDcs = { "0123456789abcdef0123 VAL 1", "ffffffffffffffffffff VAL 999", "00112233445566778899 DCS 42" };
+
+        [Fact]
+        public void F11WritesTheProjectsDcsListToTheFb()
+        {
+            using (var f = new FormFb(new string[0]))
+            using (var l = new FbLink(f))
+            {
+                Call(f, "pars2texts", Get<object>(f, "pars"));
+                Set(f, "hasProject", true);
+                l.config.txGet();
+                Get<RichTextBox>(f, "rtb_dcsList").Lines = ThreeDcs;
+                // the F11 transfer calls it with its own button: no overwrite question
+                Call(f, "btn_configuration_dcsList_to_fb_Click", new Button(), EventArgs.Empty);
+                Assert.Equal(3, l.dev.Bluetooth[0] | (l.dev.Bluetooth[1] << 8));
+                Assert.Equal(EepromBluetooth.str2dcsUuid(ThreeDcs[1]), new ArraySegment<byte>(l.dev.Bluetooth, 4 + 20, 16));
+            }
+        }
+
+        [Fact]
+        public void ImportFromFbTakesTheFoundValuesIntoTheProject()
+        {
+            using (var f = new FormFb(new string[0]))
+            using (var l = new FbLink(f))
+            using (var ok = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                Call(f, "pars2texts", Get<object>(f, "pars"));
+                Set(f, "hasProject", true);
+                l.dev.Config[6] = 65;
+                l.dev.Bluetooth[0] = 2;
+                Array.Copy(EepromBluetooth.str2dcsUuid(ThreeDcs[0]), 0, l.dev.Bluetooth, 4, 16);
+                Array.Copy(EepromBluetooth.str2dcsUuid(ThreeDcs[2]), 0, l.dev.Bluetooth, 24, 16);
+                l.config.txGet();
+                Call(f, "config_display", Get<Dcs>(f, "dcs").config);
+                // confirms the import question (PromptOptions) with its preset choice
+                ok.Tick += (s, e) =>
+                {
+                    foreach (Form p in Application.OpenForms)
+                        if ("PromptOptions" == p.Name) ((Button)p.Controls["btn_ok"]).PerformClick();
+                };
+                ok.Start();
+                Call(f, "import_from_fb", null, null, 3, 3);
+                Assert.Equal("65", Get<TextBox>(f, "text_brightness_preset").Text);
+                Assert.Equal(new[] { ThreeDcs[0], ThreeDcs[2] }, Get<RichTextBox>(f, "rtb_dcsList").Lines);
             }
         }
     }

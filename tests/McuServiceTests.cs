@@ -221,7 +221,7 @@ namespace suite.tests
                 texts = McuUi.Answer(DialogResult.OK, () => McuUi.Click(f, "btn_test_Click"));
             }
             sql.Stop();
-            Assert.Single(texts);
+            Assert.Equal(new[] { "Error" }, McuUi.Alerts);
             Assert.Contains("127.0.0.1", texts[0]);
             Assert.Contains(db.port.ToString(), texts[0]);
         }

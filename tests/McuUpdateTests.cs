@@ -42,6 +42,9 @@ namespace suite.tests
             Assert.True(until(), "timed out");
         }
 
+        /// <summary>Kind of each message box of the last Answer ("Error", "Question", ...).</summary>
+        public static List<string> Alerts = new List<string>();
+
         /// <summary>
         /// Runs action; each message box it opens (on this thread) is answered with answer and its
         /// text returned; a file dialog gets fileName and is confirmed.
@@ -49,6 +52,7 @@ namespace suite.tests
         public static List<string> Answer(DialogResult answer, Action action, string fileName = null)
         {
             var texts = new List<string>();
+            Alerts.Clear();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -58,6 +62,7 @@ namespace suite.tests
                     if (f.GetType().Name == "MessageBoxForm")
                     {
                         texts.Add((string)Get(f, "msgbox_text"));
+                        Alerts.Add(Get(f, "alert_type").ToString());
                         f.DialogResult = answer;
                     }
                     else if (f.GetType().Name == "DialogForm" && fileName != null)
