@@ -50,7 +50,7 @@ namespace suite.tests
             S_params p = pars();
             DSet ds = new DSet();
             var f = ds.cycl_cmd_fz.Newcycl_cmd_fzRow();
-            f.nr = "5"; f.a = "1F"; f.b = "02";
+            f.nr = "5"; f.a = "1F"; f.b = "02"; f.c = "00"; f.d = "00";
             ds.cycl_cmd_fz.Addcycl_cmd_fzRow(f);
             ds.cycl_cmd_tcus.Addcycl_cmd_tcusRow(2, "81");
 
@@ -64,6 +64,7 @@ namespace suite.tests
                 using (TcpClient mcu = lst.AcceptTcpClient())
                 {
                     NetworkStream ns = mcu.GetStream();
+                    ns.ReadTimeout = 5000;
                     c.send(new byte[8], 0x41, true);
                     byte[] frame = new byte[118];
                     int n = 0;
