@@ -656,6 +656,7 @@ namespace fb_configurator
                 // Open throws if the selected port is missing or busy. The finally block still
                 // decrements actionRunning.
                 serialPortDcs.Open();
+                pollSerialUnderMono(serialPortDcs, serialPortDcs_DataReceived);
                 if (serialPortDcs.IsOpen)
                 {
                     setDcsStatus(ConnStatus.CONNECTING);

@@ -263,6 +263,8 @@ namespace rentaLin {
             
             private System.Data.DataColumn columntime;
             
+            private System.Data.DataColumn columnname;
+            
             internal configDataTable() : 
                     base("config") {
                 this.InitClass();
@@ -314,6 +316,12 @@ namespace rentaLin {
                 }
             }
             
+            internal System.Data.DataColumn nameColumn {
+                get {
+                    return this.columnname;
+                }
+            }
+            
             public configRow this[int index] {
                 get {
                     return ((configRow)(this.Rows[index]));
@@ -332,12 +340,13 @@ namespace rentaLin {
                 this.Rows.Add(row);
             }
             
-            public configRow AddconfigRow(string varname, int len, ushort time) {
+            public configRow AddconfigRow(string varname, int len, ushort time, string name) {
                 configRow rowconfigRow = ((configRow)(this.NewRow()));
                 rowconfigRow.ItemArray = new object[] {
                         varname,
                         len,
-                        time};
+                        time,
+                        name};
                 this.Rows.Add(rowconfigRow);
                 return rowconfigRow;
             }
@@ -360,6 +369,7 @@ namespace rentaLin {
                 this.columnvarname = this.Columns["varname"];
                 this.columnlen = this.Columns["len"];
                 this.columntime = this.Columns["time"];
+                this.columnname = this.Columns["name"];
             }
             
             private void InitClass() {
@@ -369,9 +379,12 @@ namespace rentaLin {
                 this.Columns.Add(this.columnlen);
                 this.columntime = new System.Data.DataColumn("time", typeof(ushort), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columntime);
+                this.columnname = new System.Data.DataColumn("name", typeof(string), null, System.Data.MappingType.Element);
+                this.Columns.Add(this.columnname);
                 this.columnvarname.DefaultValue = "TCP_PN.pn_devices[1].buffer_snd";
                 this.columnlen.DefaultValue = 0;
                 this.columntime.DefaultValue = 100;
+                this.columnname.DefaultValue = "";
             }
             
             public configRow NewconfigRow() {
@@ -471,6 +484,20 @@ namespace rentaLin {
                 }
             }
             
+            public string name {
+                get {
+                    try {
+                        return ((string)(this[this.tableconfig.nameColumn]));
+                    }
+                    catch (System.InvalidCastException e) {
+                        throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
+                    }
+                }
+                set {
+                    this[this.tableconfig.nameColumn] = value;
+                }
+            }
+            
             public bool IsvarnameNull() {
                 return this.IsNull(this.tableconfig.varnameColumn);
             }
@@ -493,6 +520,14 @@ namespace rentaLin {
             
             public void SettimeNull() {
                 this[this.tableconfig.timeColumn] = System.Convert.DBNull;
+            }
+            
+            public bool IsnameNull() {
+                return this.IsNull(this.tableconfig.nameColumn);
+            }
+            
+            public void SetnameNull() {
+                this[this.tableconfig.nameColumn] = System.Convert.DBNull;
             }
         }
         

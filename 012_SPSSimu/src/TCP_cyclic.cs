@@ -121,14 +121,12 @@ namespace SPS_Simu
 
                 responseData += "Verbunden mit: " + server + ":" + port.ToString() + " (cycl.)" + Environment.NewLine;
                 // Receiving starts only after a successful connect, so the thread always sees a
-                // stream.
+                // stream. The flag is cleared first: the thread checks it before its first pass.
+                closing = false;
                 Thread th = new Thread(receiver);
                 th.IsBackground = true;      // important !!! to kill the thread when closing the window
                 th.Priority = ThreadPriority.AboveNormal;      // Give high priority to thr receive thread
                 th.Start();
-                // Cleared after starting the thread; the thread itself sleeps 10 ms per pass
-                // before checking again.
-                closing = false;
                 res = true;
             }
             catch (ArgumentNullException ane)

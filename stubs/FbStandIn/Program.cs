@@ -74,6 +74,9 @@ namespace FbStandIn
             // factory configuration (offsets of 003 EepromConfig): language 1, brightness 70, contrast 50, FB id
             Config[0] = 1; Config[6] = 70; Config[7] = 50;
             Put(Config, 22, "VALVIMEXRemote");
+            // product data as INFO reports it: name, article, board, battery capacity, serial number, production week
+            Put(Config, 36, "FB 8 Handsender"); Put(Config, 56, "60012345"); Put(Config, 68, "61000002");
+            Config[80] = 20; Put(Config, 81, "000815"); Put(Config, 97, "2618");
         }
 
         static void Put(byte[] b, int o, string s)
