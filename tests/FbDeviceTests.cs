@@ -248,7 +248,7 @@ namespace suite.tests
             }
         }
 
-        [Fact(Skip = "hangs in 007 CLang.tl8(Control, .., ErrorProvider, ..) under Mono until LIBS walks a copy (requests.md 15:25)")]
+        [Fact]
         public void ImportFromFbTakesTheFoundValuesIntoTheProject()
         {
             using (var f = new FormFb(new string[0]))

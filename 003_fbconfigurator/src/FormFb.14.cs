@@ -222,7 +222,7 @@ namespace fb_configurator
         {
             try
             {
-                string filename = FormTools.exportLines("HKEY_CURRENT_USER\\SOFTWARE\\VALVIMEX\\fb_configurator", "lastFbListExportFile", tl8("FB export | *.fb8exp", "file_filter"), "FB-Export.fb8exp", rtbListFb.getEntries());
+                string filename = FormTools.exportLines("HKEY_CURRENT_USER\\SOFTWARE\\VALVIMEX\\fb_configurator", "lastFbListExportFile", tl8("DCS devices | *.dcs8dev", "file_filter"), "Devices-Export.dcs8dev", rtbListFb.getEntries());
                 if (null != filename)
                     consoleWrite("FB-Liste wurde nach '{0}' gespeichert.", new String[] { filename }, Color.Black, true, false);
             }

@@ -20,6 +20,9 @@ namespace MCUService
             // under mono-service, which sets ServiceBase.RunService before it calls Main.
             if (Environment.UserInteractive || Type.GetType("Mono.Runtime") != null && typeof(ServiceBase).GetField("RunService", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null) == null)
             {
+                // Under Mono a synchronous web-service call (C_ads in WCF mode) made on a thread with the
+                // WinForms synchronization context waits for that thread and times out after a minute.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
                 // The argument "premain" starts the PreMain driver window instead.

@@ -508,10 +508,13 @@ namespace dravivio
 		public static void tl8(Control ctrl, string FormName, ToolTip toolTips, ErrorProvider errorProvider, string context, bool backTranslate)
 		{
 			if (FormName != null) changeCaptions(ctrl, FormName);
-			foreach (Control c in ctrl.Controls)
+			// a copy: under Mono asking an ErrorProvider adds an icon window to the parent (and fails for a TabPage)
+			Control[] children = new Control[ctrl.Controls.Count];
+			ctrl.Controls.CopyTo(children, 0);
+			foreach (Control c in children)
 			{
 				if (toolTips != null && toolTips.GetToolTip(c) != "") toolTips.SetToolTip(c, tl8(toolTips.GetToolTip(c), context, backTranslate));
-				if (errorProvider != null && errorProvider.GetError(c) != "") errorProvider.SetError(c, tl8(errorProvider.GetError(c), context, backTranslate));
+				if (errorProvider != null && !(c is TabPage) && errorProvider.GetError(c) != "") errorProvider.SetError(c, tl8(errorProvider.GetError(c), context, backTranslate));
 				tl8(c, null, toolTips, errorProvider, context, backTranslate);
 			}
 		}
