@@ -61,7 +61,7 @@ namespace suite.tests
             /// Opens the port as Mono's SerialPort.Open does, without setting DTR/RTS: a pty refuses those ioctls
             /// (the programs run with stubs/ptyshim preloaded instead, which the test host is not).
             /// </summary>
-            static void OpenPty(SerialPort p)
+            internal static void OpenPty(SerialPort p)
             {
                 Type st = typeof(SerialPort).Assembly.GetType("System.IO.Ports.SerialPortStream");
                 BindingFlags fi = BindingFlags.NonPublic | BindingFlags.Instance, fs = BindingFlags.NonPublic | BindingFlags.Static;
@@ -328,6 +328,50 @@ namespace suite.tests
                 Assert.Contains("fehlerfrei", Get<Label>(f, "lbl_fb_check_step").Text);
                 Assert.Equal(70, l.dev.Config[6]);
                 Assert.Equal("VALVIMEXRemote", System.Text.Encoding.ASCII.GetString(l.dev.Config, 22, 14));
+            }
+        }
+
+        [Fact]
+        public void BluetoothTestCarriesTheDcsTextToTheFb()
+        {
+            using (var f = new FormFb(new string[0]))
+            using (var l = new FbLink(f))
+            {
+                // the DCS on a second pty pair, its radio linked to the FB stand-in; FormFb's DCS port polled as connectDcs does
+                string d = Path.Combine(Path.GetTempPath(), "fbbt_" + Guid.NewGuid().ToString("N"));
+                var socat = Process.Start(new ProcessStartInfo("socat", "-d -d pty,raw,echo=0,link=" + d + "_a pty,raw,echo=0,link=" + d + "_b") { UseShellExecute = false, RedirectStandardError = true });
+                for (int i = 0; i < 100 && !(File.Exists(d + "_a") && File.Exists(d + "_b")); i++) Thread.Sleep(50);
+                var dcsDev = FbStandIn.Program.LinkDcs(l.dev, new DcsStandIn.DcsDevice(d + "_b"));
+                dcsDev.Start();
+                var port = Get<SerialPort>(f, "serialPortDcs");
+                try
+                {
+                    port.PortName = d + "_a"; port.BaudRate = 115200;
+                    FbLink.OpenPty(port);
+                    Call(f, "pollSerialUnderMono", port, (SerialDataReceivedEventHandler)Delegate.CreateDelegate(typeof(SerialDataReceivedEventHandler), f,
+                        typeof(FormFb).GetMethod("serialPortDcs_DataReceived", BindingFlags.NonPublic | BindingFlags.Instance)));
+                    l.fb.txBluetoothConnect("VALVIMEXRemote0001A", "ffffffffffffffffffff VALVIMEX 999", 4000);
+                    // bt_check's send step: the DCS master sends a prefix with its mark, the FB reads it from its Bluetooth buffer
+                    string mtx = "Bluetooth Roundtrip+";
+                    bool sent = false;
+                    var dcs = Get<Dcs>(f, "dcs");
+                    dcs.request = new Dcs.Request(Dcs.Command.BT_BUFFER0, new object[] { System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(mtx) }, r => sent = true);
+                    Call(f, "sendStringDcs", false);
+                    for (int i = 0; i < 300 && !sent; i++) { Thread.Sleep(10); Application.DoEvents(); }
+                    Assert.True(sent, "BT_BUFFER0 answered");
+                    string srx = null;
+                    l.fb.txBluetoothReceive(10000, r => { var b = r.GetBody(); srx = System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(b.bytes, b.offset, b.length); });
+                    for (int i = 0; i < 300 && null == srx; i++) { Thread.Sleep(10); Application.DoEvents(); }
+                    Assert.NotNull(srx);
+                    Assert.EndsWith(mtx, srx);
+                }
+                finally
+                {
+                    try { port.Close(); } catch { }
+                    dcsDev.Stop();
+                    try { socat.Kill(); } catch { }
+                    socat.Dispose();
+                }
             }
         }
     }

@@ -495,8 +495,8 @@ namespace fb_configurator
 			// not used yet
 			public static Command BT_BUFFER0 = new Command() {
 				id="BT_BUFFER0", name="Output Buffer 0 (not used)", requestNr = 0x46,responseNr = 0x58,
-				pars = new Par[]{new Par(){name="block",type=typeof(byte),min=byte.MinValue,max=byte.MaxValue},new Par(){name="offset" ,type=typeof(byte),min=byte.MinValue,max=byte.MaxValue},new Par(){name="data" ,type=typeof(byte[]),min=0,max=byte.MaxValue-5}},
-				requestOkLenMin = 4+2,
+				pars = new Par[]{new Par(){name="data" ,type=typeof(byte[]),min=0,max=byte.MaxValue-5}},
+				requestOkLenMin = 4,
 				requestOkLenMax = (int)(4+2+FW_BYTES_PER_BLOCK),
 				errOkPos = 2
 			};

@@ -8,6 +8,8 @@
 // linked by "radio" to the first: bytes written to the first DCS's port outside frames while it allows
 // Bluetooth go over the radio and show up in the slave's BT_CHECKRX answers; the slave's BT_CHECKTX data comes
 // out of the first DCS's port as it is (the round trip of the Bluetooth test).
+// RadioOut/RadioIn link the radio to an FB instead (FbStandIn --dcs PORT2, 003's Bluetooth test): BT_BUFFER0 data
+// reaches the FB's Bluetooth receive buffer, what the FB sends over Bluetooth comes out of the DCS's port.
 //
 //   mono DcsStandIn.exe PORT [--check] [--bt-slave PORT2]
 //   --check: the DCS runs the check firmware (version suffix 80, MEM_CHECK answers)
@@ -107,6 +109,12 @@ namespace DcsStandIn
         /// <summary>Bluetooth link between two stand-ins (the test's master and its check slave).</summary>
         public void LinkRadio(DcsDevice other) { radio = other; other.radio = this; }
 
+        /// <summary>Bluetooth to a partner that is no DCS (the FB stand-in): what this DCS sends over the radio.</summary>
+        public Action<byte[]> RadioOut;
+
+        /// <summary>Bytes from that partner over the radio: they leave the port as they are (transparent channel).</summary>
+        public void RadioIn(byte[] data) { Send(data); }
+
         public void Start()
         {
             // one stream per direction: the radio partner writes from its own thread
@@ -144,6 +152,7 @@ namespace DcsStandIn
                             if (STX == x) { frame = new List<byte>(); esc = false; }
                             // outside frames, with Bluetooth allowed, the port is the transparent channel
                             else if (null != radio && 0 != (BtState & 1)) radio.Receive(x);
+                            else if (null != RadioOut && 0 != (BtState & 1)) RadioOut(new byte[] { x });
                             continue;
                         }
                         if (!esc && ESC == x) { esc = true; continue; }
@@ -270,6 +279,10 @@ namespace DcsStandIn
                         for (int i = 0; i < a.Length; i++) a[i] = btRx.Dequeue();
                         return a;
                     }
+                case 0x46: // BT_BUFFER0 data: send it over Bluetooth to the connected partner
+                    if (null != RadioOut) RadioOut(p);
+                    else if (null != radio) foreach (byte x in p) radio.Receive(x);
+                    return new byte[] { 0 };
                 case 0x1e: // BT_CHECKTX data: send it out over Bluetooth (it leaves the partner's port as it is)
                     if (null != radio) radio.Send(p);
                     return new byte[] { 0, 0 };

@@ -7,8 +7,10 @@
 // data 32 bytes), the INFO values, the pressed keys, the display and LED state, the Bluetooth link and the
 // EEPROM self-test with its result, and answers each request from that state, so what was written reads back.
 //
-//   mono FbStandIn.exe PORT [--keys KEYS]
+//   mono FbStandIn.exe PORT [--keys KEYS] [--dcs PORT2]
 //   --keys: key codes held down (e.g. "15" = keys 1 and 5); stdin lines "keys KEYS" change them while it runs.
+//   --dcs: a DCS stand-in (stubs/DcsStandIn) on PORT2, linked by Bluetooth to this FB (003's Bluetooth test):
+//   what the DCS sends over the radio (BT_BUFFER0) the FB receives, what the FB sends comes out of the DCS's port.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -23,12 +25,13 @@ namespace FbStandIn
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: FbStandIn PORT [--keys KEYS]");
+                Console.Error.WriteLine("usage: FbStandIn PORT [--keys KEYS] [--dcs PORT2]");
                 return 1;
             }
             FbDevice dev = new FbDevice(args[0]);
             for (int i = 1; i < args.Length - 1; i++)
                 if ("--keys" == args[i]) dev.Keys = args[++i];
+                else if ("--dcs" == args[i]) LinkDcs(dev, new DcsStandIn.DcsDevice(args[++i])).Start();
             dev.Start();
             Console.WriteLine("FB stand-in on " + args[0]);
             string line;
@@ -36,6 +39,14 @@ namespace FbStandIn
                 if (line.StartsWith("keys")) dev.Keys = line.Substring(4).Trim();
             dev.Join();
             return 0;
+        }
+
+        /// <summary>Bluetooth between a DCS stand-in and the FB: each side's radio output is the other's input.</summary>
+        public static DcsStandIn.DcsDevice LinkDcs(FbDevice fb, DcsStandIn.DcsDevice dcs)
+        {
+            dcs.RadioOut = fb.RadioReceive;
+            fb.RadioOut = dcs.RadioIn;
+            return dcs;
         }
     }
 
@@ -58,6 +69,7 @@ namespace FbStandIn
         public string BtPartner = "";
         public readonly Queue<byte> BtRx = new Queue<byte>();
         public readonly List<byte> BtTx = new List<byte>();
+        public Action<byte[]> RadioOut;
         int testPercent = -1;
         bool testPassed;
 
@@ -260,6 +272,7 @@ namespace FbStandIn
                 case 5: BtConnected = false; break;           // disconnect
                 case 6:                                        // send: DCS function, data
                     lock (BtTx) for (int i = d + 1; i < q.Length; i++) BtTx.Add(q[i]);
+                    if (null != RadioOut && BtConnected && dl > 1) { byte[] o = new byte[dl - 1]; Array.Copy(q, d + 1, o, 0, o.Length); RadioOut(o); }
                     break;
                 case 7:                                        // receive: state, remainder, length (16 bit), data
                     {
