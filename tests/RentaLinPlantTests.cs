@@ -178,9 +178,11 @@ namespace suite.tests
                 using (var ft = NewProjectForm())
                 {
                     var tab = Fld<System.Collections.Generic.List<TableTab>>(ft, "tabs").Single(t => t.tabParams.tabIndex == 2);
-                    using (new DialogAnswerer(DialogResult.OK, file))
-                        Call(tab, "btn_mu_import_Click", null, EventArgs.Empty);
                     var vals = ft.dSet.data.Cast<DS.dataRow>().Where(r => r.tabIndex == 2).OrderBy(r => r.nr).Select(r => r.value_dec).Take(4);
+                    // Mono's file dialog now and then returns Cancel to an early click: the import is tried again then
+                    for (int i = 0; i < 3 && vals.First() == 0; i++)
+                        using (new DialogAnswerer(DialogResult.OK, file))
+                            Call(tab, "btn_mu_import_Click", null, EventArgs.Empty);
                     Assert.Equal(new long[] { 0x1234, 0xFF, 0x01, 0 }, vals);   // 2-byte values, low byte first (swap off)
                     Assert.Contains(CLang.getMsgStrings("msg_0059", 32, 6), Log(ft));                 // 6 of 32 bytes: logged red
                 }
@@ -315,6 +317,7 @@ namespace suite.tests
         readonly Timer timer = new Timer { Interval = 150 };
         public readonly System.Collections.Generic.List<string> Seen = new System.Collections.Generic.List<string>();
         public string File;
+        readonly System.Collections.Generic.HashSet<Form> shown = new System.Collections.Generic.HashSet<Form>();
 
         public DialogAnswerer(DialogResult answer, string file = null, Action<Form> other = null)
         {
@@ -333,6 +336,8 @@ namespace suite.tests
                     }
                     else if (fileBox != null && open != null && File != null)
                     {
+                        // a file dialog answered in the tick it appears in returns Cancel under Mono
+                        if (shown.Add(f)) continue;
                         fileBox.Text = File;
                         open.PerformClick();
                     }
