@@ -407,11 +407,14 @@ namespace suite.tests
                     Assert.True(sl.getError(rec, 0, row));
                     ds.errorlist.AdderrorlistRow(row);
                 }
-                using (new DialogAnswerer(DialogResult.OK, file))
-                    RentaLinPlantTests.Call(sl, "btn_save_Click", null, EventArgs.Empty);
+                // Mono's file dialog now and then returns Cancel to an early click: each step is tried again then
+                for (int i = 0; i < 3 && !File.Exists(file); i++)
+                    using (new DialogAnswerer(DialogResult.OK, file))
+                        RentaLinPlantTests.Call(sl, "btn_save_Click", null, EventArgs.Empty);
                 ds.errorlist.Clear();
-                using (new DialogAnswerer(DialogResult.OK, file))
-                    RentaLinPlantTests.Call(sl, "btn_load_Click", null, EventArgs.Empty);
+                for (int i = 0; i < 3 && ds.errorlist.Rows.Count == 0; i++)
+                    using (new DialogAnswerer(DialogResult.OK, file))
+                        RentaLinPlantTests.Call(sl, "btn_load_Click", null, EventArgs.Empty);
                 Assert.Equal(3, ds.errorlist.Rows.Count);
                 Assert.False(ds.errorlist.Cast<DS.errorlistRow>().Single(r => r.cid == 0xD2).isError);   // watchdog: no error
 

@@ -317,7 +317,7 @@ namespace suite.tests
         readonly Timer timer = new Timer { Interval = 150 };
         public readonly System.Collections.Generic.List<string> Seen = new System.Collections.Generic.List<string>();
         public string File;
-        readonly System.Collections.Generic.HashSet<Form> shown = new System.Collections.Generic.HashSet<Form>();
+        readonly System.Collections.Generic.Dictionary<Form, int> shown = new System.Collections.Generic.Dictionary<Form, int>();
 
         public DialogAnswerer(DialogResult answer, string file = null, Action<Form> other = null)
         {
@@ -336,8 +336,9 @@ namespace suite.tests
                     }
                     else if (fileBox != null && open != null && File != null)
                     {
-                        // a file dialog answered in the tick it appears in returns Cancel under Mono
-                        if (shown.Add(f)) continue;
+                        // a file dialog answered before it has settled returns Cancel under Mono
+                        shown[f] = shown.TryGetValue(f, out int n) ? n + 1 : 1;
+                        if (shown[f] < 2) continue;
                         fileBox.Text = File;
                         open.PerformClick();
                     }
