@@ -119,8 +119,10 @@ namespace tcu_udp
         {
         }
 
+        /// <summary>The process-data tester of rentaLin, as its map opens it.</summary>
         private void testerToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            new rentaLin.FormTester().ShowDialog();
         }
 
         private void txt_newSn_Leave(object sender, EventArgs e)
