@@ -89,6 +89,10 @@ namespace suite.tests
             p.SwitchStatus();
             Assert.Equal(180, p.Height);
             Assert.Equal(new[] { false, true }, events);
+            // a caller's header controls stand in front of the header text (the forms put their buttons there)
+            var own = new System.Windows.Forms.Panel();
+            p.pnlHeader.Controls.Add(own);
+            Assert.Equal(0, p.pnlHeader.Controls.GetChildIndex(own));
         }
     }
 

@@ -332,7 +332,7 @@ namespace suite.tests
         }
 
         [Fact]
-        public void BluetoothTestCarriesTheDcsTextToTheFb()
+        public void BluetoothTestRunsAllStepsThroughTheDcsToTheFb()
         {
             using (var f = new FormFb(new string[0]))
             using (var l = new FbLink(f))
@@ -350,20 +350,26 @@ namespace suite.tests
                     FbLink.OpenPty(port);
                     Call(f, "pollSerialUnderMono", port, (SerialDataReceivedEventHandler)Delegate.CreateDelegate(typeof(SerialDataReceivedEventHandler), f,
                         typeof(FormFb).GetMethod("serialPortDcs_DataReceived", BindingFlags.NonPublic | BindingFlags.Instance)));
-                    l.fb.txBluetoothConnect("VALVIMEXRemote0001A", "ffffffffffffffffffff VALVIMEX 999", 4000);
-                    // bt_check's send step: the DCS master sends a prefix with its mark, the FB reads it from its Bluetooth buffer
-                    string mtx = "Bluetooth Roundtrip+";
-                    bool sent = false;
+                    Call(f, "pars2texts", Get<object>(f, "pars"));
+                    Set(f, "hasProject", true);
+                    l.config.txGet();
                     var dcs = Get<Dcs>(f, "dcs");
-                    dcs.request = new Dcs.Request(Dcs.Command.BT_BUFFER0, new object[] { System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(mtx) }, r => sent = true);
-                    Call(f, "sendStringDcs", false);
-                    for (int i = 0; i < 300 && !sent; i++) { Thread.Sleep(10); Application.DoEvents(); }
-                    Assert.True(sent, "BT_BUFFER0 answered");
-                    string srx = null;
-                    l.fb.txBluetoothReceive(10000, r => { var b = r.GetBody(); srx = System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(b.bytes, b.offset, b.length); });
-                    for (int i = 0; i < 300 && null == srx; i++) { Thread.Sleep(10); Application.DoEvents(); }
-                    Assert.NotNull(srx);
-                    Assert.EndsWith(mtx, srx);
+                    Call(f, "config_display", dcs.config);
+                    Call(f, "setFbStatus", FormFb.ConnStatus.CONNECTED);
+                    // connectDcs's task chain on the open port
+                    Call(f, "setDcsStatus", FormFb.ConnStatus.CONNECTING);
+                    Call(f, "taskBeginDcs");
+                    foreach (var t in new[] { Dcs.Tasks.TASK_Connect, Dcs.Tasks.TASK_FirmwareCrc, Dcs.Tasks.TASK_TchOn, Dcs.Tasks.TASK_Bluetooth }) dcs.taskStart(t, null);
+                    Call(f, "stepTaskDcs", true);
+                    for (int i = 0; i < 300 && "running" == Get<string>(f, "taskStopReasonDcs"); i++) { Thread.Sleep(100); Application.DoEvents(); }
+                    Assert.Equal(Dcs.Config.DcsFirmwareType.OPERATION, dcs.config.dcsFirmwareType);
+                    // another button as sender: the run without questions; DCS and FB backed up, tested, restored
+                    using (new DialogAnswerer(DialogResult.OK))
+                        Call(f, "btn_service_bt_check_Click", new Button(), EventArgs.Empty);
+                    Assert.Contains("fehlerfrei", Get<Label>(f, "lbl_bt_check_step").Text);
+                    string log = Get<RichTextBox>(f, "txt_log_main").Text;
+                    Assert.Contains(" srx 128/128:", log);
+                    Assert.DoesNotContain("ERROR", log);
                 }
                 finally
                 {

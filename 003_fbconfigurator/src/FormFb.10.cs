@@ -36,9 +36,9 @@ namespace fb_configurator
             #endregion
 
             // Stays negative while the test runs; any positive value stops the loop and is thrown
-            // as "Stopp#n". The hundreds digit marks the phase (51x begin packet, 52x send, 54x
-            // buffer flush, 55x end-of-iteration check), the last digit the cause (1 timeout, 2 FB
-            // port, 3 DCS port).
+            // as "Stopp#n". The hundreds digit marks the phase (51x begin packet, 52x send, 53x FB
+            // receive, 54x buffer flush, 55x end-of-iteration check), the last digit the cause (1
+            // timeout, 2 FB port, 3 DCS port).
             int excRef = -1;
 
             #region prepare
@@ -255,6 +255,7 @@ namespace fb_configurator
                     {
                         #region m_valvimexFb.rx
                         // with its timeout condition
+                        wait = true;
                         m_valvimexFb.txBluetoothReceive(2 * TIMEOUT_MS,
                             (responsePacketFb) =>
                             {
@@ -316,17 +317,44 @@ namespace fb_configurator
                                     lastSrxRememberedLength = srxRemembered.Value.Length;
                                     srxTime = DateTime.Now;
                                 }
+                                // The prefix and its mark are all in once the buffered length
+                                // reaches mtxStep: compare them with what the DCS sent and close
+                                // the step.
+                                if (mtxStep <= srxStep && mrxStep < mtxStep)
+                                {
+                                    mrx = Encoding.GetEncoding("ISO-8859-1").GetString(srxRemembered.Value);
+                                    mrxTime = DateTime.Now;
+                                    if (mrx == mtx)
+                                        logText(String.Format(msgGood, "srx", mrx, (mrxTime - mtxTime).TotalMilliseconds, err, mtxStep, pb_status.Maximum), String.Format(msgStatus, mtxStep * 100 / pb_status.Maximum), mtxStep);
+                                    else
+                                        logText(String.Format(msgBad, "srx", mrx, (mrxTime - mtxTime).TotalMilliseconds, ++err, mtxStep, pb_status.Maximum), "", -3);
+                                    mrxStep = mtxStep;
+                                    srxRemembered = new Byt();
+                                    srxStep = lastSrxRememberedLength = 0;
+                                }
                                 #endregion
                                 #endregion
+                                wait = false;
 
                             }, new SequenceLayer.SeqInfo.ExceptionHandler(
                                 (Exception excMsg, ref bool abort, ProtocolPacket rp, ProtocolPacket qp) =>
                                 {
                                     // exception handler
                                     logText(excMsg + "\n");
+                                    wait = false;
                                 }
                                 )
                                 );
+                        COUNTER_MAX = 1500;
+                        while (wait && excRef < 0)
+                        {
+                            Thread.Sleep(10); Application.DoEvents();
+                            if (COUNTER_MAX-- <= 0)
+                            {
+                                excRef = 531;
+                            } // if
+                        } // while
+                        wait = false;
                         #endregion
                     } // while (receive as long as sent==received)
                     #endregion

@@ -19,5 +19,23 @@ namespace fb_configurator
             serialPollMono.Tick += (s, e) => { if (port.IsOpen && 0 < port.BytesToRead) handler(port, null); };
             serialPollMono.Start();
         }
+
+        // Mono runs a Timer's Tick outside the message loop's exception handling: the connection timers report a
+        // failed or lost link by throwing, which would end the program there instead of reaching
+        // Application.ThreadException (the log), as on Windows.
+        bool tickExceptionsRouted;
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (null == Type.GetType("Mono.Runtime") || tickExceptionsRouted)
+                return;
+            tickExceptionsRouted = true;
+            foreach (var t in new[] { Tuple.Create(ton_connection_fb, (EventHandler)ton_connection_fb_Tick), Tuple.Create(ton_connection_dcs, (EventHandler)ton_connection_dcs_Tick) })
+            {
+                t.Item1.Tick -= t.Item2;
+                t.Item1.Tick += (s, a) => { try { t.Item2(s, a); } catch (Exception ex) { Application.OnThreadException(ex); } };
+            }
+        }
     }
 }

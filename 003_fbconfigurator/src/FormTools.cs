@@ -79,7 +79,9 @@ namespace fb_configurator
                 rf.Select(start, length);
                 return;
             }
-            found.ForeColor = found.Text != preset.Text ? Color.Red : Color.Black;
+            // a list preset stands for its index, which is what the device reports
+            string value = preset is ComboBox ? ((ComboBox)preset).SelectedIndex.ToString() : preset.Text;
+            found.ForeColor = found.Text != value ? Color.Red : Color.Black;
         }
 
         /// <summary>The list entries that stand more than once, each once, as "&gt;&gt;&gt;" lines.</summary>

@@ -72,6 +72,8 @@ namespace altadex
             pnlHeader.Controls.Add(picIcon);
             lblHeader.BringToFront();
             Controls.Add(pnlHeader);
+            // the callers' header controls go in front of the header label that fills the rest
+            pnlHeader.ControlAdded += (s, e) => e.Control.BringToFront();
             picClose.Image = icon("exit");
             picMinimize.Click += (s, e) => SwitchStatus();
             picClose.Click += (s, e) => Visible = false;
