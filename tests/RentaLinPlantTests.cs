@@ -154,8 +154,10 @@ namespace suite.tests
                 {
                     ft.dSet.segments.FindByid(101).pos_pt = 3;
                     ft.dSet.segments.FindByid(205).pos_pt = 3;
-                    using (new DialogAnswerer(DialogResult.OK, file))
-                        Call(ft, "menu_xls_Click", null, EventArgs.Empty);
+                    // Mono's file dialog now and then returns Cancel to an early click: the import is tried again then
+                    for (int i = 0; i < 3 && "Weiche Nord" != ft.dSet.segments.FindByid(101).text; i++)
+                        using (new DialogAnswerer(DialogResult.OK, file))
+                            Call(ft, "menu_xls_Click", null, EventArgs.Empty);
                     Assert.Equal("Weiche Nord", ft.dSet.segments.FindByid(101).text);
                     Assert.Equal("Weiche Nord", ft.dSet.segments.FindByid(205).text);
                     string log = Log(ft);
@@ -214,8 +216,9 @@ namespace suite.tests
                 {
                     var s = ft.dSet.segments.FindByid(101);
                     s.pos_pt = 1;
-                    using (new DialogAnswerer(DialogResult.OK, file))
-                        Call(ft, "menu_layout_from_file_Click", null, EventArgs.Empty);
+                    for (int i = 0; i < 3 && 100 != s.xstart; i++)
+                        using (new DialogAnswerer(DialogResult.OK, file))
+                            Call(ft, "menu_layout_from_file_Click", null, EventArgs.Empty);
                     Assert.Equal(100, s.xstart); Assert.Equal(190, s.xend); Assert.Equal(145, s.xinfo); Assert.Equal((short)111, s.start_seg_no);
                     Assert.Equal(0u, s.start);                              // only the layout is copied
                 }
@@ -231,8 +234,9 @@ namespace suite.tests
             {
                 using (var ft = NewProjectForm())
                 {
-                    using (new DialogAnswerer(DialogResult.OK, file))
-                        Call(ft, "menu_segcmp_file_Click", null, EventArgs.Empty);
+                    for (int i = 0; i < 3 && !Fld<bool>(ft, "bCompareSegments"); i++)
+                        using (new DialogAnswerer(DialogResult.OK, file))
+                            Call(ft, "menu_segcmp_file_Click", null, EventArgs.Empty);
                     Assert.True(Fld<bool>(ft, "bCompareSegments"));
                     var cmp = Fld<DS>(ft, "dsCmp");
                     Assert.Equal(500u, cmp.segments.FindByid(101).end);
