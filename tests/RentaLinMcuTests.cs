@@ -64,9 +64,7 @@ namespace suite.tests
                 b.start = 501; b.end = 900; b.p1 = 101; b.block = 4; b.id_v_axis3 = 9; b.yinfo = -3;
                 Assert.True(ie.SegsToMCU(ds, new ToolStripProgressBar(), false, pars));
 
-                // the PLC takes the downloaded copy over on the store command
-                int len = pars.act_seg_count * (pars.datalen + pars.textlen + 4);
-                p.plc.Write1("", 851, "GVL_Tables.allSegments[1]", p.plc.Read1("", 851, "GVL_Tables.allSegments_copy[1]", len));
+                p.ads.writeCMD(CACMD.write_tabs1_32);      // the PLC takes the downloaded copy over on the store command
 
                 var up = new DS();
                 seg(up, 101); seg(up, 102);
@@ -234,8 +232,7 @@ namespace suite.tests
                 var other = new DS();
                 var a = seg(other, 101); a.start = 11; a.end = 222; a.pos_pt = 5; a.text = "MCU";
                 FormTabellen.imexport.SegsToMCU(other, new ToolStripProgressBar(), false, pars);
-                int len = pars.act_seg_count * (pars.datalen + pars.textlen + 4);
-                p.plc.Write1("", 851, "GVL_Tables.allSegments[1]", p.plc.Read1("", 851, "GVL_Tables.allSegments_copy[1]", len));
+                p.ads.writeCMD(CACMD.write_tabs1_32);      // store command: the PLC takes the downloaded copy over
 
                 using (var answer = new DialogAnswerer(DialogResult.Yes))
                     ft.menu_from_idm_Click(null, EventArgs.Empty);
@@ -439,8 +436,7 @@ namespace suite.tests
                 var other = new DS();
                 var a = seg(other, 101); a.start = 7; a.end = 70;
                 FormTabellen.imexport.SegsToMCU(other, new ToolStripProgressBar(), false, pars);
-                int len = pars.act_seg_count * (pars.datalen + pars.textlen + 4);
-                p.plc.Write1("", 851, "GVL_Tables.allSegments[1]", p.plc.Read1("", 851, "GVL_Tables.allSegments_copy[1]", len));
+                p.ads.writeCMD(CACMD.write_tabs1_32);      // store command: the PLC takes the downloaded copy over
 
                 RentaLinPlantTests.Call(ft, "menu_segcmp_mcu_Click", null, EventArgs.Empty);
                 Assert.True(RentaLinPlantTests.Fld<bool>(ft, "bCompareSegments"));

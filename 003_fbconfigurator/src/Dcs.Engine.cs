@@ -121,9 +121,10 @@ namespace fb_configurator
                 case Tasks.TASK_DcsUuidWriteBtMaster_ffffffffffffffffffff_VALVIMEX_999:
                     if (1 == step)
                     {
-                        // the Bluetooth master of the check gets vehicle number 999 (and the all-ff base UUID)
+                        // the Bluetooth master of the check gets vehicle number 999 (and the all-ff base UUID with "VAL",
+                        // the 3 bytes EepromBluetooth.str2dcsUuid keeps of "VALVIMEX")
                         if (Tasks.TASK_DcsUuidWrite != task)
-                            config.encodeConfigDcsUuid("999", Tasks.TASK_DcsUuidWriteBtMaster == task ? config.uuid_base : "ff ff ff ff ff ff ff ff ff ff", config.uuid_dcs);
+                            config.encodeConfigDcsUuid("999", Tasks.TASK_DcsUuidWriteBtMaster == task ? config.uuid_base : "ff ff ff ff ff ff ff ff ff ff", Tasks.TASK_DcsUuidWriteBtMaster == task ? config.uuid_dcs : "VAL");
                         return taskSend(Command.EEP_WR, (byte)0, (byte)0, page(config.eePg0, 0));
                     }
                     break;

@@ -119,6 +119,7 @@ namespace fb_configurator
                 for (int i = 0; i < n; i++) Array.Copy(str2dcsUuid(uuid_dcsList[i]), 0, bytes, HEAD + i * ENTRY, 16);
             }
             uuid_dcsList_count = (ushort)(bytes[0] | (bytes[1] << 8));
+            if (null != image) for (int i = 0; i < Math.Min((int)uuid_dcsList_count, 500); i++) uuid_dcsList[i] = dcsUuid2str(bytes, HEAD + i * ENTRY);
             for (int p = 0; p < PACKETS; p++)
             {
                 bool done = false;

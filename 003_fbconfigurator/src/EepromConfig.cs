@@ -66,16 +66,14 @@ namespace fb_configurator
         public void txSetConfig(string title, byte[] image)
         {
             doneSet = false;
-            Exception exceptionSet = null;
             if (null == image) encode(); else Array.Copy(image, bytes, Math.Min(SIZE, image.Length));
             m_fb.txWrite_eepromConfig(bytes, 0, SIZE, 0, 2000,
                 delegate (ProtocolPacket responsePacket) { doneSet = true; },
                 delegate (Exception ex, ref bool abort, ProtocolPacket responsePacket, ProtocolPacket requestPacket)
                 {
-                    exceptionSet = ex;
                     FormFb.dbgPrint(title + " FAILED");
                 });
-            if (null != image) decode();
+            if (doneSet && null != image) decode();
         }
 
         void decode()

@@ -24,10 +24,6 @@ namespace fb_configurator {
 			}
 		};
 
-		/// <summary>
-		/// Set to the running main form; static helpers and dialogs reach the form through this
-		/// field, and code touching it has to allow for null.
-		/// </summary>
 		static Exception thisFormLastException = null;
 		static Exception thisFormLastLoggedException = null;
 

@@ -234,9 +234,9 @@ namespace fb_configurator
 
         private void btn_fbList_delete_rows_Click(object sender, EventArgs e)
         {
-            if (DialogResult.Yes != dravivio.CLang.tl8dialog("Alle Einträge der FB-Liste löschen? | Löschen", "msg_dlg", null, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+            if (DialogResult.Yes != dravivio.CLang.tl8dialog("Ausgewählte Einträge der FB-Liste löschen? | Löschen", "msg_dlg", null, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 return;
-            rtbListFb.setEntries(new string[0]);
+            rtbListFb.delEntry();
             pars.changed = true;
         }
 

@@ -3,7 +3,6 @@ global using FormChangePW = rentaLin.FormChangePW;
 global using FormRights = rentaLin.FormRights;
 global using FormBenutzer = rentaLin.FormBenutzer;
 global using FormLoginDlg = rentaLin.FormLoginDlg;
-using System.Data;
 
 namespace fb_configurator
 {
@@ -49,16 +48,7 @@ namespace fb_configurator
         /// </summary>
         public bool can(int level, int action)
         {
-            if (level < 0 || level > 5)
-                return false;
-            if (level == 0)
-                return true;
-            if (dSet == null)
-                return false;
-            DataRow[] rows = dSet.rights.Select("id = " + action.ToString());
-            if (rows.Length == 0)
-                return false;
-            return rows[0]["user" + level.ToString()].ToString() == "True";
+            return (dSet != null || level == 0) && rentaLin.Rights.can(level, action, dSet);
         }
     }
 }

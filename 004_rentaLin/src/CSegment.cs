@@ -908,6 +908,12 @@ namespace rentaLin
             resize();
         }
 
+        /// <summary>Unhooks the segment from the map's ratio field when the map drops it.</summary>
+        public void detach()
+        {
+            if (map != null) map.num_ratio.ValueChanged -= ratio_changed;
+        }
+
         // live mode functions
 
         public void clear_veh_list(PictureBox map)

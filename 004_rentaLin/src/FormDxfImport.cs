@@ -286,11 +286,7 @@ namespace rentaLin
             mySegments = segs;
             if (check_empty_segs.Checked)
                 foreach (DS.segmentsRow r in segs.Where(x => x.tcu_no >= pars.tcu_min && x.tcu_no <= pars.tcu_max))
-                {
-                    DS.segmentsRow n = segs.NewsegmentsRow();
-                    n.id = r.id; n.tcu_no = r.tcu_no; n.seg_no = r.seg_no;
-                    r.ItemArray = n.ItemArray;
-                }
+                    main.deleteSegRow(r);
             List<C_part> all = tcu_parts.SelectMany(x => x).ToList();
             double minX = all.SelectMany(p => new[] { p.begin.x, p.end.x }).DefaultIfEmpty(0).Min();
             double maxY = all.SelectMany(p => new[] { p.begin.y, p.end.y }).DefaultIfEmpty(0).Max();
@@ -301,7 +297,13 @@ namespace rentaLin
                 C_pathStartEnd se = startEnds.FirstOrDefault(x => x.number == DRAVIVIO.parse2short(gr.Cells[0].Value) && x.part != null);
                 if (se != null) start[se.part] = DRAVIVIO.parse2uint(gr.Cells[1].Value);
             }
-            foreach (C_part p in all.OrderBy(x => x.id))
+            // Each route after the route it continues, whose end its start follows.
+            List<C_part> order = new List<C_part>();
+            HashSet<C_part> seen = new HashSet<C_part>();
+            Action<C_part> visit = null;
+            visit = p => { if (!seen.Add(p)) return; C_part q = p.prev.FirstOrDefault(x => !x.endSeg); if (q != null && !start.ContainsKey(p)) visit(q); order.Add(p); };
+            foreach (C_part p in all.OrderBy(x => x.id)) visit(p);
+            foreach (C_part p in order)
             {
                 DS.segmentsRow r = segs.FindByid(p.id);
                 if (r == null) { log("no segment row for id " + p.id); continue; }

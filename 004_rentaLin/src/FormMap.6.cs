@@ -462,6 +462,10 @@ namespace rentaLin
 
             tcu_fz_counts.Clear();
 
+            // Rows left by the live view are dropped; the simulation makes its own MCU and TCU rows.
+            tcuDT.Clear();
+            simuTcuRows();
+
             // One counter per unit number from 0 to tcu_max, so the counters can be indexed
             // directly by unit number.
             for (int i = 0; i <= pars.tcu_max; i++) tcu_fz_counts.Add(0);

@@ -63,6 +63,7 @@ namespace rentaLin
             prevnextRows = new DataRow[6];
             if (hidden) tcp = new tcp_server.TCPServerSPS(pars);
             fillAdapter();
+            show_empty = Properties.Settings.Default.showEmptySegs;
             cb_einheit_geschw.SelectedIndex = Math.Max(0, Math.Min(cb_einheit_geschw.Items.Count - 1, Properties.Settings.Default.simuSpeed));
             for (int i = 0; i < pars.panel_stats.Length; i++)
                 show_hide_panel(i, pars.panel_stats[i]);
@@ -86,6 +87,7 @@ namespace rentaLin
         {
             List<ushort> sel = segs_sel.Select(x => x.seg_id).ToList();
             int maxId = dS.segments.Count() == 0 ? 0 : dS.segments.Max(x => x.id);
+            foreach (CSegment old in segs_all) if (old != null) old.detach();
             segs_all = new List<CSegment>(new CSegment[maxId + 1]);
             segs_map = new List<CSegment>();
             segs_sel = new List<CSegment>();
@@ -273,11 +275,7 @@ namespace rentaLin
                 if (r.p2 == id) r.p2 = 0;
                 if (r.p3 == id) r.p3 = 0;
             }
-            DS.segmentsRow empty = dS.segments.NewsegmentsRow();
-            empty.id = seg.segData.id;
-            empty.tcu_no = seg.segData.tcu_no;
-            empty.seg_no = seg.segData.seg_no;
-            seg.segData.ItemArray = (object[])empty.ItemArray.Clone();
+            mainForm.deleteSegRow(seg.segData);
             segs_map.Remove(seg);
             segs_sel.Remove(seg);
             if (actSeg == seg) actSeg = null;
@@ -411,18 +409,18 @@ namespace rentaLin
             byte tcu = segs_sel.Count > 0 ? segs_sel[0].segData.tcu_no : pars.tcu_min;
             DS.segmentsRow row = dS.segments.FirstOrDefault(x => x.tcu_no == tcu && x.seg_no <= pars.act_seg_count
                 && x.start == 0 && x.end == 0 && x.xstart == 0 && x.xend == 0);
-            btn_paint_cancel.PerformClick();
+            btn_paint_cancel_Click(null, EventArgs.Empty);
             if (row == null)
             {
                 CLang.MsgDlg("dlg_0008", null, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            CSegment seg = new CSegment(this, row);
+            CSegment seg = segs_all[row.id] ?? new CSegment(this, row);
             seg.setMapPoints((Point[])newSegmentPoints.Clone());
             seg.saveWorldCoords();
             seg.resize(0);
             segs_all[row.id] = seg;
-            segs_map.Add(seg);
+            if (!segs_map.Contains(seg)) segs_map.Add(seg);
             selectSegment(seg);
             chooseRows();
         }
@@ -557,7 +555,7 @@ namespace rentaLin
         private void ReadRequestFromTable(CReadRequest rr)
         {
             int idx = (int)rr.idx;
-            int tab = idx <= 0x23 ? idx - 0x0F : idx - 0x2C + 29;
+            int tab = idx - 0x0F;
             DS.table_defsRow def = dS.table_defs.FirstOrDefault(x => x.tab_id == tab);
             if (def == null || def.mode == "Not Used")
             {
@@ -589,7 +587,7 @@ namespace rentaLin
         {
             SPS_Simu.C_header_mcu_sps st = new SPS_Simu.C_header_mcu_sps();
             List<SPS_Simu.C_veh_status> vehs = new List<SPS_Simu.C_veh_status>();
-            SPS_Simu.DSet.fz_statDataTable stat = new SPS_Simu.DSet().fz_stat;
+            SPS_Simu.DSet.fz_statDataTable stat = (SPS_Simu.DSet.fz_statDataTable)spsDS.fz_stat.Clone();
             foreach (DS.tcuRow row in tcuDT)
             {
                 if (row.number == 0) { st.status_idm = row.state; st.error_idm = row.error; }

@@ -34,7 +34,7 @@ namespace rentaLin
         /// Blanks a segment: the row is replaced by a default row. Only the id with bit 15 cleared,
         /// tcu_no and seg_no are kept. Example: id 0x8005 is stored as 5.
         /// </summary>
-        private void deleteSegRow(DS.segmentsRow dst)
+        internal void deleteSegRow(DS.segmentsRow dst)
         {
             DS.segmentsRow row = dSet.segments.NewsegmentsRow();
             if (dst == null) return;

@@ -279,7 +279,7 @@ namespace rentaLin
             {
                 for (int i = 0; i < r.count; i++)
                 {
-                    value = DataConverter.ArrayToValue(ref curr, buf, DataConverter.GetTableType(r.typ));
+                    value = DataConverter.ArrayToValue(ref curr, buf, DataConverter.GetTableTypeIndex(r.typ));
                 }
                 // Writing only on change avoids change notifications and grid repaints for
                 // unchanged rows.
@@ -522,11 +522,11 @@ namespace rentaLin
                 }
                 // The byte offset of the current field is the sum of type size times count over
                 // all rows above it. Rows of 2 bytes × 1 and 4 bytes × 3 above give a start of 14.
-                start += DataConverter.GetTypeSize(DataConverter.GetTableType(r.Cells[grid_types_typ.Index].Value.ToString())) *
+                start += DataConverter.GetTypeSize(DataConverter.GetTableTypeIndex(r.Cells[grid_types_typ.Index].Value.ToString())) *
                     DataConverter.parse2int(r.Cells[grid_types_count.Index].Value);
             }
             int len = DataConverter.parse2int(grid_types.CurrentRow.Cells[grid_types_count.Index].Value) *
-                DataConverter.GetTypeSize(DataConverter.GetTableType(grid_types.CurrentRow.Cells[grid_types_typ.Index].Value.ToString()));
+                DataConverter.GetTypeSize(DataConverter.GetTableTypeIndex(grid_types.CurrentRow.Cells[grid_types_typ.Index].Value.ToString()));
 
             grid_data.ClearSelection();
             for (int i = 0; i < len; i++)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Net;
 using System.Text;
 using altadex;
@@ -127,7 +126,6 @@ namespace tcu_log
     }
 
     CParams pars;
-    ConsoleWrite consoleWrite;
     TCUUpdated tcuUpdated;
     public clsUDP udp;
 
@@ -191,7 +189,6 @@ namespace tcu_log
       this.data = row;
       this.id = row.id;
       this.ip_act = ip;
-      this.consoleWrite = consoleWrite;
       this.udp = udp;
       this.tcuUpdated = tcuUpdated;
       row.online = false;
@@ -389,6 +386,13 @@ namespace tcu_log
       {
         if (commands.Count > 0 && commands[0][0] == cmd && commands[0][1] == index)
         {
+          // a refused set (status byte not 0) stops a firmware transfer with an error, as no answer does
+          if (cmd == CMD_SET && len > 0 && DData[4] != 0 && progress > 0 && progress < 1)
+          {
+            commands.Clear();
+            progress = 2;
+            return;
+          }
           commands.RemoveAt(0);
           retries = 0;
           if (index == IDX_FIRMWARE && cmd == CMD_SET)

@@ -71,7 +71,7 @@ namespace tcu_log
             CTCU tcu_rcvd = tcuList.Find(x => x.ip_act == RIpEndPoint.Address.ToString());
             if (tcu_rcvd == null)
             {
-                pendingMessages.Add(new C_msg("msg_1015", new object[] { RIpEndPoint.Address }, Color.Crimson, true));
+                lock (pendingMessages) pendingMessages.Add(new C_msg("msg_1015", new object[] { RIpEndPoint.Address }, Color.Crimson, true));
                 return;
             }
             tcu_rcvd.cUdp_Update_DataRcvd(DData, RIpEndPoint);

@@ -399,8 +399,8 @@ namespace tcu_log
             {
                 // Messages are copied and the shared list cleared before writing, so logWrite can
                 // run without the list changing while it is walked.
-                List<C_msg> actmsgs = new List<C_msg>(pendingMessages);
-                pendingMessages.Clear();
+                List<C_msg> actmsgs;
+                lock (pendingMessages) { actmsgs = new List<C_msg>(pendingMessages); pendingMessages.Clear(); }
                 foreach(C_msg msg in actmsgs)
                 {
                     logWrite(msg.msg, msg.parameter, msg.col, true);

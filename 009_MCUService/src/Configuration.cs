@@ -567,7 +567,7 @@ namespace MCUService
                     }
                     case DATATYPE.Float_4_BYTE: {
                         pos += 4;
-                        return Math.Round(dravivio.DRAVIVIO.ToFloat(array, pos - 4, true),2);
+                        return Math.Round(dravivio.DRAVIVIO.ToSingle(array, pos - 4, true),2);
                     }
                     case DATATYPE.Signed_Int_4_Byte:
                         pos += 4;

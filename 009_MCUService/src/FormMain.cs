@@ -91,7 +91,7 @@ namespace MCUService
         private void btn_service_install_Click(object sender, EventArgs e)
         {
             // Eight steps match the eight PerformStep calls below.
-            FormProgress fp = new FormProgress(8);
+            SPS_Simu.FormProgress fp = new SPS_Simu.FormProgress(8, false, "");
             fp.Text = "";
             fp.Show();
             fp.lbl_text1.Text = "MCU Service - Update";

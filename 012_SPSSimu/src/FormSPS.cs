@@ -265,12 +265,11 @@ namespace SPS_Simu
             while (ns.DataAvailable)
             {
                 byte[] buf = new byte[20 + 65535];
-                int n = 0;
-                while (n < 20) n += ns.Read(buf, n, 20 - n);
+                if (!tcp_server.TCPServerSPS.readAll(ns, buf, 0, 20)) return;
                 int len = DRAVIVIO.ToUInt16(buf, 18, pars.endian_sps == 0);
-                while (n < 20 + len) n += ns.Read(buf, n, 20 + len - n);
+                if (!tcp_server.TCPServerSPS.readAll(ns, buf, 20, len)) return;
                 C_acyclic a = new C_acyclic();
-                if (!a.fromArray(buf, 0, n, pars.endian_sps == 0)) continue;
+                if (!a.fromArray(buf, 0, 20 + len, pars.endian_sps == 0)) continue;
                 dS.tcp.AddtcpRow(a.job_id, a.tcu_no, a.fz_no, a.get_set, a.idx, a.len, a.state, a.err,
                     BitConverter.ToString(a.data).Replace("-", " "));
             }

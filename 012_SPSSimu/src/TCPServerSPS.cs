@@ -124,7 +124,7 @@ namespace tcp_server
         /// <summary>
         /// Read exactly cnt bytes; false when the client closed
         /// </summary>
-        private bool readAll(NetworkStream ns, byte[] buf, int pos, int cnt)
+        internal static bool readAll(NetworkStream ns, byte[] buf, int pos, int cnt)
         {
             while (cnt > 0)
             {
@@ -141,14 +141,16 @@ namespace tcp_server
             byte[] blk = new byte[9000];
             byte[] sum = new byte[40000];
             C_blockHeader hdr = new C_blockHeader();
+            int plen = 0;
             while (!closing && readAll(ns, blk, 0, 16))
             {
                 hdr.fromArray(blk, isLittleEndian);
-                if (!hdr.valid(blk) || hdr.block_len < 20 + 92 || hdr.block_len > blk.Length || hdr.block_no == 0 ||
-                    hdr.block_no > hdr.block_cnt || hdr.block_no * hdr.block_len > sum.Length) return;
+                // Only block 1 carries the length used to place all blocks (as TCP_cyclic).
+                if (hdr.block_no == 1) plen = hdr.block_len - 20;
+                if (!hdr.valid(blk) || hdr.block_len < 20 || plen < 92 || hdr.block_len > blk.Length || hdr.block_no == 0 ||
+                    hdr.block_no > hdr.block_cnt || hdr.block_no * plen > sum.Length) return;
                 if (!readAll(ns, blk, 16, hdr.block_len - 16)) return;
                 connected = true;
-                int plen = hdr.block_len - 20;
                 Array.Copy(blk, 16, sum, (hdr.block_no - 1) * plen, plen);
                 if (hdr.block_no != hdr.block_cnt) continue;
 
@@ -217,8 +219,8 @@ namespace tcp_server
                 }
                 while (answers.Count > 0)
                 {
-                    C_acyclic a = answers[0];
-                    answers.RemoveAt(0);
+                    C_acyclic a;
+                    lock (jobs) { a = answers[0]; answers.RemoveAt(0); }
                     byte[] b = a.toArray(isLittleEndian);
                     ns.Write(b, 0, b.Length);
                 }

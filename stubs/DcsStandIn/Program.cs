@@ -65,7 +65,7 @@ namespace DcsStandIn
         public string FirmwareVersion;
         public byte BtMode = 1, BtState = 0;
         public bool TchOn;
-        int memCheck;
+        int memCheck, memFault = -1;
 
         readonly string port;
         FileStream stream, output;
@@ -262,13 +262,16 @@ namespace DcsStandIn
                         Put(a, 2, r);
                         return a;
                     }
-                case 0x82: // MEM_CHECK 0 = start, 1 = next: action, state, result, address, percent done
-                    {
+                case 0x82: // MEM_CHECK 0 = start, 1 = next step (1 EEPROM, 2 MRAM1, 3 MRAM2 = log memory halves, 4 done):
+                    {          // action, state, result, address (last checked or first faulty), percent done
                         if (!FirmwareVersion.EndsWith("_80")) return null;
                         memCheck = 0 == p[0] ? 0 : Math.Min(memCheck + 1, 4);
+                        int from = 3 == memCheck ? LogMemory.Length / 2 : 0, n = 1 == memCheck ? Eeprom.Length : LogMemory.Length / 2;
+                        if (0 == memCheck) memFault = -1;
+                        else if (memCheck < 4 && memFault < 0) memFault = MemTest(1 == memCheck ? Eeprom : LogMemory, from, n);
                         byte[] a = new byte[8];
-                        a[0] = (byte)memCheck; a[1] = 2; a[2] = 1;
-                        Be32(a, 3, (uint)(memCheck * 0x800));
+                        a[0] = (byte)memCheck; a[1] = (byte)(0 == memCheck ? 0 : 2); a[2] = (byte)(memFault < 0 ? 1 : 0);
+                        Be32(a, 3, (uint)(memFault >= 0 ? memFault : 0 < memCheck && memCheck < 4 ? from + n - 1 : 0));
                         a[7] = (byte)(memCheck * 25);
                         return a;
                     }
@@ -288,6 +291,17 @@ namespace DcsStandIn
                     return new byte[] { 0, 0 };
             }
             return null;
+        }
+
+        /// <summary>Writes and reads back 0x55 and 0xAA over mem[from..from+n) (it stays overwritten): -1 or the faulty address.</summary>
+        static int MemTest(byte[] mem, int from, int n)
+        {
+            foreach (byte x in new byte[] { 0x55, 0xAA })
+            {
+                for (int i = from; i < from + n; i++) mem[i] = x;
+                for (int i = from; i < from + n; i++) if (mem[i] != x) return i;
+            }
+            return -1;
         }
 
         void Reply(byte cmd, byte[] data)

@@ -70,6 +70,7 @@ namespace FbStandIn
         public readonly Queue<byte> BtRx = new Queue<byte>();
         public readonly List<byte> BtTx = new List<byte>();
         public Action<byte[]> RadioOut;
+        static readonly int[] InfoInConfig = { 56, 12, 68, 12, 81, 16, 97, 8, 36, 20 };   // INFO 0x40..0x44: offset, size in Config
         int testPercent = -1;
         bool testPassed;
 
@@ -81,7 +82,7 @@ namespace FbStandIn
         {
             this.port = port;
             string[] info = { "01", "75002_02", "02", "75001_02", "20", "Jan 18 2018", "21", "Jan  2 2018", "30", "15:58:21", "31", "12:25:58",
-                "40", "60012345", "41", "61000002", "42", "000815", "43", "2618", "44", "FB 8 Handsender", "60", "Ver:2.31.0-ES Type:017 Stack:6.2<1.5.3-162>" };
+                "60", "Ver:2.31.0-ES Type:017 Stack:6.2<1.5.3-162>" };
             for (int i = 0; i < info.Length; i += 2) InfoValues[Convert.ToByte(info[i], 16)] = info[i + 1];
             // factory configuration (offsets of 003 EepromConfig): language 1, brightness 70, contrast 50, FB id
             Config[0] = 1; Config[6] = 70; Config[7] = 50;
@@ -205,6 +206,13 @@ namespace FbStandIn
                     return a;
                 case 0x03: // INFO: zero-terminated text, BATTERY as millivolts
                     if (0x50 == cmd) { a.Add((byte)BatteryMv); a.Add((byte)(BatteryMv >> 8)); return a; }
+                    if (cmd >= 0x40 && cmd <= 0x44) // article, board, serial, production date, name: from the config EEPROM
+                    {
+                        int o = InfoInConfig[2 * (cmd - 0x40)], n = 0;
+                        while (n < InfoInConfig[2 * (cmd - 0x40) + 1] && 0 != Config[o + n]) a.Add(Config[o + n++]);
+                        a.Add(0);
+                        return a;
+                    }
                     string v;
                     if (!InfoValues.TryGetValue(cmd, out v)) return null;
                     a.AddRange(Encoding.GetEncoding(28591).GetBytes(v)); a.Add(0);

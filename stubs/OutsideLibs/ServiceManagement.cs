@@ -74,7 +74,7 @@ namespace ServiceManagement
             Service s;
             bIsInstalled = services.TryGetValue(serviceNameToSet, out s);
             status = bIsInstalled ? s.status : ServiceControllerStatus.Stopped;
-            if (bLog || log != null)
+            if (bLog)
                 write(string.Format("{0} on {1}: {2}", serviceNameToSet, host, bIsInstalled ? status.ToString() : "not installed"));
         }
 

@@ -6,7 +6,8 @@
 // group areas per ADS port (e.g. the fault log 300/0xC004 of 004 Stoerliste), device info and the
 // ADS state per port. It starts with the values of PlcStandIn.seed.txt; every other symbol starts
 // at 0, as PLC variables do. Written values read back as written. The PLC program itself does not
-// run: nothing is copied or computed between symbols.
+// run; only its store command (0x4300 in GVL.setStatus, 004 CACMD.write_tabs1_32) is carried out:
+// every downloaded X_copy... symbol is copied to X....
 // Start: mono PlcStandIn.exe [ip=127.0.0.1] [port=8003] [seed file]
 using System;
 using System.Collections.Generic;
@@ -91,6 +92,17 @@ namespace PlcStandIn
             mem[key] = data;
         }
 
+        /// <summary>Writes a symbol; the store command in GVL.setStatus takes the downloaded X_copy... symbols over into X....</summary>
+        private void storeSymbol(string name, byte[] buffer, int offset, int length)
+        {
+            store(symbols, name, 0, buffer, offset, length);
+            // 0x4300 stores, 0x6300 stores and restarts
+            if (!string.Equals(name, "GVL.setStatus", StringComparison.OrdinalIgnoreCase) || length < 2
+                || BitConverter.ToUInt16(buffer, offset) != 0x4300 && BitConverter.ToUInt16(buffer, offset) != 0x6300) return;
+            foreach (var k in new List<string>(symbols.Keys))
+                if (k.Contains("_copy")) store(symbols, k.Replace("_copy", ""), 0, symbols[k], 0, symbols[k].Length);
+        }
+
         private string symbolOf(int handle)
         {
             string name;
@@ -120,7 +132,7 @@ namespace PlcStandIn
             switch ((AdsReservedIndexGroups)indexGroup)
             {
                 case AdsReservedIndexGroups.SymbolValueByHandle:
-                    store(symbols, symbolOf((int)indexOffset), 0, buffer, offset, length);
+                    storeSymbol(symbolOf((int)indexOffset), buffer, offset, length);
                     return;
                 case AdsReservedIndexGroups.SymbolReleaseHandle:
                     handles.Remove(BitConverter.ToInt32(buffer, offset));
@@ -169,10 +181,10 @@ namespace PlcStandIn
         public byte[] ReadWrite3(string netId, int port, int indexGroup, int indexOffset, int rdLength, byte[] wrbuffer, int wrOffset, int wrLength) { return readWrite(port, (uint)indexGroup, (uint)indexOffset, rdLength, wrbuffer, wrOffset, wrLength); }
         public byte[] ReadWrite4(string netId, int port, long indexGroup, long indexOffset, int rdLength, byte[] wrbuffer, int wrOffset, int wrLength) { return readWrite(port, indexGroup, indexOffset, rdLength, wrbuffer, wrOffset, wrLength); }
 
-        public void Write1(string netId, int port, string variableName, byte[] buffer) { store(symbols, variableName, 0, buffer, 0, buffer.Length); }
+        public void Write1(string netId, int port, string variableName, byte[] buffer) { storeSymbol(variableName, buffer, 0, buffer.Length); }
         public void Write2(string netId, int port, int indexGroup, int indexOffset, byte[] buffer) { write(port, (uint)indexGroup, (uint)indexOffset, buffer, 0, buffer.Length); }
         public void Write3(string netId, int port, long indexGroup, long indexOffset, byte[] buffer) { write(port, indexGroup, indexOffset, buffer, 0, buffer.Length); }
-        public void Write4(string netId, int port, string variableName, byte[] buffer, int offset, int length) { store(symbols, variableName, 0, buffer, offset, length); }
+        public void Write4(string netId, int port, string variableName, byte[] buffer, int offset, int length) { storeSymbol(variableName, buffer, offset, length); }
         public void Write5(string netId, int port, int indexGroup, int indexOffset, byte[] buffer, int offset, int length) { write(port, (uint)indexGroup, (uint)indexOffset, buffer, offset, length); }
         public void Write6(string netId, int port, long indexGroup, long indexOffset, byte[] buffer, int offset, int length) { write(port, indexGroup, indexOffset, buffer, offset, length); }
         public void Write7(string netId, int port, int indexGroup, int indexOffset) { write(port, (uint)indexGroup, (uint)indexOffset, new byte[0], 0, 0); }

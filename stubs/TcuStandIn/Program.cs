@@ -32,6 +32,7 @@ namespace TcuStandIn
         uint[] positions = new uint[4];
         byte lastIndex = 0;
         ushort repeats = 0;
+        TimeSpan clockOffset = TimeSpan.Zero;   // TCU clock = PC clock + this, set by index 160
         volatile bool running = true;
 
         public TcuStandIn(string ip, int port, byte tcu, string mac, uint sn, int rate, int count)
@@ -112,7 +113,7 @@ namespace TcuStandIn
                     logPointer += n;
                     return b;
                 case CTCU.IDX_LOG_CFG: return logCfg;
-                case CTCU.IDX_TIME: return timeBytes(DateTime.Now);
+                case CTCU.IDX_TIME: return timeBytes(DateTime.Now + clockOffset);
             }
             return new byte[0];
         }
@@ -137,6 +138,12 @@ namespace TcuStandIn
                     if (payload.Length < 64) return 1;
                     Array.Copy(payload, logCfg, 64);
                     Console.WriteLine("log configuration set");
+                    return 0;
+                case CTCU.IDX_TIME:
+                    if (payload.Length < 8) return 1;
+                    try { clockOffset = new DateTime(2000 + payload[0], payload[1], payload[2], payload[3], payload[4], payload[5], payload[6] | payload[7] << 8) - DateTime.Now; }
+                    catch (ArgumentOutOfRangeException) { return 1; }
+                    Console.WriteLine("clock set to {0}", DateTime.Now + clockOffset);
                     return 0;
                 case CTCU.IDX_FIRMWARE:
                     if (payload.Length < 5 || payload[4] != payload.Length - 5) return 1;
@@ -176,7 +183,7 @@ namespace TcuStandIn
                 if (last[0] != 0xFD || log.Count - 1 < logPointer) { last = new byte[16]; last[0] = 0xFD; log.Add(last); repeats = 0; }
                 repeats++;
                 last[4] = (byte)repeats; last[5] = (byte)(repeats >> 8);
-                timeBytes(DateTime.Now).CopyTo(last, 8);
+                timeBytes(DateTime.Now + clockOffset).CopyTo(last, 8);
                 return;
             }
             repeats = 0;
@@ -184,7 +191,7 @@ namespace TcuStandIn
             byte[] e = new byte[16];
             e[0] = index; e[1] = codePos; e[2] = (byte)fzMod; e[3] = (byte)(fzMod >> 8);
             BitConverter.GetBytes(value).CopyTo(e, 4);
-            timeBytes(DateTime.Now).CopyTo(e, 8);
+            timeBytes(DateTime.Now + clockOffset).CopyTo(e, 8);
             log.Add(e);
         }
 

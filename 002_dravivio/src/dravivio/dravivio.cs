@@ -252,10 +252,6 @@ namespace dravivio
             return (h & 0x8000) != 0 ? -f : f;
         }
 
-        public static float ToFloat(byte[] value, int startIndex, bool IsLittleEndian)
-        {
-            return ToSingle(value, startIndex, IsLittleEndian);
-        }
 
         /// <summary>
         /// 6-byte date as the MCU stores it: minute, hour, day, month, then a 16-bit year, low
@@ -424,13 +420,6 @@ namespace dravivio
             }
         }
 
-        /// <summary>
-        /// The type named by its text, as GetTableTypeIndex.
-        /// </summary>
-        public static TABTYP GetTableType(string TypeText)
-        {
-            return GetTableTypeIndex(TypeText);
-        }
 
         public static string GetTableTypeText(int ttype, bool swap)
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
-using System.Windows.Forms;
 
 namespace fb_configurator.protocol
 {
@@ -12,7 +11,6 @@ namespace fb_configurator.protocol
     public class SerialLayer : ProtocolLayer
     {
         SerialPort m_serialPort;
-        Control m_threadForm;
         readonly Queue<byte[]> m_received = new Queue<byte[]>();
         Health health;
 
@@ -29,10 +27,9 @@ namespace fb_configurator.protocol
             }
         }
 
-        public SerialLayer(SerialPort serialPort, Control threadForm)
+        public SerialLayer(SerialPort serialPort)
         {
             m_serialPort = serialPort;
-            m_threadForm = threadForm;
             m_serialPort.DataReceived += serialPort_DataReceived;
         }
 

@@ -92,7 +92,7 @@ namespace fb_configurator.protocol
             AddLayer(m_valvimexRcpProtocolLayer, Placement.BELOW, m_sequenceLayer);
             m_valvimexBusProtocolLayer = new ValvimexBusProtocolLayer();
             AddLayer(m_valvimexBusProtocolLayer, Placement.BELOW, m_valvimexRcpProtocolLayer);
-            m_serialLayer = new SerialLayer(this.m_serialPort, this.m_threadForm);
+            m_serialLayer = new SerialLayer(this.m_serialPort);
             AddLayer(m_serialLayer, Placement.BELOW, m_valvimexBusProtocolLayer);
 
             // Debug layers go in after the main chain so each ABOVE placement has its target layer

@@ -103,7 +103,6 @@ namespace SOEM
       byte[] buffer = new byte[MAX_PDO];
       length = SoemInterrop.ReadPDO(SlavePosition, index, subindex, buffer.Length, buffer);
       if (length <= 0) return null;
-      Array.Resize(ref buffer, length);
       return buffer;
     }
   }

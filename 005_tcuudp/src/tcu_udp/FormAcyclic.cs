@@ -45,6 +45,7 @@ namespace tcu_udp
             byte[] buffer = new byte[1024];
             int len = buffer.Length;
             TCUCfgMain.ReadPDO(idx, sub, ref len, buffer);
+            if (!TCUCfgMain.ecReadWrite.bDone) len = 0;   // timed out: nothing was read
             byte[] data = new byte[Math.Max(0, Math.Min(len, buffer.Length))];
             Array.Copy(buffer, data, data.Length);
             return ds.answers.AddanswersRow(DRAVIVIO.int2hex(idx, DRAVIVIO.TABTYP.HEX_NOTATION, true) + ":" + DRAVIVIO.int2hex(sub, DRAVIVIO.TABTYP.t_byte, true),

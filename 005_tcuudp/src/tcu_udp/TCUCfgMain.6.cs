@@ -127,6 +127,7 @@ namespace tcu_udp
 
         private void txt_newSn_Leave(object sender, EventArgs e)
         {
+            if (snFromStr(txt_newSn.Text) == 0) txt_newSn.BackColor = Color.OrangeRed;   // else keeps txt_new_changed's old/new colour
         }
 
         /// <summary>The MAC row chosen in the list is shown in the detail fields.</summary>
@@ -146,7 +147,7 @@ namespace tcu_udp
         private void txt_sn_db_Leave(object sender, EventArgs e)
         {
             UInt64 sn = snFromStr(txt_sn_db.Text);
-            txt_sn_db.BackColor = (sn > 0xffffffff || sn == 0) ? Color.OrangeRed : SystemColors.Window;
+            txt_sn_db.BackColor = sn == 0 ? Color.OrangeRed : SystemColors.Window;
         }
 
         /// <summary>Liste exportieren: the MAC list as it is shown, semicolon separated.</summary>

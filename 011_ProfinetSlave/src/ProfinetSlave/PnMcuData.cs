@@ -72,7 +72,9 @@ namespace ProfinetSlave {
             if (payload == null || block_no >= block_cnt) {
                 List<byte> p = new List<byte> { mcu_state, mcu_error, (byte)(sum_fcs >> 8), (byte)sum_fcs, (byte)tcu_min, (byte)tcu_max };
                 foreach (C_tcu_cmd_state t in tcu_list) { p.Add(t.state); p.Add(t.error); }
-                byte[] recs = new byte[veh_list.Count * (18 + 30)];
+                int size_recs = 0;
+                foreach (C_veh_cmd_state v in veh_list) size_recs += 18 + (v.extendet != null ? v.extendet.Length : 0);
+                byte[] recs = new byte[size_recs];
                 int pos = 0;
                 foreach (C_veh_cmd_state v in veh_list) v.CopyTo(recs, ref pos);
                 ushort len = (ushort)(veh_list.Count > 0 ? pos / veh_list.Count : veh_len);

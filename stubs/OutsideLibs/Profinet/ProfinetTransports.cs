@@ -314,7 +314,7 @@ namespace Profinet
             }
             Stream data = new MemoryStream(b, 80, Math.Min(body, b.Length - 80));
             if (OnRPCMessageReceived != null)
-                OnRPCMessageReceived(new ConnectionInfoUdp(this, from), type, (Flags1)b[2], (Flags2)b[3], enc, (ushort)((b[6] << 8) | b[79]),
+                OnRPCMessageReceived(new ConnectionInfoUdp(this, from), type, (Flags1)b[2], (Flags2)b[3], enc, (ushort)((b[7] << 8) | b[79]),
                     uuid(8), uuid(24), uuid(40), u32(56), u32(64), (Operations)u16(68), body, u16(76), data);
         }
 
