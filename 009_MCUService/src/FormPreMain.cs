@@ -69,7 +69,8 @@ namespace MCUService
             pars.bSqlConnected = sql.open("premain", out pars.db_row_count);
             lastOpen = Environment.TickCount;
             foreach (DSet.devicesRow row in pars.devices.Rows)
-                mcus.Add(new C_mcu(new C_mcu.CParams(row, pars.devicePort), sql, msgs, ds));
+                if (!row.IsipNull())
+                    mcus.Add(new C_mcu(new C_mcu.CParams(row, pars.devicePort), sql, msgs, ds));
             btn_start.Text = "Stop";
             timer.Start();
         }
