@@ -225,6 +225,17 @@ namespace suite.tests
         }
 
         [Fact]
+        public void FirstStart_LicenceListFillsOnceTheWorksNumberIsChosen()
+        {
+            Setting("WNRDir", "");                                                // no settings yet
+            Ctl<ComboBox>("combo_wnr").Text = "";
+            McuUi.Call(form, "timer1_Tick", null, EventArgs.Empty);
+            Setting("WNRDir", Path.Combine(dir, "wnr"));
+            Ctl<ComboBox>("combo_wnr").Text = "4711";
+            McuUi.Pump(() => Ctl<ListBox>("lb_licensefiles").Items.Count == 1, 5000);   // the timer lists them
+        }
+
+        [Fact]
         public void WorksNumberList_IsCreatedAndReloaded()
         {
             string wnr = Path.Combine(dir, "wnrlist");

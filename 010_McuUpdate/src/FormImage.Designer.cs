@@ -667,6 +667,7 @@ namespace McuUpdate
 				this.currentLicens = Path.Combine(McuUpdate.Properties.Settings.Default.WNRDir, this.combo_wnr.Text);
 				if (this.currentLicens == "")
 				{
+					this.timer1.Start();
 					return;
 				}
 				if (!Directory.Exists(this.currentLicens))
