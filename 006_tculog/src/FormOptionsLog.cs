@@ -49,7 +49,7 @@ namespace tcu_log
       // with the selected adapter's address.
       fillAdapter();
 
-      CLang.setLang(CLang.language == "de-DE" ? "de-DE" : "en-GB", this, Name +"_");
+      CLang.setLang(CLang.language, this, Name +"_");
 
       if(pars.row.ipLocal != string.Empty)
         {
