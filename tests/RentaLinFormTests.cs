@@ -174,6 +174,34 @@ namespace suite.tests
         }
 
         [Fact]
+        public void LanguageMenuChangesTheNextMessage()
+        {
+            var ft = Main();
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(FormTabellen).Assembly.GetType("rentaLin.Properties.Settings").GetProperty("Default").GetValue(null);
+            object before = settings["lang"];
+            string file = Path.Combine(dir, "missing.idm");
+            var seen = new System.Collections.Generic.List<string>();
+            try
+            {
+                foreach (string menu in new[] { "menu_de_de", "menu_pl_pl", "menu_en_gb" })
+                {
+                    Call(ft, "menu_language_click", F(ft, menu), EventArgs.Empty);
+                    using (var a = new DialogAnswerer(DialogResult.OK))
+                    {
+                        Call(ft, "OnMruFile", 0, file);
+                        seen.Add(a.Seen.Single());
+                    }
+                }
+            }
+            finally
+            {
+                settings["lang"] = before;
+                settings.Save();
+            }
+            Assert.Equal(new[] { "Datei " + file + " nicht gefunden.", "Nie znaleziono pliku " + file + ".", "File " + file + " not found." }, seen);
+        }
+
+        [Fact]
         public void MapShowsTheSegmentsWithCoordinatesAndSplitsOne()
         {
             var ft = NewProject();
