@@ -675,6 +675,8 @@ namespace rentaLin
             menu_insert_segs.Text = btn_insert_segs.Text;
             menu_del_segs.Text = btn_del_segs.Text;
             menu_undo.Text = btn_undo.Text;
+            // the undo caption is a template (the id the next undo restores), not a fixed text
+            btn_undo_segment.Text = segmentHistory.Count > 0 ? CLang.getCaptionStrings("FormTabellen_btn_undo_segment", segmentHistory.Last().id) : String.Empty;
             setToolTips();
             setStaticRowNames();
             // The block table caption is not covered by the generic language pass, so it is set
