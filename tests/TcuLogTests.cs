@@ -131,21 +131,44 @@ namespace suite.tests
         }
 
         [Fact]
-        public void ChosenLogIndicesReachTheTcu()
+        public void ALogIndexSendChangesOnlyTheChangedRows()
         {
             CTCU tcu = start(0);
             ((TabControl)F(form, "tabControl")).SelectedTab = (TabPage)F(form, "tab_log");
             Application.DoEvents();
             DataGridView grid = (DataGridView)F(form, "grid_log_params");
-            grid.ClearSelection();
-            foreach (DataGridViewRow row in grid.Rows)
-                row.Selected = (byte)row.Cells[0].Value == 0x2B || (byte)row.Cells[0].Value == 0x01;
+            // the stand-in's indices as read: 0x01, 0x21 (repeated), 0x2B, 0xF7
+            Assert.True(Pump(() => ((AppDataSet)F(form, "dataSet")).log_parameter.Cast<AppDataSet.log_parameterRow>().Any(p => p.index == 0x21 && p.repeat)));
+            void select(byte index) { foreach (DataGridViewRow row in grid.Rows) row.Selected = (byte)row.Cells[0].Value == index; }
+            select(0x2B);
+            Call(form, "btn_deactivate_Click", null, null);
+            select(0x20);
             Call(form, "btn_activate_Click", null, null);
+            Call(form, "btn_repeat_Click", null, null);
             Call(form, "btn_set_log_parameter_Click", null, null);
             Assert.True(Pump(() => tcu.commands.Count == 0));
-            Assert.Equal(1 << (0x2B % 8), sim.logCfg[0x2B / 8]);
-            Assert.Equal(0, sim.logCfg[0x21 / 8]);
-            Assert.Equal(2, sim.logCfg[0]);
+            Assert.Equal(new byte[] { 0x02, 0x03, 0x00, 0x80 }, new[] { sim.logCfg[0], sim.logCfg[0x20 / 8], sim.logCfg[0x2B / 8], sim.logCfg[0xF7 / 8] });
+            Assert.Equal(0x03, sim.logCfg[32 + 0x20 / 8]);
+        }
+
+        [Fact]
+        public void WithTwoTcusTheSelectedRowStaysPut()
+        {
+            CTCU first = start(0);
+            var sim2 = new TcuStandIn.TcuStandIn("127.0.0.3", ((CParams)F(form, "pars")).row.portRemote, 4, "00-50-C2-55-00-04", 444, 500, 0);
+            new Thread(sim2.Run) { IsBackground = true }.Start();
+            try
+            {
+                CTCU second = (CTCU)Call(form, "addTcu", "127.0.0.3");
+                Assert.True(Pump(() => second.data.online && second.data.sn == 444 && second.commands.Count == 0));
+                Pump(() => false, 500);
+                DataGridView grid = (DataGridView)F(form, "grid_tcus");
+                int id = ((DataGridViewColumn)F(form, "Field_id1")).Index;
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[id].Value.ToString() == first.id.ToString()).Cells[0];
+                Pump(() => false, 3000);                                     // the keep-alive answers of both come in
+                Assert.Same(first, F(form, "tcu_act"));
+            }
+            finally { sim2.Stop(); }
         }
 
         [Fact]

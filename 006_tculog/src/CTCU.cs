@@ -268,7 +268,7 @@ namespace tcu_log
       }
     }
 
-    /// <summary>Puts the values that arrived into data; true (and the TCUUpdated call) when there were any.</summary>
+    /// <summary>Puts the values that arrived into data; true (and the TCUUpdated call) when one of them changed.</summary>
     public bool updated()
     {
       Dictionary<byte, byte[]> values;
@@ -278,6 +278,7 @@ namespace tcu_log
         values = new Dictionary<byte, byte[]>(received);
         received.Clear();
       }
+      bool changed = false;
       foreach (KeyValuePair<byte, byte[]> v in values)
       {
         ParDef p = Array.Find(parDefs, x => x.index == v.Key);
@@ -286,6 +287,7 @@ namespace tcu_log
           object value = decode(p.type, v.Value, 0, v.Value.Length);
           object old = data[p.column];
           data[p.column] = value;
+          changed |= !data[p.column].Equals(old);
           // the new value follows the TCU's as long as nobody changed it
           if (p.newColumn != null && (data.IsNull(p.newColumn) || data[p.newColumn].ToString() == "" || data[p.newColumn].Equals(old)))
             data[p.newColumn] = value;
@@ -294,11 +296,18 @@ namespace tcu_log
         {
           foreach (AppDataSet.log_parameterRow lp in pars.DataSet.log_parameter.Rows)
           {
-            lp.active = (v.Value[lp.index / 8] & (1 << (lp.index % 8))) != 0;
-            lp.repeat = (v.Value[32 + lp.index / 8] & (1 << (lp.index % 8))) != 0;
+            bool active = (v.Value[lp.index / 8] & (1 << (lp.index % 8))) != 0;
+            bool repeat = (v.Value[32 + lp.index / 8] & (1 << (lp.index % 8))) != 0;
+            changed |= active != lp.active || repeat != lp.repeat;
+            // the new values follow the TCU's as long as nobody changed them
+            if (lp.active_new == lp.active) lp.active_new = active;
+            if (lp.repeat_new == lp.repeat) lp.repeat_new = repeat;
+            lp.active = active;
+            lp.repeat = repeat;
           }
         }
       }
+      if (!changed) return false;
       data.ip_act = ip_act;
       if (tcuUpdated != null) tcuUpdated(this);
       return true;

@@ -624,7 +624,13 @@ namespace tcu_log
             lastpositions = null;
             foreach (string file in txt_log_files.Text.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                byte[] all = File.ReadAllBytes(file);
+                byte[] all;
+                try { all = File.ReadAllBytes(file); }
+                catch (Exception ex)
+                {
+                    logWrite("msg_0000", new object[] { ex.Message }, Color.Crimson, true);
+                    continue;
+                }
                 List<C_tcu_log> list = new List<C_tcu_log>();
                 for (int off = 0; off + 17 <= all.Length; off += 17)
                 {

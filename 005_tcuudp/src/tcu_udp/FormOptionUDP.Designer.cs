@@ -51,6 +51,7 @@ namespace tcu_udp
       // 
       // lbl_ora
       // 
+      this.lbl_ora.AutoSize = true;
       this.lbl_ora.Location = new System.Drawing.Point(12, 48);
       this.lbl_ora.Name = "lbl_ora";
       this.lbl_ora.Size = new System.Drawing.Size(60, 13);
@@ -67,6 +68,7 @@ namespace tcu_udp
       // 
       // lbl_extended
       // 
+      this.lbl_extended.AutoSize = true;
       this.lbl_extended.Location = new System.Drawing.Point(160, 48);
       this.lbl_extended.Name = "lbl_extended";
       this.lbl_extended.Size = new System.Drawing.Size(60, 13);

@@ -192,7 +192,13 @@ namespace tcu_udp
                 logWrite("msg_0000", new object[] { "Word (Word.Application) ist nicht installiert" }, Color.Crimson);
                 return;
             }
-            object word = Activator.CreateInstance(wordType);
+            object word;
+            try { word = Activator.CreateInstance(wordType); }
+            catch (Exception ex)
+            {
+                logWrite("msg_0000", new object[] { ex.Message }, Color.Crimson);
+                return;
+            }
             object docs = get(word, "Documents");
             object doc = docs.GetType().InvokeMember("Add", BindingFlags.InvokeMethod, null, docs, null);
             int cell = (int)num_cell_docx.Value - 1;
