@@ -186,14 +186,17 @@ namespace tcu_udp
         /// </summary>
         private void btn_docx_lbls_Click(object sender, EventArgs e)
         {
-            Type wordType = Type.GetTypeFromProgID("Word.Application");
-            if (wordType == null)
-            {
-                logWrite("msg_0000", new object[] { "Word (Word.Application) ist nicht installiert" }, Color.Crimson);
-                return;
-            }
             object word;
-            try { word = Activator.CreateInstance(wordType); }
+            try
+            {
+                Type wordType = Type.GetTypeFromProgID("Word.Application");
+                if (wordType == null)
+                {
+                    logWrite("msg_0000", new object[] { "Word (Word.Application) ist nicht installiert" }, Color.Crimson);
+                    return;
+                }
+                word = Activator.CreateInstance(wordType);
+            }
             catch (Exception ex)
             {
                 logWrite("msg_0000", new object[] { ex.Message }, Color.Crimson);
