@@ -186,13 +186,22 @@ namespace tcu_udp
         /// </summary>
         private void btn_docx_lbls_Click(object sender, EventArgs e)
         {
-            Type wordType = Type.GetTypeFromProgID("Word.Application");
-            if (wordType == null)
+            object word;
+            try
             {
-                logWrite("msg_0000", new object[] { "Word (Word.Application) ist nicht installiert" }, Color.Crimson);
+                Type wordType = Type.GetTypeFromProgID("Word.Application");
+                if (wordType == null)
+                {
+                    logWrite("msg_0000", new object[] { "Word (Word.Application) ist nicht installiert" }, Color.Crimson);
+                    return;
+                }
+                word = Activator.CreateInstance(wordType);
+            }
+            catch (Exception ex)
+            {
+                logWrite("msg_0000", new object[] { ex.Message }, Color.Crimson);
                 return;
             }
-            object word = Activator.CreateInstance(wordType);
             object docs = get(word, "Documents");
             object doc = docs.GetType().InvokeMember("Add", BindingFlags.InvokeMethod, null, docs, null);
             int cell = (int)num_cell_docx.Value - 1;
