@@ -249,6 +249,26 @@ namespace suite.tests
         }
 
         [Fact]
+        public void F11WritesTheFbUuidOfBaseUuidAndFbNumber()
+        {
+            using (var f = new FormFb(new string[0]))
+            using (var l = new FbLink(f))
+            using (var answer = new DialogAnswerer(DialogResult.OK))
+            {
+                Call(f, "pars2texts", Get<object>(f, "pars"));
+                Set(f, "hasProject", true);
+                l.config.txGet();
+                Call(f, "config_display", Get<Dcs>(f, "dcs").config);
+                Get<TextBox>(f, "text_project_uuid10").Text = "ABCDEFGHIJ";
+                Get<TextBox>(f, "text_fb_number_preset").Text = "0042";
+                Get<CheckBox>(f, "check_configuration_fbId").Checked = true;
+                Call(f, "btn_to_fb_Click", null, EventArgs.Empty);
+                Assert.Empty(answer.Seen);
+                Assert.Equal("ABCDEFGHIJ0042", System.Text.Encoding.ASCII.GetString(l.dev.Config, 22, 14));
+            }
+        }
+
+        [Fact]
         public void ImportFromFbTakesTheFoundValuesIntoTheProject()
         {
             using (var f = new FormFb(new string[0]))

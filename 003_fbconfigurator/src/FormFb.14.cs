@@ -197,7 +197,7 @@ namespace fb_configurator
         private void text_project_complex_name_TextChanged(object sender, EventArgs e) { project_changed(sender, e); }
         private void text_project_site_and_building_TextChanged(object sender, EventArgs e) { project_changed(sender, e); }
         private void text_project_model_number_vehiclecontrol_TextChanged(object sender, EventArgs e) { project_changed(sender, e); }
-        private void text_project_uuid10_TextChanged(object sender, EventArgs e) { project_changed(sender, e); }
+        private void text_project_uuid10_TextChanged(object sender, EventArgs e) { lbl_configuration_fbId_base_uuid_preset.Text = text_project_uuid10.Text; project_changed(sender, e); }
         private void check_project_autosave_CheckedChanged(object sender, EventArgs e) { project_changed(sender, e); }
         private void check_project_with_log_CheckedChanged(object sender, EventArgs e) { project_changed(sender, e); }
 
