@@ -228,6 +228,32 @@ namespace suite.tests
                 Assert.Contains("0x37 0x35 0x30 0x30 0x32 0x5F 0x30 0x32", output.Text); // 75002_02
             }
         }
+
+        [Fact]
+        public void ExtendedCheckShowsTheNakOfAnUnknownOpcode()
+        {
+            using (var f = new FormFb(new string[0]))
+            using (var l = new FbLink(f))
+            using (var c = new FormCheck(l.fb, "fb"))
+            {
+                // as Program.cs: the UI thread's exception handler hands the NAK on to the waiting request
+                ThreadExceptionEventHandler h = FormFb.FormFb_UIThreadException;
+                Application.ThreadException += h;
+                try
+                {
+                    c.Show();
+                    c.cb_example.Text = new FormFb.S_paramsFb(true).txCheckExampleList.Find(x => x.StartsWith("/* NAK */"));
+                    // the request's handler lets the NAK go on to the message loop (the log)
+                    Assert.ThrowsAny<Exception>(() => Call(c, "btn_run_Click", null, EventArgs.Empty));
+                    var output = Get<RichTextBox>(c, "rtb_output");
+                    Assert.Matches("took \\d+ ms: exception NAK in VALVIMEX Remote Control Protocol", output.Text);
+                    // the unanswered request times out after the line's 7 s
+                    for (DateTime end = DateTime.Now.AddSeconds(15); !output.Text.Contains("packet timeout") && DateTime.Now < end; ) { Application.DoEvents(); Thread.Sleep(20); }
+                    Assert.Matches("took \\d+ ms: exception packet timeout", output.Text);
+                }
+                finally { Application.ThreadException -= h; }
+            }
+        }
     
         static readonly string[] ThreeDcs = { "0123456789abcdef0123 VAL 1", "ffffffffffffffffffff VAL 999", "00112233445566778899 DCS 42" };
 

@@ -470,6 +470,7 @@ namespace fb_configurator.protocol
         {
           health.transmitted++;
           health.bytesTransmitted += packet.GetLength();
+          packet.seqInfo.SetDatimAndTimeout(DateTimeOffset.Now);
           m_requestList.Add(packet);
 
           // on progress log ...

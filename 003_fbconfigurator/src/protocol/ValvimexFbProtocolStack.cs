@@ -236,6 +236,12 @@ namespace fb_configurator.protocol
             {
                 DoProtocolEvents();
             }
+            catch (Exception ex)
+            {
+                // Mono drops what Elapsed throws (a NAK, a bad frame): the UI thread's exception handler
+                // hands it on to the request waiting in SequenceLayer.Transmit, as on Windows.
+                Application.OnThreadException(ex);
+            }
             finally
             {
                 m_pollTimer.Start();
