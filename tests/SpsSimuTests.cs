@@ -146,6 +146,31 @@ namespace suite.tests
         }
 
         [Fact]
+        public void Simulator_window_sends_the_command_set_in_its_row_of_each_tcu()
+        {
+            S_params p = pars();
+            var server = new tcp_server.TCPServerSPS(p);
+            Assert.True(server.openServers());
+            DSet ds = new DSet();
+            var f = new FormSPS(ds, p, server);
+            try
+            {
+                ds.cycl_cmd_tcus.Select("nr = 2")[0]["a"] = "20";   // bit 5: the MCU reports TCU 2's vehicles
+                McuUi.Click(f, "menu_simulation_Click");
+                McuUi.Click(f, "btn_cycl_send_Click");
+                C_header_sps_mcu cmd = null;
+                for (int i = 0; i < 150 && !server.update(null, null, out cmd, out _); i++) Thread.Sleep(20);
+                Assert.Equal(0x20, cmd.tcu_cmds[1]);
+            }
+            finally
+            {
+                f.closeConnections("");
+                f.Dispose();
+                server.closeServers();
+            }
+        }
+
+        [Fact]
         public void Acyclic_job_reaches_the_server_and_its_answer_comes_back()
         {
             S_params p = pars();

@@ -46,6 +46,9 @@ namespace SPS_Simu
                     if (!string.IsNullOrEmpty(xml)) dS.ReadXml(new StringReader(xml));
                 dS.flags_sps.AcceptChanges();
             }
+            // one command row per TCU of the project, whose bits the user sets
+            for (int t = pars.tcu_min; t <= pars.tcu_max; t++)
+                if (dS.cycl_cmd_tcus.Select("nr = " + t).Length == 0) dS.cycl_cmd_tcus.Addcycl_cmd_tcusRow((byte)t, "00").AcceptChanges();
 
             // extension bytes of the vehicle records as extra columns
             for (int i = 0; i < pars.extended_len_down && i < 30; i++)
@@ -149,8 +152,8 @@ namespace SPS_Simu
 
         private void menu_simulation_Click(object sender, EventArgs e)
         {
-            // rentaLin's own server of the virtual commissioning runs on this machine
-            txt_server.Text = "127.0.0.1";
+            // rentaLin's own server of the virtual commissioning, at the project's SPS address
+            txt_server.Text = pars.spsn[0].ip != "" ? pars.spsn[0].ip : "127.0.0.1";
             connect(txt_server.Text);
         }
 

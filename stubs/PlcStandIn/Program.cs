@@ -6,13 +6,16 @@
 // group areas per ADS port (e.g. the fault log 300/0xC004 of 004 Stoerliste), device info and the
 // ADS state per port. It starts with the values of PlcStandIn.seed.txt; every other symbol starts
 // at 0, as PLC variables do. Written values read back as written. The PLC program itself does not
-// run; only its store command (0x4300 in GVL.setStatus, 004 CACMD.write_tabs1_32) is carried out:
-// every downloaded X_copy... symbol is copied to X....
+// run; only its store command (0x4300 in GVL.setStatus, 004 CACMD.write_tabs1_32, and the restarts
+// 0x6300 and 0x4B00 that end a download) is carried out: every downloaded X_copy... symbol is copied
+// to X.... Mono's ServiceHost runs calls concurrently despite ConcurrencyMode.Single, so the memory
+// is used under a lock.
 // Start: mono PlcStandIn.exe [ip=127.0.0.1] [port=8003] [seed file]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using System.Text;
 using System.Threading;
@@ -93,12 +96,13 @@ namespace PlcStandIn
         }
 
         /// <summary>Writes a symbol; the store command in GVL.setStatus takes the downloaded X_copy... symbols over into X....</summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void storeSymbol(string name, byte[] buffer, int offset, int length)
         {
             store(symbols, name, 0, buffer, offset, length);
-            // 0x4300 stores, 0x6300 stores and restarts
+            // 0x4300 stores, 0x6300 stores and restarts, 0x4B00 restarts (a fresh MCU's download ends with it)
             if (!string.Equals(name, "GVL.setStatus", StringComparison.OrdinalIgnoreCase) || length < 2
-                || BitConverter.ToUInt16(buffer, offset) != 0x4300 && BitConverter.ToUInt16(buffer, offset) != 0x6300) return;
+                || Array.IndexOf(new ushort[] { 0x4300, 0x6300, 0x4B00 }, BitConverter.ToUInt16(buffer, offset)) < 0) return;
             foreach (var k in new List<string>(symbols.Keys))
                 if (k.Contains("_copy")) store(symbols, k.Replace("_copy", ""), 0, symbols[k], 0, symbols[k].Length);
         }
@@ -112,6 +116,7 @@ namespace PlcStandIn
 
         private static string areaKey(int port, long indexGroup) { return port + ":" + indexGroup; }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private byte[] read(int port, long indexGroup, long indexOffset, int length)
         {
             switch ((AdsReservedIndexGroups)indexGroup)
@@ -127,6 +132,7 @@ namespace PlcStandIn
             return slice(data, (int)indexOffset, length);
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void write(int port, long indexGroup, long indexOffset, byte[] buffer, int offset, int length)
         {
             switch ((AdsReservedIndexGroups)indexGroup)
@@ -141,6 +147,7 @@ namespace PlcStandIn
             store(areas, areaKey(port, indexGroup), (int)indexOffset, buffer, offset, length);
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private byte[] readWrite(int port, long indexGroup, long indexOffset, int rdLength, byte[] wrbuffer, int wrOffset, int wrLength)
         {
             string name = Encoding.ASCII.GetString(wrbuffer, wrOffset, wrLength).TrimEnd('\0');
@@ -158,6 +165,7 @@ namespace PlcStandIn
             return read(port, indexGroup, indexOffset, rdLength);
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public byte[] Read1(string netId, int port, string variableName, int length)
         {
             byte[] data;
@@ -169,6 +177,7 @@ namespace PlcStandIn
 
         public DeviceInfo ReadDeviceInfo(string netId, int port) { return device; }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public StateInfo ReadState(string netId, int port)
         {
             StateInfo st;
@@ -190,6 +199,7 @@ namespace PlcStandIn
         public void Write7(string netId, int port, int indexGroup, int indexOffset) { write(port, (uint)indexGroup, (uint)indexOffset, new byte[0], 0, 0); }
         public void Write8(string netId, int port, long indexGroup, long indexOffset) { write(port, indexGroup, indexOffset, new byte[0], 0, 0); }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void WriteControl1(string netId, int port, StateInfo stateInfo)
         {
             states[port] = new StateInfo { AdsState = stateInfo.AdsState, DeviceState = stateInfo.DeviceState };
