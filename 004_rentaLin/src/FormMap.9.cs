@@ -162,9 +162,10 @@ namespace rentaLin
             menu_edit.Enabled = canEdit && bInEditMode;
             btn_paint.Enabled = canEdit && bInEditMode && !paint_new;
             btn_paint_cancel.Enabled = paint_new;
-            btn_virtin_start.Enabled = menu_virtin_start.Enabled = virtin && !processing_data;
-            btn_virtin_stopp.Enabled = menu_virtin_stopp.Enabled = virtin && processing_data;
-            menu_virtin_veh.Enabled = menu_simu_veh2.Enabled = virtin && processing_data;
+            // the virtual commissioning runs on the process-data timer (start_virtin starts it, virtin_stop stops it)
+            btn_virtin_start.Enabled = menu_virtin_start.Enabled = virtin && !ton_process_data.Enabled;
+            btn_virtin_stopp.Enabled = menu_virtin_stopp.Enabled = virtin && ton_process_data.Enabled;
+            menu_virtin_veh.Enabled = menu_simu_veh2.Enabled = virtin && ton_process_data.Enabled;
         }
 
         /// <summary>Status line of the map: text, icon and colour (green = linked, see connected).</summary>
