@@ -325,7 +325,7 @@ namespace suite.tests
                 Get<CheckBox>(f, "check_fb_check_fb_restore").Checked = true;
                 // another button as sender: the run without questions (as the endurance test starts it)
                 Call(f, "btn_service_fb_check_Click", new Button(), EventArgs.Empty);
-                Assert.Contains("fehlerfrei", Get<Label>(f, "lbl_fb_check_step").Text);
+                Assert.Contains("without errors", Get<Label>(f, "lbl_fb_check_step").Text);
                 Assert.Equal(70, l.dev.Config[6]);
                 Assert.Equal("VALVIMEXRemote", System.Text.Encoding.ASCII.GetString(l.dev.Config, 22, 14));
             }
@@ -366,7 +366,7 @@ namespace suite.tests
                     // another button as sender: the run without questions; DCS and FB backed up, tested, restored
                     using (new DialogAnswerer(DialogResult.OK))
                         Call(f, "btn_service_bt_check_Click", new Button(), EventArgs.Empty);
-                    Assert.Contains("fehlerfrei", Get<Label>(f, "lbl_bt_check_step").Text);
+                    Assert.Contains("without errors", Get<Label>(f, "lbl_bt_check_step").Text);
                     string log = Get<RichTextBox>(f, "txt_log_main").Text;
                     Assert.Contains(" srx 128/128:", log);
                     Assert.DoesNotContain("ERROR", log);
