@@ -326,7 +326,8 @@ namespace rentaLin
                 // Painting the Bytes column is what writes the computed size back into the row.
                 // btn_ok_Click then reads row.bytes, so a row whose Bytes cell was never painted
                 // keeps its old value. First() throws if no row has this tab_id.
-                dS.table_defs.First(x => x.tab_id == tab_id).bytes = (ushort)byte_sum;
+                DS.table_defsRow def = dS.table_defs.First(x => x.tab_id == tab_id);
+                if (def.IsbytesNull() || def.bytes != byte_sum) def.bytes = (ushort)byte_sum;
             }
             else if (e.Value != null) if (e.Value.ToString() != "0")
                     e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font,
