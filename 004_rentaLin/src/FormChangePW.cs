@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using EnCryptDecrypt;
 
@@ -84,9 +85,9 @@ namespace rentaLin
                     return;
                 }
 
-                // BPW holds the encrypted form, so the entered text is encrypted and the two
-                // encrypted strings are compared.
-                if (this.dbDataSet.benutzer.Rows[0]["BPW"].ToString() != Crypt.Encrypt(this.txt_old_pw.Text))
+                // BPW holds the encrypted form, so the entered text is encrypted and compared with
+                // the encrypted password of bname's row, the row updated below.
+                if (this.dbDataSet.benutzer.Rows.Cast<DataRow>().FirstOrDefault(r => r["BNAME"].ToString() == this.bname)?["BPW"].ToString() != Crypt.Encrypt(this.txt_old_pw.Text))
                 {
                     dravivio.CLang.MsgDlg("dlg_0032");
                     return;

@@ -86,9 +86,12 @@ namespace rentaLin
             InitializeComponent();
             setDataSources();
             refreshCRCTables();
-            // Mono raises no RowsAdded for the rows of a data source; the hex flag column is
-            // filled after each binding instead.
-            grid_segments.DataBindingComplete += (s, e) => { if (grid_segments.Rows.Count > 0) grid_segments_RowsAdded(grid_segments, new DataGridViewRowsAddedEventArgs(0, grid_segments.Rows.Count)); };
+            // Mono raises no RowsAdded for the rows of a data source, nor DataBindingComplete when
+            // they are rebuilt (filter, sort, AcceptChanges, RejectChanges, load), but it asks
+            // CellValueNeeded for an unbound cell without value: there the hex flag column of both
+            // segment grids (same column layout) gives what grid_segments_RowsAdded fills in.
+            foreach (DataGridView grid in new[] { grid_segments, grid_segments_cmp })
+                grid.CellValueNeeded += (s, e) => { if (e.ColumnIndex == fflag_hex.Index) e.Value = DRAVIVIO.int2hex(DRAVIVIO.parse2ushort(((DataGridView)s).Rows[e.RowIndex].Cells[fflag.Index].Value), DRAVIVIO.TABTYP.BIT16, true); };
             // The ADS objects exist from the start, unconnected, so the timers can query them.
             ads = new C_ads(pars);
             imexport = new ImExport(new ConsoleWrite(consoleWrite), ads, pars);

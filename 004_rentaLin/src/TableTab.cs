@@ -553,8 +553,9 @@ namespace rentaLin {
             int n = (int)num_start_no.Value;
             for (int i = 0; i < grid_pc.SelectedRows.Count; i += tabParams.bytes.Count)
             {
+                // The bound data rows' nr is UInt16 and takes no other type.
                 for (int k = 0; k < tabParams.bytes.Count; k++)
-                    grid_pc.SelectedRows[grid_pc.SelectedRows.Count - (i + k) - 1].Cells[grid_pc_nr.Index].Value = n;
+                    grid_pc.SelectedRows[grid_pc.SelectedRows.Count - (i + k) - 1].Cells[grid_pc_nr.Index].Value = (UInt16)n;
                 n++;
             }
             grid_pc.Refresh();

@@ -202,6 +202,8 @@ namespace rentaLin
             }
             else
                 cr = spyDSet.config.Rows[0] as SpyDSet.configRow;
+            // The row cr now points at takes the byte count and period shown.
+            txt_changed(this, EventArgs.Empty);
             refreshIds();
             spyDSet.data.Clear();
             grid_types.DataSource = typesBindingSource;
