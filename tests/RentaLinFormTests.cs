@@ -136,6 +136,30 @@ namespace suite.tests
         }
 
         [Fact]
+        public void AUserWhoIsNotTheFirstChangesHisOwnPassword()
+        {
+            var ft = NewProject();
+            ft.dSet.benutzer.Rows.Add(new object[] { 1, 1, "admin", Crypt.Encrypt("a1") });
+            ft.dSet.benutzer.Rows.Add(new object[] { 7, 2, "meier", Crypt.Encrypt("geheim") });
+            ft.GetType().GetField("userName", all).SetValue(ft, "meier");    // as login() sets it
+            int tries = 0;
+            using (var answers = new DialogAnswerer(DialogResult.OK, null, f =>
+            {
+                if (!(f is FormChangePW d)) return;
+                if (tries++ > 0) { d.Close(); return; }                      // refused: the dialog stays open
+                ((TextBox)F(d, "txt_old_pw")).Text = "geheim";
+                ((TextBox)F(d, "txt_new_pw1")).Text = ((TextBox)F(d, "txt_new_pw2")).Text = "neu";
+                d.BeginInvoke((Action)(() => Call(d, "btnOK_Click", null, EventArgs.Empty)));   // its message box outside the tick
+            }))
+            {
+                Call(ft, "menu_change_password_Click", null, EventArgs.Empty);
+                Assert.Empty(answers.Seen);                                    // no dlg_0032 refusal
+            }
+            Assert.Equal(Crypt.Encrypt("neu"), ft.dSet.benutzer.Rows[1]["BPW"]);
+            Assert.Equal(Crypt.Encrypt("a1"), ft.dSet.benutzer.Rows[0]["BPW"]);
+        }
+
+        [Fact]
         public void TheRightsOfTheUserLevelGateTheMenus()
         {
             var ft = NewProject();

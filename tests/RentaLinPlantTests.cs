@@ -199,7 +199,7 @@ namespace suite.tests
             using (var ft = NewProjectForm())
             {
                 var s = ft.dSet.segments.FindByid(101);
-                s.pos_pt = 1; s.start = 1; s.end = 500; s.xstart = 100; s.ystart = 100; s.xend = 190; s.yend = 100; s.xinfo = 145; s.start_seg_no = 111;
+                s.pos_pt = 1; s.start = 1; s.end = 500; s.flag = 5; s.xstart = 100; s.ystart = 100; s.xend = 190; s.yend = 100; s.xinfo = 145; s.start_seg_no = 111;
                 typeof(FormTabellen).GetField("xmlfile", BF).SetValue(ft, file);
                 Assert.True(ft.saveIdm());
             }
@@ -234,13 +234,21 @@ namespace suite.tests
             {
                 using (var ft = NewProjectForm())
                 {
+                    ft.dSet.segments.FindByid(101).start = 1;
+                    ft.Show();                                              // with the plant tab showing, as a user compares
+                    Fld<TabControl>(ft, "tabControl1").SelectedTab = Fld<TabPage>(ft, "tab_plant");
+                    Application.DoEvents();
                     for (int i = 0; i < 3 && !Fld<bool>(ft, "bCompareSegments"); i++)
                         using (new DialogAnswerer(DialogResult.OK, file))
                             Call(ft, "menu_segcmp_file_Click", null, EventArgs.Empty);
                     Assert.True(Fld<bool>(ft, "bCompareSegments"));
+                    Application.DoEvents();
                     var cmp = Fld<DS>(ft, "dsCmp");
                     Assert.Equal(500u, cmp.segments.FindByid(101).end);
                     Assert.Equal(0u, ft.dSet.segments.FindByid(101).end);
+                    // the compare grid shows the file's flag of segment 101
+                    var cmpGrid = Fld<DataGridView>(ft, "grid_segments_cmp");
+                    Assert.Equal("0x0005", cmpGrid.Rows[0].Cells[Fld<DataGridViewColumn>(ft, "cmp_fflag_hex").Index].Value);
                     Call(ft, "menu_segcmp_file_Click", null, EventArgs.Empty);   // toggles it off
                     Assert.False(Fld<bool>(ft, "bCompareSegments"));
                 }
@@ -307,6 +315,38 @@ namespace suite.tests
                 Assert.Equal("07  " + ft.dSet.flags.FindBynr(7).description, texts[7]);   // flag texts of the project
                 Assert.Equal(0x81, seg.flag);
                 Assert.Equal("0x0081", grid.Rows[0].Cells[hex.Index].Value);
+            }
+        }
+
+        [Fact]
+        public void CopiedAndInsertedSegmentShowsItsHexFlag()
+        {
+            using (var ft = NewProjectForm())
+            {
+                for (int id = 101; id <= 104; id++)
+                {
+                    var r = ft.dSet.segments.FindByid(id);
+                    r.start = (uint)(id - 100) * 1000; r.end = r.start + 999; r.flag = (ushort)(id - 100);
+                }
+                ft.Show();
+                Fld<TabControl>(ft, "tabControl1").SelectedTab = Fld<TabPage>(ft, "tab_plant");
+                Fld<CheckBox>(ft, "check_leere_seg").Checked = true;          // show empty segments: the rows are rebuilt
+                Application.DoEvents();
+                var grid = Fld<DataGridView>(ft, "grid_segments");
+                var fid = Fld<DataGridViewColumn>(ft, "fid");
+                var hex = Fld<DataGridViewColumn>(ft, "fflag_hex");
+                Func<int, DataGridViewRow> row = id => grid.Rows.Cast<DataGridViewRow>().Single(r => DRAVIVIO.parse2int(r.Cells[fid.Index].Value) == id);
+                grid.ClearSelection();
+                row(101).Selected = true;
+                Call(ft, "btn_copy_segs_Click", null, EventArgs.Empty);
+                grid.ClearSelection();
+                row(105).Selected = true;
+                using (new DialogAnswerer(DialogResult.Yes))                   // insert and move the following ones
+                    Call(ft, "btn_insert_segs_Click", null, EventArgs.Empty);
+                Application.DoEvents();
+                Assert.Equal(1000u, ft.dSet.segments.FindByid(105).start);
+                Assert.Equal("0x0001", row(105).Cells[hex.Index].Value);
+                Assert.Equal("0x0004", row(104).Cells[hex.Index].Value);
             }
         }
     }
