@@ -56,7 +56,7 @@ namespace rentaLin
         List<CSegment> segstemp = new List<CSegment>();
         DS.tables_crcDataTable crcThreadTable;
         DataGridViewRow crcRow, gridRow_active;
-        object[] vehList;
+        object[] vehList = new object[0];
         TableTab activeTab;
         byte[] adsThreadData;
         byte currentTCU, currentType;
