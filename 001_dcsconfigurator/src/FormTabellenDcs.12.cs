@@ -20,6 +20,8 @@ namespace dcs_configurator
                 {
                     project_language = System.Threading.Thread.CurrentThread.CurrentCulture.ToString();
                 }
+                // a new project's device list holds 30 empty entries, as texts2pars keeps it
+                device_list.AddRange(System.Linq.Enumerable.Repeat("", 30));
             }
 
             public S_paramsDcs()

@@ -404,8 +404,12 @@ namespace dcs_configurator
     /// </summary>
     private void lineselect_list(RichTextBox rtb)
     {
+      // Mono raises SelectionChanged again on setting the selection here: that nested call does nothing.
+      if (0 != suppressSelectionChanged)
+        return;
       try
       {
+        suppressSelectionChanged++;
         int s = rtb.GetFirstCharIndexFromLine(
                                               rtb.GetLineFromCharIndex(rtb.SelectionStart));
         // With no newline after the caret, the line runs to the end of the text.
@@ -419,7 +423,12 @@ namespace dcs_configurator
       {
         consoleWrite("msg_0000", new string[] { ex.Message + " Cid=0x4379" }, Color.Red, true);
       }
+      finally
+      {
+        suppressSelectionChanged--;
+      }
     }
+    int suppressSelectionChanged;
 
     private void rtb_device_list_KeyUp(object sender, KeyEventArgs e)
     {
@@ -433,7 +442,7 @@ namespace dcs_configurator
           (sender as RichTextBox).SelectionLength += 1;
         }
         int t = (sender as RichTextBox).SelectionStart;
-        (sender as RichTextBox).Text = (sender as RichTextBox).Text.Remove((sender as RichTextBox).SelectionStart, (sender as RichTextBox).SelectionLength);
+        (sender as RichTextBox).Text = (sender as RichTextBox).Text.Remove((sender as RichTextBox).SelectionStart, (sender as RichTextBox).SelectedText.Length);
         (sender as RichTextBox).SelectionStart = t;
         (sender as RichTextBox).SelectionLength = 0;
         // The text was already edited here, so the key is marked handled.
@@ -498,7 +507,8 @@ namespace dcs_configurator
         {
           rtb_device_list.SelectionLength += 1;
         }
-        rtb_device_list.Text = rtb_device_list.Text.Remove(rtb_device_list.SelectionStart, rtb_device_list.SelectionLength);
+        // the selected text's length: Mono's SelectionLength counts a selected line break twice
+        rtb_device_list.Text = rtb_device_list.Text.Remove(rtb_device_list.SelectionStart, rtb_device_list.SelectedText.Length);
         pars.changed = true;
       }
     }

@@ -530,8 +530,7 @@ namespace dcs_configurator
 
                     if (!rtf_dcs_list.Text.Contains(dcsUuid))
                     {
-                        rtf_dcs_list.Text += dcsUuid + "\n";
-                        rtf_dcs_list.Lines = sortEmptyLast(rtf_dcs_list.Lines);
+                        rtf_dcs_list.Lines = sortEmptyLast(rtf_dcs_list.Lines.Concat(new[] { dcsUuid }).ToArray());
                         pars.changed = true; // DCS-Liste geändert
                         tl8consoleWrite("DCS in DCS-Liste des Projekts aufgenommen: {0}", "program", new string[] { dcsUuid }, Color.Blue, true, true); // log only
                     }
@@ -704,10 +703,7 @@ namespace dcs_configurator
                     string dcsUuid = dcs.config.uuid_base.Replace(" ", "") + " " + dcs.config.uuid_dcs + " " + dcs.config.uuid_fzg;
                     if (!rtf_dcs_list.Text.Contains(dcsUuid))
                     {
-                        // This path appends Environment.NewLine, while btn_to_dcs appends "\n".
-                        // Contains() matches the UUID text only, so both add an entry once.
-                        rtf_dcs_list.Text += dcsUuid + Environment.NewLine;
-                        rtf_dcs_list.Lines = sortEmptyLast(rtf_dcs_list.Lines);
+                        rtf_dcs_list.Lines = sortEmptyLast(rtf_dcs_list.Lines.Concat(new[] { dcsUuid }).ToArray());
                         pars.changed = true; // DCS-Liste geändert
                         tl8consoleWrite("DCS in DCS-Liste des Projekts aufgenommen: {0}", "program", new string[] { dcsUuid }, Color.Blue, true, true); // log only
                     }
