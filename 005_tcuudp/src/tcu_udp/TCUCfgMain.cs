@@ -618,6 +618,7 @@ namespace tcu_udp
                         {
                             if (!tabControl1.TabPages.Contains(tab_mac_list))
                                 tabControl1.TabPages.Add(tab_mac_list);
+                            num_cell_docx_ValueChanged(this, EventArgs.Empty);   // the label sheet caption is a template until filled
                         }
                     }
                     gb_pf.Visible = true;
