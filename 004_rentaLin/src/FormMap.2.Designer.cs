@@ -1221,7 +1221,7 @@ namespace rentaLin
             this.grid_indizes.Name = "grid_indizes";
             this.grid_indizes.ReadOnly = true;
             this.grid_indizes.RowHeadersVisible = false;
-            this.grid_indizes.RowTemplate.Height = 18;
+            this.grid_indizes.RowTemplate.Height = 19;
             this.grid_indizes.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.grid_indizes.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.grid_indizes.Size = new System.Drawing.Size(266, 322);

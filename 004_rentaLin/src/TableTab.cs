@@ -1450,7 +1450,7 @@ namespace rentaLin {
             this.grid_cmp_mcu.Name = "grid_cmp_mcu";
             this.grid_cmp_mcu.ReadOnly = true;
             this.grid_cmp_mcu.RowHeadersVisible = false;
-            this.grid_cmp_mcu.RowTemplate.Height = 18;
+            this.grid_cmp_mcu.RowTemplate.Height = 19;
             this.grid_cmp_mcu.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.grid_cmp_mcu.Size = new System.Drawing.Size(202, 590);
             this.grid_cmp_mcu.TabIndex = 0;
@@ -1599,7 +1599,7 @@ namespace rentaLin {
             this.grid_cmp_veh.Name = "grid_cmp_veh";
             this.grid_cmp_veh.ReadOnly = true;
             this.grid_cmp_veh.RowHeadersVisible = false;
-            this.grid_cmp_veh.RowTemplate.Height = 18;
+            this.grid_cmp_veh.RowTemplate.Height = 19;
             this.grid_cmp_veh.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.grid_cmp_veh.Size = new System.Drawing.Size(202, 590);
             this.grid_cmp_veh.TabIndex = 0;
@@ -1744,7 +1744,7 @@ namespace rentaLin {
             this.grid_pc.DataSource = this.dataBindingSource;
             this.grid_pc.Location = new System.Drawing.Point(6, 19);
             this.grid_pc.Name = "grid_pc";
-            this.grid_pc.RowTemplate.Height = 18;
+            this.grid_pc.RowTemplate.Height = 19;
             this.grid_pc.ShowCellToolTips = false;
             this.grid_pc.Size = new System.Drawing.Size(458, 590);
             this.grid_pc.TabIndex = 0;
