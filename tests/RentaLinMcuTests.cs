@@ -445,5 +445,48 @@ namespace suite.tests
                 Assert.Equal(0u, ft.dSet.segments.FindByid(101).end);      // the project stays as it is
             }
         }
+
+        static byte[] VehicleStatus(ushort no, uint pos, ushort segment)
+        {
+            var rec = new byte[18];                                   // number, error, position, segment, tcu, pos2, status
+            Array.Copy(BitConverter.GetBytes(no), 0, rec, 0, 2);
+            Array.Copy(BitConverter.GetBytes(pos), 0, rec, 4, 4);
+            Array.Copy(BitConverter.GetBytes(segment), 0, rec, 8, 2);
+            return rec;
+        }
+
+        [Fact]
+        public void VehicleInspectionFollowsAVehicleOfTheSendBuffer()
+        {
+            var pars = new S_params();
+            using (var p = Plc("127.0.0.53", pars))
+            using (var ft = ConnectedForm(p))
+            {
+                ft.adsStatus = FormTabellen.ADS_CONNECTED;
+                int first = (ft.pars.tcu_max - ft.pars.tcu_min + 1) * 2 + 4 + 16;
+                var buf = new byte[2400];
+                VehicleStatus(31, 2368, 103).CopyTo(buf, first);
+                VehicleStatus(7, 5120, 104).CopyTo(buf, first + 18);
+                p.plc.Write1("", 851, "TCP_PN.pn_devices[1].buffer_snd", buf);
+
+                RentaLinPlantTests.Call(ft, "menu_vehicle_inspect_Click", null, EventArgs.Empty);
+                var vi = ft.OwnedForms.OfType<FormVehicleInspect>().Single();
+                RentaLinPlantTests.Call(vi, "ton_Tick", null, EventArgs.Empty);
+                var text = RentaLinPlantTests.Fld<Label>(vi, "lbl_veh");
+                Assert.Contains("No.31", text.Text);
+                Assert.Contains("Pos.1: 2368", text.Text);
+                Assert.Contains("Seg.:  103", text.Text);
+
+                RentaLinPlantTests.Fld<TextBox>(vi, "num_veh").Text = "7";
+                RentaLinPlantTests.Call(vi, "ton_Tick", null, EventArgs.Empty);
+                Assert.Contains("Pos.1: 5120", text.Text);
+                Assert.Contains("Seg.:  104", text.Text);
+
+                RentaLinPlantTests.Fld<TextBox>(vi, "num_veh").Text = "99";   // no record: the last text stays
+                RentaLinPlantTests.Call(vi, "ton_Tick", null, EventArgs.Empty);
+                Assert.Contains("No.7", text.Text);
+                vi.Close();
+            }
+        }
     }
 }

@@ -835,6 +835,12 @@ namespace rentaLin
               ds.Show(this);
           }
 
+          private void menu_vehicle_inspect_Click(object sender, EventArgs e)
+          {
+              FormVehicleInspect vi = new FormVehicleInspect(this, pars);
+              vi.Show(this);
+          }
+
           #region segments_menu_buttons
           private void menu_cut_segs_Click(object sender, EventArgs e)
           {

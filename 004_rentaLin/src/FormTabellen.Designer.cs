@@ -61,6 +61,7 @@ namespace rentaLin
             this.menu_debug = new System.Windows.Forms.ToolStripMenuItem();
             this.menu_sps_simu = new System.Windows.Forms.ToolStripMenuItem();
             this.menu_pn_diag = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_vehicle_inspect = new System.Windows.Forms.ToolStripMenuItem();
             this.uDPDatenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
@@ -605,6 +606,7 @@ namespace rentaLin
             this.menu_debug,
             this.menu_sps_simu,
             this.menu_pn_diag,
+            this.menu_vehicle_inspect,
             this.uDPDatenToolStripMenuItem});
             this.menu_mcu.Name = "menu_mcu";
             this.menu_mcu.Text = "MCU";
@@ -682,6 +684,12 @@ namespace rentaLin
             this.menu_pn_diag.Name = "menu_pn_diag";
             this.menu_pn_diag.Text = "Prozessdaten";
             this.menu_pn_diag.Click += new System.EventHandler(this.menu_pn_diag_Click);
+            // 
+            // menu_vehicle_inspect
+            // 
+            this.menu_vehicle_inspect.Name = "menu_vehicle_inspect";
+            this.menu_vehicle_inspect.Text = "Fahrzeug beobachten";
+            this.menu_vehicle_inspect.Click += new System.EventHandler(this.menu_vehicle_inspect_Click);
             // 
             // uDPDatenToolStripMenuItem
             // 
@@ -3131,6 +3139,7 @@ namespace rentaLin
         private System.Windows.Forms.ToolStripMenuItem menu_debug;
         public System.Windows.Forms.ToolStripMenuItem menu_sps_simu;
         private System.Windows.Forms.ToolStripMenuItem menu_pn_diag;
+        private System.Windows.Forms.ToolStripMenuItem menu_vehicle_inspect;
         private System.Windows.Forms.ToolStripMenuItem uDPDatenToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;

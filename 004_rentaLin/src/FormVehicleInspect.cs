@@ -108,14 +108,14 @@ namespace rentaLin
             UInt16 no = DataConverter.parse2ushort(num_veh.Text);
             // The number at pos is reused only when pos is non-negative and still holds the
             // entered number. Otherwise the buffer is scanned.
-            if(pos < 0 || (veh = new VehicleRecord(data, pos, true, true)).no != no)
+            if(pos < 0 || (veh = new VehicleRecord(data, pos, false, true)).no != no)
             {
                 veh = null;
                 // The step of 18 is the size of a full status record (2+2+4+2+2+2+4). Each record
-                // is read with the 6-byte command layout.
+                // is read with that status layout, as the send buffer holds status records.
                 for (int i = posFirstVeh; i < 125; i += 18)
                 {
-                    var vehAct = new VehicleRecord(data, i, true, true);
+                    var vehAct = new VehicleRecord(data, i, false, true);
                     if (vehAct.no == no)
                     {
                         veh = vehAct;
