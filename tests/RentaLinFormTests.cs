@@ -162,6 +162,11 @@ namespace suite.tests
         [Fact]
         public void TheRightsOfTheUserLevelGateTheMenus()
         {
+            var start = Main();                                   // no project yet: no settings to edit
+            FormTabellen.userLvl = 0;
+            Call(start, "set_buttons");
+            Assert.False(((ToolStripMenuItem)F(start, "menu_options_project")).Enabled);
+
             var ft = NewProject();
             var prjEdit = ft.dSet.rights.FindByid(Rights.prj_edit);
             FormTabellen.userLvl = 3;

@@ -194,6 +194,10 @@ namespace rentaLin
             mainForm = sender;
             consoleWrite = consolewrite;
             InitializeComponent();
+            // Mono draws the value of a right-aligned NumericUpDown (TextAlign Right, or right to left
+            // inherited from tabProject) under its spin buttons: there the values stand left-aligned.
+            void leftAlign(Control c) { foreach (Control k in c.Controls) { if (k is NumericUpDown n) { n.RightToLeft = RightToLeft.No; n.TextAlign = HorizontalAlignment.Left; } leftAlign(k); } }
+            if (Type.GetType("Mono.Runtime") != null) leftAlign(this);
             grid_mode.Items.AddRange((object[])modes);
             dS = _dS;
             gridTables.DataSource = dS.table_defs;
@@ -1283,21 +1287,21 @@ namespace rentaLin
             // lbl_max_veh_count_per_tcu
             lbl_max_veh_count_per_tcu.Location = new Point(271, 150);
             lbl_max_veh_count_per_tcu.Name = "lbl_max_veh_count_per_tcu";
-            lbl_max_veh_count_per_tcu.Size = new Size(116, 13);
+            lbl_max_veh_count_per_tcu.Size = new Size(116, 14);
             lbl_max_veh_count_per_tcu.TabIndex = 64;
             lbl_max_veh_count_per_tcu.Text = "Max. Fahrzeuge / TCU";
             lbl_max_veh_count_per_tcu.TextAlign = ContentAlignment.TopRight;
             // lbl_project_name
             lbl_project_name.Location = new Point(12, 19);
             lbl_project_name.Name = "lbl_project_name";
-            lbl_project_name.Size = new Size(116, 13);
+            lbl_project_name.Size = new Size(116, 14);
             lbl_project_name.TabIndex = 25;
             lbl_project_name.Text = "Projekt Name";
             lbl_project_name.TextAlign = ContentAlignment.TopRight;
             // lbl_language
             lbl_language.Location = new Point(271, 52);
             lbl_language.Name = "lbl_language";
-            lbl_language.Size = new Size(116, 13);
+            lbl_language.Size = new Size(116, 14);
             lbl_language.TabIndex = 26;
             lbl_language.Text = "Sprache";
             lbl_language.TextAlign = ContentAlignment.TopRight;
@@ -1357,7 +1361,7 @@ namespace rentaLin
             // lbl_min_tcu
             lbl_min_tcu.Location = new Point(271, 86);
             lbl_min_tcu.Name = "lbl_min_tcu";
-            lbl_min_tcu.Size = new Size(116, 13);
+            lbl_min_tcu.Size = new Size(116, 14);
             lbl_min_tcu.TabIndex = 40;
             lbl_min_tcu.Text = "Min. TCU Nummer";
             lbl_min_tcu.TextAlign = ContentAlignment.TopRight;
@@ -1374,28 +1378,28 @@ namespace rentaLin
             // lbl_max_tcu
             lbl_max_tcu.Location = new Point(271, 118);
             lbl_max_tcu.Name = "lbl_max_tcu";
-            lbl_max_tcu.Size = new Size(116, 13);
+            lbl_max_tcu.Size = new Size(116, 14);
             lbl_max_tcu.TabIndex = 41;
             lbl_max_tcu.Text = "Max. TCU Nummer";
             lbl_max_tcu.TextAlign = ContentAlignment.TopRight;
             // lbl_min_fz_no
             lbl_min_fz_no.Location = new Point(12, 52);
             lbl_min_fz_no.Name = "lbl_min_fz_no";
-            lbl_min_fz_no.Size = new Size(116, 13);
+            lbl_min_fz_no.Size = new Size(116, 14);
             lbl_min_fz_no.TabIndex = 42;
             lbl_min_fz_no.Text = "Min. Fahrzeugnummer";
             lbl_min_fz_no.TextAlign = ContentAlignment.TopRight;
             // lbl_max_fz_no
             lbl_max_fz_no.Location = new Point(12, 85);
             lbl_max_fz_no.Name = "lbl_max_fz_no";
-            lbl_max_fz_no.Size = new Size(116, 13);
+            lbl_max_fz_no.Size = new Size(116, 14);
             lbl_max_fz_no.TabIndex = 42;
             lbl_max_fz_no.Text = "Max. Fahrzeugnummer";
             lbl_max_fz_no.TextAlign = ContentAlignment.TopRight;
             // lbl_cnt_fz_type
             lbl_cnt_fz_type.Location = new Point(12, 117);
             lbl_cnt_fz_type.Name = "lbl_cnt_fz_type";
-            lbl_cnt_fz_type.Size = new Size(116, 13);
+            lbl_cnt_fz_type.Size = new Size(116, 14);
             lbl_cnt_fz_type.TabIndex = 43;
             lbl_cnt_fz_type.Text = "Max. Fahrzeugtyp";
             lbl_cnt_fz_type.TextAlign = ContentAlignment.TopRight;

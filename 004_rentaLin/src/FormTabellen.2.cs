@@ -395,7 +395,8 @@ namespace rentaLin
             menu_connect.Text = (adsStatus == 1) ? CLang.getCaptionStrings("FormSPS_menu_disconnect", null) : CLang.getCaptionStrings("FormSPS_menu_connect", null);
             menu_login.Enabled = menu_change_password.Enabled = (userLvl > 0);
             menu_edit_users.Enabled = Rights.can(userLvl, Rights.user_edit, dSet);
-            menu_options_project.Enabled = btn_options_project.Enabled = (Rights.can(userLvl, Rights.prj_edit, dSet));
+            // The settings edit the table definitions of a project: none before New, Open or Upload.
+            menu_options_project.Enabled = btn_options_project.Enabled = (Rights.can(userLvl, Rights.prj_edit, dSet)) && dSet.table_defs.Rows.Count > 0;
             menu_prj_key.Enabled = Rights.can(userLvl, Rights.prj_code, dSet);
             menu_import_dxf.Enabled = menu_user.Enabled = true;
             menu_save_project.Enabled = btn_save_project.Enabled = menu_save_project_as.Enabled = true;
