@@ -196,7 +196,6 @@ namespace rentaLin
             InitializeComponent();
             // Mono draws the value of a right-aligned NumericUpDown (TextAlign Right, or right to left
             // inherited from tabProject) under its spin buttons: there the values stand left-aligned.
-            void leftAlign(Control c) { foreach (Control k in c.Controls) { if (k is NumericUpDown n) { n.RightToLeft = RightToLeft.No; n.TextAlign = HorizontalAlignment.Left; } leftAlign(k); } }
             if (Type.GetType("Mono.Runtime") != null) leftAlign(this);
             grid_mode.Items.AddRange((object[])modes);
             dS = _dS;
@@ -235,6 +234,20 @@ namespace rentaLin
                 // This runs after AcceptChanges, so replaced modes count as real edits. If any row
                 // has an unknown mode, modes must not be empty.
                 if (!modes.Contains(row.mode)) row.mode = modes[0];
+            }
+        }
+
+        /// <summary>Shows the value of every NumericUpDown below parent left-aligned, left to right.</summary>
+        private static void leftAlign(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is NumericUpDown n)
+                {
+                    n.RightToLeft = RightToLeft.No;
+                    n.TextAlign = HorizontalAlignment.Left;
+                }
+                leftAlign(c);
             }
         }
 
