@@ -49,7 +49,13 @@ namespace dcs_configurator
                     p.StartInfo.RedirectStandardOutput = true;
                     p.StartInfo.RedirectStandardError = true;
                     tl8consoleWrite("Starte: \"{0}\" {1}", "msg_dlg", new string[] { p.StartInfo.FileName, p.StartInfo.Arguments }, Color.Black, true, true);
+                    StringBuilder fblOut = new StringBuilder();
+                    StringBuilder fblErr = new StringBuilder();
+                    p.OutputDataReceived += (s, a) => { if (null != a.Data) { lock (fblOut) { fblOut.AppendLine(a.Data); } } };
+                    p.ErrorDataReceived += (s, a) => { if (null != a.Data) { lock (fblErr) { fblErr.AppendLine(a.Data); } } };
                     p.Start();
+                    p.BeginOutputReadLine();
+                    p.BeginErrorReadLine();
                     long fbllen = 0;
                     try
                     {
@@ -95,10 +101,14 @@ namespace dcs_configurator
                     }
                     else
                     {
-                        // Redirected output is read only after the tool has exited and only on a
-                        // nonzero exit code, then shown in gray ahead of the error line.
-                        tl8consoleWrite("{0}", "msg_dlg", new[] { p.StandardOutput.ReadToEnd() }, Color.Gray, true, true);
-                        tl8consoleWrite("{0}", "msg_dlg", new[] { p.StandardError.ReadToEnd() }, Color.Gray, true, true);
+                        // Redirected output is collected while the tool runs and shown only on a
+                        // nonzero exit code, in gray ahead of the error line.
+                        string fblOutText;
+                        string fblErrText;
+                        lock (fblOut) { fblOutText = fblOut.ToString(); }
+                        lock (fblErr) { fblErrText = fblErr.ToString(); }
+                        tl8consoleWrite("{0}", "msg_dlg", new[] { fblOutText }, Color.Gray, true, true);
+                        tl8consoleWrite("{0}", "msg_dlg", new[] { fblErrText }, Color.Gray, true, true);
                         consoleWrite("Fehlerrückgabe={0} beim Übertragen der DCS-Prüffirmware '{1}' zum DCS.", new string[] { p.ExitCode.ToString(), text_dcs_checkfirmware_path.Text }, Color.Red);
                     }
                     if (connected)
