@@ -421,11 +421,8 @@ namespace dcs_configurator
                         zip.AddEntry(dt.TableName + ".xml", ms);
                     }
 
-                    // The old file is deleted before the new one is written. If zip.Save then
-                    // throws, the project file is gone, and the exception is only logged.
-                    if (System.IO.File.Exists(xmlfile))
-                        System.IO.File.Delete(xmlfile);
-
+                    // ZipFile.Save writes a temporary file first and only then replaces the old
+                    // one, so a failed write leaves the old project file in place.
                     zip.Save(xmlfile);
                 }
 
@@ -566,9 +563,9 @@ namespace dcs_configurator
             set_buttons();
             xmlfile = filename;
             dSet.Clear();
-            using (ZipFile zip = ZipFile.Read(xmlfile))
+            try
             {
-                try
+                using (ZipFile zip = ZipFile.Read(xmlfile))
                 {
                     pb_status.Maximum = dSet.Tables.Count;
                     lbl_status.Text = "Lade paramsDcs.xml";
@@ -598,11 +595,11 @@ namespace dcs_configurator
                         }
                     }
                 }
-                catch (Exception ex)
-                {
-                    consoleWrite("Kann Projekt nicht öffnen - falsches Format?", new string[] { ex.Message + " Cid=0x2118" }, Color.Red);
-                    return false;
-                }
+            }
+            catch (Exception ex)
+            {
+                consoleWrite("Kann Projekt nicht öffnen - falsches Format?", new string[] { ex.Message + " Cid=0x2118" }, Color.Red);
+                return false;
             }
 
             pb_status.Value = 0;

@@ -487,12 +487,8 @@ namespace fb_configurator
 				        ms.Position = 0;
 				        zip.AddEntry(dt.TableName + ".xml", ms);
 			        }
-			        // Any existing file is removed before writing the new archive under the same
-			        // name.
-			        if(File.Exists(xmlfile))
-			        {
-				        File.Delete(xmlfile);
-			        }
+			        // ZipFile.Save writes a temporary file first and only then replaces the old
+			        // one, so a failed write leaves the old project file in place.
 			        zip.Save(xmlfile);
 		        }
 		        consoleWrite("Projekt wurde nach '{0}' gespeichert.", new String[] { xmlfile }, Color.Black);
