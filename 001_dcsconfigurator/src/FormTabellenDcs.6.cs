@@ -98,7 +98,7 @@ namespace dcs_configurator
                 if ("err" == area)
                 {
                     if (-1 == type)
-                        type = 16;
+                        type = 1;
                     // The err area starts at 32, right after the 32-byte management header.
                     if (-1 == startAddress)
                         startAddress = 32;
