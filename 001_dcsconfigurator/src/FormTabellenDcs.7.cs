@@ -569,9 +569,9 @@ namespace dcs_configurator
                     dcs.taskStart(Dcs.Tasks.TASK_BluetoothAllow,null);
                     stepTask(true);
                     // Polls once a second with no timeout; the allow task is re-queued each time
-                    // the previous run has finished without Bluetooth allowed, until allowed or
-                    // the connection drops (423).
-                    while(errmask<0)
+                    // the previous run has finished without Bluetooth allowed, until allowed, a
+                    // task stops with an error, or the connection drops (423).
+                    while(errmask<0 && ("running" == taskStopReason || "" == taskStopReason))
                     {
                             System.Threading.Thread.Sleep(1000);
                         Application.DoEvents();
