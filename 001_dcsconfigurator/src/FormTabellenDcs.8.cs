@@ -21,8 +21,8 @@ namespace dcs_configurator
         /// <summary>
         /// Runs the Bluetooth round-trip check on the given COM port: the master port sends growing
         /// prefixes of testString ending in mark, the DCS receives each one and sends it back.
-        /// Returns the number of transfer errors, 0 on success, or -1 if an exception was caught
-        /// before the wait loop.
+        /// Returns the number of transfer errors, 0 on success, or -1 if the DCS runs no check
+        /// firmware or an exception was caught before the wait loop.
         /// </summary>
         int bt_check(string com)
         {
@@ -150,6 +150,7 @@ namespace dcs_configurator
                     srxRequest = new Dcs.Request(Dcs.Command.BT_CHECKRX, new object[0], (Dcs.Response responseSrx1) =>
                     {
                         int ib;
+                        if (0 < stop) return;
 
                         if (pb_status.Maximum > mrxStep)
                         {
@@ -200,7 +201,7 @@ namespace dcs_configurator
                                     // Keeps whatever came after the mark for the next step.
                                     srx = srx.Substring(ib + 1);
                                 }
-                                else if (5000 < (DateTime.Now - mtxTime).TotalMilliseconds)
+                                else if (mtxStep > srxStep && 5000 < (DateTime.Now - mtxTime).TotalMilliseconds)
                                 { // dsc recevive timeout
                                     ++err;
                                     srxStep++;
@@ -222,6 +223,8 @@ namespace dcs_configurator
                                 byte[] inBuff = new byte[mrxLen];
                                 serialPortBtMaster.Read(inBuff, 0, mrxLen);
                                 mrx = mrx + Encoding.GetEncoding("ISO-8859-1").GetString(inBuff);
+                            }
+                            {
                                 if (-1 != (ib = mrx.IndexOf(mark)))
                                 { // dsc received roundtrip string back from dcs
                                     mrxTime = DateTime.Now;
@@ -233,7 +236,7 @@ namespace dcs_configurator
                                         logText(string.Format(msgBad, "mrx", mrx, srxMs + stxMs + mrxMs, ++err, mrxStep - 1, pb_status.Maximum), "", -3);
                                     mrx = mrx.Substring(ib + 1);
                                 }
-                                else if (5000 < (DateTime.Now - stxTime).TotalMilliseconds)
+                                else if (mtxStep > mrxStep && 5000 < (DateTime.Now - (stxTime > mtxTime ? stxTime : mtxTime)).TotalMilliseconds)
                                 { // dsc reception timeout
                                     ++err;
                                     mrxStep++;
@@ -272,6 +275,8 @@ namespace dcs_configurator
                         f = dcs.config.dcsFirmwareversion;
                     }
                     CLang.tl8dialog("Keine Prüffirmware sondern Typ '{0}' mit Firmware Version '{1}' auf DCS gefunden.", "msg_dlg", new string[] { t, f }, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, false);
+                    stop = 1;
+                    err = -1;
                 }
             }
             catch (Exception ex)
@@ -292,6 +297,7 @@ namespace dcs_configurator
                 if (0 == dcsStatus || 4 == dcsStatus || 5 == dcsStatus)
                 {// Status: DCS interrupted
                     stop = 52;
+                    serialPortBtMaster.Close();
                 }
                 // mtxTime is reset with each string that is sent, so this fires only when the
                 // master stopped sending for 10 s; the wait loop then ends with an exception.
@@ -299,6 +305,7 @@ namespace dcs_configurator
                 { // WCU receive timeout
                     logText(string.Format(msgTimeout, "mrx2", mtx, (DateTime.Now - mtxTime).TotalMilliseconds, err, mrxStep - 1, pb_status.Maximum), "", -3);
                     stop = 51;
+                    serialPortBtMaster.Close();
                     if (0 != stop) throw new Exception(string.Format(tl8("Bluetoothtest Stopp#{0} '{1}'", "msg_dlg"), stop.ToString(), taskStopReason));
                 }
             }
