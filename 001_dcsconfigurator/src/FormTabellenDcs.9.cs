@@ -530,11 +530,17 @@ namespace dcs_configurator
                     myProcess.StartInfo.CreateNoWindow = true;
                     myProcess.StartInfo.RedirectStandardOutput = true;
                     myProcess.StartInfo.RedirectStandardError = true;
+                    StringBuilder stdOut = new StringBuilder();
+                    StringBuilder stdErr = new StringBuilder();
+                    myProcess.OutputDataReceived += (s, a) => { if (a.Data != null) lock (stdOut) stdOut.AppendLine(a.Data); };
+                    myProcess.ErrorDataReceived += (s, a) => { if (a.Data != null) lock (stdErr) stdErr.AppendLine(a.Data); };
                     tl8consoleWrite(@"Starte: ""{0}"" {1}", "msg_dlg", new System.Object[] {
                         myProcess.StartInfo.FileName,
                         myProcess.StartInfo.Arguments
                     }, Color.Black);
                     myProcess.Start();
+                    myProcess.BeginOutputReadLine();
+                    myProcess.BeginErrorReadLine();
 
                     long fileLengthK = 0;
                     try
@@ -579,13 +585,12 @@ namespace dcs_configurator
                     }
                     else
                     {
-                        // Output is read only on failure and after exit, so it is shown only to
-                        // explain the error code.
+                        // Output is shown only on failure, to explain the error code.
                         tl8consoleWrite("{0}", "msg_dlg", new System.Object[] {
-                            myProcess.StandardOutput.ReadToEnd()
+                            stdOut.ToString()
                         }, Color.Gray);
                         tl8consoleWrite("{0}", "msg_dlg", new System.Object[] {
-                            myProcess.StandardError.ReadToEnd()
+                            stdErr.ToString()
                         }, Color.Gray);
                         consoleWrite(
                             @"Fehlerrückgabe={0} beim Übertragen der DCS-Firmware '{1}' zum DCS.",
