@@ -640,8 +640,8 @@ namespace dravivio
         
         /// <summary>
         /// Parses a table value from text and returns it in the range of the given type. A "0b"
-        /// anywhere in the text selects binary, otherwise a "0x" anywhere selects hex, otherwise
-        /// the text is read as decimal. Any exception, including a null string, is written to the
+        /// anywhere in text that has no "0x" selects binary, otherwise a "0x" anywhere selects hex,
+        /// otherwise the text is read as decimal. Any exception, including a null string, is written to the
         /// console and 0 is returned.
         /// </summary>
         public static long str2long(this string s, TABTYP type)
@@ -649,14 +649,14 @@ namespace dravivio
             long val = 0;
             try
             {
-                if (s.IndexOf("0b") >= 0)
+                if (s.IndexOf("0b") >= 0 && s.IndexOf("0x") < 0)
                 {
                     s = s.Replace("0b", "");
                     s = s.Replace(" ", "");
-                    BitArray ba = new BitArray((GetTypeSize(type)) * 8);
+                    BitArray ba = new BitArray(Math.Max(GetTypeSize(type), 1) * 8);
                     ba.SetAll(false);
 
-                    byte[] bArr = new byte[GetTypeSize(type)];
+                    byte[] bArr = new byte[Math.Max(GetTypeSize(type), 1)];
 
                     // Bits are numbered from the rightmost character, so the last character is bit
                     // 0. Characters at positions at or beyond the type width are skipped, which
