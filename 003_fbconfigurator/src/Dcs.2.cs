@@ -859,7 +859,7 @@ namespace fb_configurator {
                     || (config.uuid_fzgByte != null && this.uuid_fzgByte != null && config.uuid_fzgByte.SequenceEqual(this.uuid_fzgByte));
                 result &= config.uuid_fzg.Equals(this.uuid_fzg);
                 result &= config.uuid_mobil.Length.Equals(this.uuid_mobil.Length);
-                for (int i=0; i<this.uuid_mobil.Length; i++) {
+                for (int i=0; i<Math.Min(this.uuid_mobil.Length, config.uuid_mobil.Length); i++) {
                     result &= config.uuid_mobil[i].Equals(this.uuid_mobil[i]);
                 }
                 result &= config.dcsTchConfig.Equals(this.dcsTchConfig);
@@ -886,7 +886,7 @@ namespace fb_configurator {
                 result &= config.bt_uart.Equals(this.bt_uart);
                 result &= config.logErrorMessage.Equals(this.logErrorMessage);
                 result &= config.logMessage.Count.Equals(this.logMessage.Count);
-                for (int i=0; i<this.logMessage.Count; i++) {
+                for (int i=0; i<Math.Min(this.logMessage.Count, config.logMessage.Count); i++) {
                     result &= config.logMessage[i].Equals(this.logMessage[i]);
                 }
                 result &= config.logNr.Equals(this.logNr);
