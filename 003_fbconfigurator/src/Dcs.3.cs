@@ -198,7 +198,7 @@ namespace fb_configurator
 						if (offset <= 96) { remain -= 96 - offset; offset = 96; }
 						if (offset >= 96 && offset < 544 && remain >= 16) {
 							int iUuid = (offset - 96) / 16;
-							while (remain >= 16) {
+							while (remain >= 16 && iUuid < uuid_mobil.Length) {
 								// Slot i sits at EEPROM 96 + 16*i; adding the 4-byte reply header
 								// and subtracting the start address gives its buffer index.
 								int o = (100 + 16 * iUuid) - address;
@@ -439,7 +439,7 @@ namespace fb_configurator
 				// The literal "auto" turns on automatic production dates, which are replaced by a
 				// two-digit year plus ISO week number.
 				if ("auto" == this.dcsProduktionsdatum) { this.dcsProduktionsdatumAutoSend = true; }
-				if (this.dcsProduktionsdatumAutoSend) { this.dcsProduktionsdatum = weekOfYearISO8601(new DateTime(), "{0:yy}{1:00}"); }
+				if (this.dcsProduktionsdatumAutoSend) { this.dcsProduktionsdatum = weekOfYearISO8601(DateTime.Now, "{0:yy}{1:00}"); }
 
 				// All pages are zeroed first, so bytes not written below are stored as 0.
 				for (int i = 0; i < eePg0.Length; i++) { eePg0[i] = 0; }
