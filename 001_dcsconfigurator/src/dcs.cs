@@ -340,10 +340,7 @@ namespace dcs_configurator
                                 if ((int)this.response.inBuff[4 + index] != (int)this.frmwBuff[(long)Dcs.Command.FW_BYTES_PER_BLOCK * (long)(val1 - 1) + (long)index])
                                 {
                                     this.taskStep = this.taskError(string.Format(Dcs.tl8("firmware compare failed in blk{0}"), (object)val1), true, false, Dcs.TaskStep.ERROR_FOUND);
-                                    // This break only leaves the compare loop. The call to
-                                    // taskNewNextStep that follows overwrites the ERROR_FOUND
-                                    // step, so only taskInfo keeps the error message.
-                                    break;
+                                    return this.taskStep;
                                 }
                             }
                             // Stores the block as it was read back, overwriting the buffer copy.

@@ -367,7 +367,7 @@ namespace fb_configurator
                                 if(response.inBuff[4+i] != (frmwBuff[(Command.FW_BYTES_PER_BLOCK * (blk-1)) + i]))
                                 {
                                     taskStep = taskError(taskInfo: string.Format(tl8("firmware compare failed in blk{0}"),blk));
-                                    break;
+                                    return taskStep;
                                 }
                             }
                             Array.Copy(response.inBuff,4, frmwBuff, Command.FW_BYTES_PER_BLOCK * (blk-1), Command.FW_BYTES_PER_BLOCK);
