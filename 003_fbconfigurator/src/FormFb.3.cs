@@ -766,7 +766,7 @@ namespace fb_configurator
                 check_bt_check_dcs_restore.Checked                        = p.bt_check_dcs_restore;
                 lbl_dcs_backup_serial_preset.Text = p.dcs_backup_serial;
                 lbl_dcs_backup_date_preset.Text                           = p.dcs_backup_date;
-                dcs.config.eepBackup                                      = pars.dcs_backup;
+                dcs.config.eepBackup                                      = p.dcs_backup;
 
                 //$T service_fb Element
                 check_fb_check_fb_backup.Checked                          = p.fb_check_fb_backup;
