@@ -118,7 +118,7 @@ namespace fb_configurator
 					// stays only when none are present. A stored "vcom_port" value overrides
 					// either default.
 					if ( ((int) comPorts.Count()) != 0 ) { comPort = comPorts[((int) comPorts.Count()) - 1]; }
-					comPort = (string) Registry.GetValue( Registry.CurrentUser + "\\SOFTWARE\\VALVIMEX\\fb_configurator", "vcom_port", comPort );
+					comPort = (string) Registry.GetValue( Registry.CurrentUser + "\\SOFTWARE\\VALVIMEX\\fb_configurator", "vcom_port", comPort ) ?? comPort;
 				}
 				finally
 				{
