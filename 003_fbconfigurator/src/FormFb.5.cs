@@ -620,7 +620,17 @@ namespace fb_configurator
 
 		    xmlfile = filename;
 		    dSet.Clear();
-		    using(ZipFile zip = ZipFile.Read(xmlfile))
+		    ZipFile zipRead;
+		    try
+		    {
+			    zipRead = ZipFile.Read(xmlfile);
+		    }
+		    catch (Exception ex)
+		    {
+			    consoleWrite("Kann Projekt nicht öffnen - falsches Format?", new String[] { ex.Message + " Cid=0x2118" }, Color.Red);
+			    return false;
+		    }
+		    using(ZipFile zip = zipRead)
 		    {
 			    try
 			    {

@@ -198,7 +198,8 @@ namespace rentaLin {
                 mruMenu.SaveToRegistry();
             } else {
                 closeTabs();
-                loadProject(filename);
+                try { loadProject(filename); }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
         }
 
