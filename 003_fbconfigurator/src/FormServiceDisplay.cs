@@ -165,9 +165,11 @@ namespace fb_configurator
         {
             if (255 != checkDisplayLastBrightness || 255 != checkDisplayLastContrast)
             {
-                trackBar_service_brightness.Value = checkDisplayLastBrightness;
-                trackBar_service_contrast.Value   = checkDisplayLastContrast;
-                display_to_fb();
+                trackBar_service_brightness.Value = Math.Min(Math.Max((int)checkDisplayLastBrightness, trackBar_service_brightness.Minimum), trackBar_service_brightness.Maximum);
+                trackBar_service_contrast.Value   = Math.Min(Math.Max((int)checkDisplayLastContrast, trackBar_service_contrast.Minimum), trackBar_service_contrast.Maximum);
+                m_valvimexFb.txWrite_eepromConfigBrightnessContrast(checkDisplayLastBrightness,
+                                                               checkDisplayLastContrast,
+                                                               4000);
 
                 // Reset so that a second stop restores nothing more.
                 checkDisplayLastBrightness = 255;
