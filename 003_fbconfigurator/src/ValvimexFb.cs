@@ -123,8 +123,8 @@ namespace fb_configurator
         // There's no reason to send as is.
         public void rx(byte[] data, int start = 0, int count = -1)
         {
-            // Always passes the whole array, whatever start and count the caller gives.
-            m_protocolStack.HandleReceivedBytes(data, 0, -1);
+            // Passes the bytes from start for count bytes, as given by the caller.
+            m_protocolStack.HandleReceivedBytes(data, start, count);
         }
 
 
