@@ -173,12 +173,12 @@ namespace fb_configurator.protocol
 
                 throw new ProtocolLayerException("packet start error", "VALVIMEX Bus protocol");
             }
-            if ((64 & state) != 0) // ACK
+            if ((64 & state) != 0 && (4 & state) == 0) // ACK
             {
                 health.receivedAck++;
                 throw new ProtocolLayerException("ACK", "VALVIMEX Bus protocol");
             }
-            if ((128 & state) != 0) // NAK
+            if ((128 & state) != 0 && (4 & state) == 0) // NAK
             {
                 health.receivedNak++;
                 throw new ProtocolLayerException("NAK", "VALVIMEX Bus protocol");
@@ -219,11 +219,17 @@ namespace fb_configurator.protocol
                 FormFb.dbgPrint(string.Format("{0:yyyy-MM-dd HH:mm:ss.fff} ", DateTimeOffset.Now) + string.Format("dbg: VALVIMEX Bus Protocol splitting packet - first packet with {0} bytes:", packet.GetBody().length) + " " + Utils.hexString(bod.bytes, bod.offset, packet.GetBody().length));
                 // Each half goes through HandleReceive again, and received is decremented after
                 // each so the split counts once overall.
-                HandleReceive(packet);
-                health.received--;
-                FormFb.dbgPrint(string.Format("{0:yyyy-MM-dd HH:mm:ss.fff} ", DateTimeOffset.Now) + string.Format("dbg: VALVIMEX Bus Protocol splitting packet - second packet with {0} bytes:", m_splittingPacket.GetBody().length) + " " + Utils.hexString(bod2.bytes, bod2.offset, m_splittingPacket.GetBody().length));
-                HandleReceive(m_splittingPacket);
-                health.received--;
+                try
+                {
+                    HandleReceive(packet);
+                }
+                finally
+                {
+                    health.received--;
+                    FormFb.dbgPrint(string.Format("{0:yyyy-MM-dd HH:mm:ss.fff} ", DateTimeOffset.Now) + string.Format("dbg: VALVIMEX Bus Protocol splitting packet - second packet with {0} bytes:", m_splittingPacket.GetBody().length) + " " + Utils.hexString(bod2.bytes, bod2.offset, m_splittingPacket.GetBody().length));
+                    HandleReceive(m_splittingPacket);
+                    health.received--;
+                }
                 return;
             }
             if ((512 & state) != 0)
