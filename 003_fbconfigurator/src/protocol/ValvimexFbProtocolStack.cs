@@ -49,7 +49,10 @@ namespace fb_configurator.protocol
         private void ClearHistory()
         {
             m_progressLogger = null;
-            m_sequenceLayer.ClearHistory();
+            if (null != m_sequenceLayer)
+            {
+                m_sequenceLayer.ClearHistory();
+            }
             m_serialLayer.ClearHistory();
         }
 
@@ -250,7 +253,7 @@ namespace fb_configurator.protocol
         }
 
         /// <summary>
-        /// Both layers are called directly, so this throws if the sequence layer is currently
+        /// Both layers are called directly; the sequence layer is skipped while it is currently
         /// disabled.
         /// </summary>
         public void DoProtocolEvents()
@@ -263,7 +266,7 @@ namespace fb_configurator.protocol
             {
                 m_serialLayer.DoSerialEvents();
             }
-            if (m_sequenceLayer.HasEvents())
+            if ((null != m_sequenceLayer) && m_sequenceLayer.HasEvents())
             {
                 m_sequenceLayer.DoSequenceEvents();
             }
