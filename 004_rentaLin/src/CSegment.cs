@@ -165,6 +165,8 @@ namespace rentaLin
             segData.ItemArray = (object[])seg.segData.ItemArray.Clone();
             loadWorldCoords();
 
+            tcuColor = cc(segData.tcu_no);
+
             start = segData.start;
             end = segData.end;
 
