@@ -158,6 +158,7 @@ namespace rentaLin {
       }
 
       this.c2d_parts.Add(cLine);
+      this.end = new C2DPoint(cLine.GetPointTo());
       this.tcu_parts.Add(neighbour.tcu_parts[0]);
       return true;
     }
