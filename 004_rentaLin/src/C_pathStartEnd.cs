@@ -36,6 +36,7 @@ namespace rentaLin
         {
             get
             {
+                if (text == null) return 0;
                 string[] parts = text.Split(':');
                 // No ':' in the label means start code 0.
                 if (parts.Length <= 1) return 0;
