@@ -401,11 +401,12 @@ namespace rentaLin
             // read before its link table, since loadIKBs looks up those segment rows.
             for (int dkz = pars.tcu_min; dkz <= pars.tcu_max; dkz++)
             {
+                bool ok = true;
                 for (int i = 21; i <= 28; i++)
-                    ret = ret && loadDKZTable(i, dkz);
-                // This replaces ret, so only the result of the last controller's link load is
-                // returned.
-                ret = loadIKBs(dkz);
+                    ok = ok && loadDKZTable(i, dkz);
+                // The link table is always loaded, and its result is combined with the earlier
+                // ones; a failure does not stop the next controller's tables from loading.
+                ret = loadIKBs(dkz) && ok && ret;
             }
             return ret;
         }
