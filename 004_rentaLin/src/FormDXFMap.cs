@@ -101,8 +101,8 @@ namespace rentaLin
             panel1.SuspendLayout();
             // The drawing size is rounded and a margin is added on both sides. Example: height
             // 300.4 with offsets of 10 gives 320.
-            panel1.Height = (int)Math.Round(s.Height) + offset.X*2;
-            panel1.Width = (int)Math.Round(s.Width) + offset.Y*2;
+            panel1.Height = (int)Math.Round(s.Height) + offset.Y*2;
+            panel1.Width = (int)Math.Round(s.Width) + offset.X*2;
             panel1.ResumeLayout();
         }
         Point offset, startposition;
