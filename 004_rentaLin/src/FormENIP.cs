@@ -141,11 +141,19 @@ namespace rentaLin
             txt_pn_gateway.BackColor = txt_pn_gateway_new.Text != txt_pn_gateway.Text ? Color.Yellow : SystemColors.Window;
             txt_pn_sub.BackColor = txt_pn_sub.Text != txt_pn_sub_new.Text ? Color.Yellow : SystemColors.Window;
             IPAddress validate;
-            txt_pn_ip_new.BackColor = !IPAddress.TryParse(txt_pn_ip_new.Text, out validate) ? Color.Red : SystemColors.Window;
-            txt_pn_gateway_new.BackColor = !IPAddress.TryParse(txt_pn_gateway_new.Text, out validate) ? Color.Red : SystemColors.Window;
-            txt_pn_sub_new.BackColor = !IPAddress.TryParse(txt_pn_sub_new.Text, out validate) ? Color.Red : SystemColors.Window;
+            txt_pn_ip_new.BackColor = !IsDottedIPv4(txt_pn_ip_new.Text) ? Color.Red : SystemColors.Window;
+            txt_pn_gateway_new.BackColor = !IsDottedIPv4(txt_pn_gateway_new.Text) ? Color.Red : SystemColors.Window;
+            txt_pn_sub_new.BackColor = !IsDottedIPv4(txt_pn_sub_new.Text) ? Color.Red : SystemColors.Window;
             // Saving needs a connection and all three new values to parse.
             btn_save.Enabled = mainForm.adsStatus == 1 && txt_pn_ip_new.BackColor != Color.Red && txt_pn_sub_new.BackColor != Color.Red && txt_pn_gateway_new.BackColor != Color.Red;
+        }
+
+        private static bool IsDottedIPv4(string s)
+        {
+            IPAddress a;
+            string[] parts = s.Split('.');
+            return parts.Length == 4 && parts.All(p => p.Length > 0 && p.All(char.IsDigit))
+                && IPAddress.TryParse(s, out a) && a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork;
         }
 
         private void num_no_eip_ValueChanged(object sender, EventArgs e)
@@ -176,11 +184,11 @@ namespace rentaLin
                     if ((ushort)ads.getValue("GVL_Const.PN_MAX_MODULE_COUNT", typeof(ushort)) == 1)
                     {
 
-                        // Exactly one ASCII byte per character is sent, and no terminating zero is
-                        // added here.
-                        ads.writeStream(string.Format("TCP_PN.fBs_eip_params_set[{0}].sIP_Addr", cb_id.Text), Encoding.ASCII.GetBytes(txt_pn_ip_new.Text.ToArray()));
-                        ads.writeStream(string.Format("TCP_PN.fBs_eip_params_set[{0}].sSubNet", cb_id.Text), Encoding.ASCII.GetBytes(txt_pn_sub_new.Text.ToArray()));
-                        ads.writeStream(string.Format("TCP_PN.fBs_eip_params_set[{0}].sGateway", cb_id.Text), Encoding.ASCII.GetBytes(txt_pn_gateway_new.Text.ToArray()));
+                        // Exactly one ASCII byte per character is sent, followed by a terminating
+                        // zero.
+                        ads.writeStream(string.Format("TCP_PN.fBs_eip_params_set[{0}].sIP_Addr", cb_id.Text), Encoding.ASCII.GetBytes((txt_pn_ip_new.Text + "\0").ToArray()));
+                        ads.writeStream(string.Format("TCP_PN.fBs_eip_params_set[{0}].sSubNet", cb_id.Text), Encoding.ASCII.GetBytes((txt_pn_sub_new.Text + "\0").ToArray()));
+                        ads.writeStream(string.Format("TCP_PN.fBs_eip_params_set[{0}].sGateway", cb_id.Text), Encoding.ASCII.GetBytes((txt_pn_gateway_new.Text + "\0").ToArray()));
                         // bExecute is written last so the three strings are in place before it is
                         // set.
                         ads.writeValue(string.Format("TCP_PN.fBs_eip_params_set[{0}].bExecute", cb_id.Text), (byte)1);
