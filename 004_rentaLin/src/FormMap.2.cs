@@ -302,7 +302,7 @@ namespace rentaLin
           // and do not recurse further.
           if (brunch != null)
             a = this.getDistanceForward(fz, brunch, 1, brunch.segData.start, (UInt16)(seg.segData.end - start + distance), true);
-          CSegment brunch2 = this.segs_map.Find(x => x.seg_id == seg.segData.n1);
+          CSegment brunch2 = this.segs_map.Find(x => x.seg_id == seg.segData.n2);
           if (brunch2 != null)
             a2 = this.getDistanceForward(fz, brunch2, 1, brunch2.segData.start, (UInt16)(seg.segData.end - start + distance), true);
           // The result is the smallest of the main path and the two probes. Each continues with
@@ -347,7 +347,7 @@ namespace rentaLin
           fz.stop_pos_distance = (uint)start - stop_pos + distance;
       }
       // Backward distance to the target: distance + (start - target_pos).
-      if (fz.target_pos >= start && fz.target_pos <= seg.segData.end && fz.pos_temp <= fz.target_pos)
+      if (fz.target_pos <= start && fz.target_pos >= seg.segData.start && fz.pos_temp >= fz.target_pos)
         fz.target_pos_distance = distance + start - fz.target_pos;
       if (distance_next_fz < pars.max_search_distance)
         return (UInt16)Math.Min(distance + distance_next_fz, pars.max_search_distance);
@@ -390,7 +390,7 @@ namespace rentaLin
           CSegment pre = this.segs_map.Find(x => x.seg_id == seg.segData.p1);
           if (pre != null)
             a = this.getDistanceBackward(fz, pre, 1, pre.segData.end, (UInt16)(start - seg.segData.start + distance), true);
-          CSegment pre2 = this.segs_map.Find(x => x.seg_id == seg.segData.n1);
+          CSegment pre2 = this.segs_map.Find(x => x.seg_id == seg.segData.p2);
           if (pre2 != null)
             a2 = this.getDistanceBackward(fz, pre2, 1, pre2.segData.end, (UInt16)(start - seg.segData.start + distance), true);
 
