@@ -278,11 +278,10 @@ namespace rentaLin
             if ((int)veh_no_from == 0 || (int)veh_no_to == 0 || this.segs_sel.Count == 0)
                 return;
             CSegment curr = this.segs_sel[0];
-            // Current is a ushort, so a range ending at 65535 would wrap, and the loop would not
-            // end.
-            for (ushort current = veh_no_from; (int)current <= (int)veh_no_to; ++current)
+            // Current is an int, so a range ending at 65535 does not wrap, and the loop ends.
+            for (int current = veh_no_from; current <= (int)veh_no_to; ++current)
             {
-                ushort veh_no = current;
+                ushort veh_no = (ushort)current;
                 // Numbers already in use are skipped, so a range adds only the missing vehicles.
                 if (!this.veh_list.Any<VehInfoBox>((Func<VehInfoBox, bool>)(x => (int)x.no == (int)veh_no)))
                 {
@@ -458,7 +457,7 @@ namespace rentaLin
                 velo = veh.lastVelo + velo / 6.0;
             // Applies when the target drops by more than a quarter of the last speed.
             if (veloDiff < veh.lastVelo / -4.0)
-                velo = veh.lastVelo * 5.0 / 6.0 - velo;
+                velo = veh.lastVelo * 5.0 / 6.0;
             veh.lastVelo = velo;
             // simu_ratio_v scales the table speed to simulation units per second.
             double val = velo * this.pars.simu_ratio_v;
