@@ -664,9 +664,9 @@ namespace rentaLin
       panel_virtin.Visible = menu_virtin_activate.Checked;
       if (panel_virtin.Visible)
       {
-        // Both are called with a null sender, so a checked TCP button sets mode 0 (not UDP). Only
-        // the checked radio button acts.
-        rb_tcp_server_CheckedChanged(null, null);
+        // The TCP handler is called with rb_tcp_server as sender, so a checked TCP button sets mode 0
+        // (not UDP). Only the checked radio button acts.
+        rb_tcp_server_CheckedChanged(rb_tcp_server, null);
         rb_provinet_slave_CheckedChanged(null, null);
         menu_virtin_start.Enabled = true;
       }
