@@ -440,8 +440,10 @@ namespace rentaLin
             {
                 if (udp_vehicles != null) udp_vehicles.close();
 
-                // This branch opens the existing tcp object's servers, not udp_vehicles. If no TCP
-                // server was started before, tcp is null here.
+                // This branch opens the tcp object's servers, not udp_vehicles. If no TCP server
+                // was started before, a new one is created here.
+                if (tcp == null) tcp = new TCPServerSPS(pars);
+
                 if (!tcp.openServers())
                 {
                     CLang.MsgDlg("dlg_4001", new object[] { pars.spsn[0].port_cycl, pars.spsn[0].port_acycl });
