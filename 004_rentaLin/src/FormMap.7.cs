@@ -731,7 +731,7 @@ namespace rentaLin
 				// follows it. The end must stay below that neighbour's end.
 				borderMove1 = stoppPointSeg;
 				borderMove2 = segs_map.FirstOrDefault(x => x.seg_id == stoppPointSeg.segData.n1);
-				if (!checkEnd(borderMove1, borderMove2, stoppPointSeg.segData.end))
+				if (borderMove2 != null && !checkEnd(borderMove1, borderMove2, stoppPointSeg.segData.end))
 					return;
 				if (borderMove2 != null)
 				{
@@ -744,7 +744,7 @@ namespace rentaLin
 				//Nachbarsegment
 				borderMove1 = segs_map.FirstOrDefault(x => x.seg_id == stoppPointSeg.segData.p1);
 				borderMove2 = stoppPointSeg;
-				if (!checkStart(borderMove2, borderMove1, stoppPointSeg.segData.start))
+				if (borderMove1 != null && !checkStart(borderMove2, borderMove1, stoppPointSeg.segData.start))
 					return;
 				if (borderMove1 != null)
 				{
