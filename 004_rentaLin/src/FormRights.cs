@@ -102,7 +102,7 @@ namespace rentaLin
                 UserDataSet.rightsRow rowDst;
                 foreach (UserDataSet.rightsRow rowSrc in dS1.rights)
                 {
-                    rowDst = ds.rights.First(x => x.id == rowSrc.id);
+                    rowDst = ds.rights.FirstOrDefault(x => x.id == rowSrc.id);
                     if (rowDst != null)
                     {
                         rowDst.name = rowSrc.name;
