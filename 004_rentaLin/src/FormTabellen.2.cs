@@ -282,7 +282,15 @@ namespace rentaLin
         private void newProject(bool withDlg)
         {
             if (saveChanges() != DialogResult.OK) return;
-            dSet = new DS();
+            DS newSet = new DS();
+            if (withDlg)
+            {
+                FormChangePW changePWdlg = new FormChangePW(newSet);
+                if (DialogResult.OK != changePWdlg.ShowDialog())
+                    if (DialogResult.Yes != CLang.MsgDlg("dlg_0019", null, MessageBoxButtons.YesNo, MessageBoxIcon.Question, null))
+                        return;
+            }
+            dSet = newSet;
             ds_simu = new SPS_Simu.DSet();
             setDataSources();
 
@@ -290,13 +298,6 @@ namespace rentaLin
             closeTabs();
             pars = new S_params();
             userLvl = 1;
-            if (withDlg)
-            {
-                FormChangePW changePWdlg = new FormChangePW(dSet);
-                if (DialogResult.OK != changePWdlg.ShowDialog())
-                    if (DialogResult.Yes != CLang.MsgDlg("dlg_0019", null, MessageBoxButtons.YesNo, MessageBoxIcon.Question, null))
-                        return;
-            }
 
             // The file name is cleared inside the title expression so a new project has no save
             // path.
