@@ -313,7 +313,7 @@ namespace rentaLin
                                     tabControl1.SelectedIndex = 0;
                                     CLang.MsgDlg("dlg_0053", null, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 }
-                                else if (tmpOldColor != Color.Green && tabControl1.SelectedIndex > 1)
+                                else if (tmpOldColor != Color.Green && tabControl1.SelectedIndex >= (pars.hideBlocktable ? 2 : 3))
                                     tabs[tabControl1.SelectedIndex - (pars.hideBlocktable ? 2 : 3)].onActivated(true);
                             }
                         }
@@ -650,7 +650,7 @@ namespace rentaLin
 
                 if (next_end == -1)
                 {
-                    next_end = rows[0].end - 1u;
+                    next_end = rows[0].end + 1u;
                 }
                 else rows[0].end = (uint)next_end - 1;
 
