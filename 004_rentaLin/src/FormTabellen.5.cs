@@ -610,9 +610,9 @@ namespace rentaLin
                         if (id2 != 0)
                         {
                             // Converts an old-style neighbour reference (running number, 84
-                            // segments per TCU) into tcu*100+seg. For 85: seg 85 % 84 = 1, tcu
+                            // segments per TCU) into tcu*100+seg. For 85: seg (85-1) % 84 + 1 = 1, tcu
                             // (85-1)/84+1 = 2, giving 201.
-                            int seg_no2 = id2 % 84;
+                            int seg_no2 = (id2 - 1) % 84 + 1;
                             int tcu_no2 = (id2 - 1) / 84 + 1;
                             r[col] = tcu_no2 * 100 + seg_no2;
                         }
