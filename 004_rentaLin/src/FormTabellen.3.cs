@@ -52,8 +52,9 @@ namespace rentaLin
             btn_undo.Enabled = false;
 
 			// LastSegRow is added to segmentHistory once and then cleared, so the next edit
-			// records nothing unless LastSegRow is set again.
-			if (LastSegRow != null)
+			// records nothing unless LastSegRow is set again. While the new-segment panel is open
+			// LastSegRow is the row that panel links to and stays.
+			if (LastSegRow != null && !panel_new_seg.Visible)
 			{
 				segmentHistory.Add(LastSegRow);
 				btn_undo_segment.Text = CLang.getCaptionStrings("FormTabellen_btn_undo_segment", LastSegRow.id);

@@ -107,11 +107,12 @@ namespace rentaLin
 
           /// <summary>
           /// Takes a copy of the row before the user edits it; the Focused check skips edits that
-          /// come from code rather than the user.
+          /// come from code rather than the user. While the new-segment panel is open, LastSegRow is
+          /// the row that panel links to and stays.
           /// </summary>
           private void grid_segments_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
           {
-              if (grid_segments.Focused) // Nur bei User-Aktion
+              if (grid_segments.Focused && !panel_new_seg.Visible) // Nur bei User-Aktion
               {
                   LastSegRow = (DS.segmentsRow)dSet.segments.NewRow();
                   // The row is looked up by its id, not its grid index, so a sorted or filtered
@@ -407,7 +408,7 @@ namespace rentaLin
                   return;
               }
 
-              if (grid_segments.Focused) // Nur bei User-Aktion
+              if (grid_segments.Focused && !panel_new_seg.Visible) // Nur bei User-Aktion
               {
                   LastSegRow = (DS.segmentsRow)dSet.segments.NewRow();
                   LastSegRow.ItemArray = (object[])(dSet.segments.FindByid(DRAVIVIO.parse2int(grid_segments.Rows[e.RowIndex].Cells[fid.Index].Value)).ItemArray.Clone());
@@ -756,7 +757,7 @@ namespace rentaLin
                   // TextChanged, even if the same id was there before.
                   txt_search_seg_id.Text = "0";
                   Application.DoEvents();
-                  tabControl1.TabIndex = 1;
+                  tabControl1.SelectedIndex = 1;
                   txt_search_seg_id.Text = lineNo[1];
               }
           }
