@@ -524,7 +524,9 @@ namespace rentaLin
             if (e.RowIndex < 0)
                 return;
             int id = DataConverter.parse2int(((DataGridView)sender).Rows[e.RowIndex].Cells[fid.Index].Value);
-            UserDataSet.segmentsRow dRow = dSet.segments.Where(x => x.id == id).First();
+            UserDataSet.segmentsRow dRow = dSet.segments.Where(x => x.id == id).FirstOrDefault();
+            if (dRow == null)
+                return;
 
             if (grid_segments_cmp.Rows.Count <= e.RowIndex)
                 return;

@@ -41,8 +41,10 @@ namespace rentaLin
                 // has fewer rows.
                 if (grid_segments_cmp.Rows.Count <= e.RowIndex)
                     return;
-                // The comparison set must also contain this id, or First throws.
-                DS.segmentsRow rowCmp = dsCmp.segments.First(x => x.id == id);
+                // A segment missing from the comparison set keeps default painting.
+                DS.segmentsRow rowCmp = dsCmp.segments.FirstOrDefault(x => x.id == id);
+                if (rowCmp == null)
+                    return;
                 // Row header: marks "XY" in red when any coordinate field differs from the
                 // comparison segment.
                 if (e.ColumnIndex < 0)
