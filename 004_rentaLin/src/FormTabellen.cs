@@ -675,10 +675,8 @@ namespace rentaLin {
 
         //   save xml file   ZIP file: *.zip
         public bool saveIdm() {
-            // The existing file is deleted before the new archive is written, so a failed save
-            // leaves no file at that path.
-            if (File.Exists(xmlfile))
-                File.Delete(xmlfile);
+            // The existing file is replaced only after the new archive has been written
+            // completely (ZipFile.Save writes a temporary file first).
             if (xmlfile == "") return saveIdmAs();
             mruMenu.AddFile(xmlfile);
             mruMenu.SaveToRegistry();
