@@ -1027,12 +1027,13 @@ namespace rentaLin
 
 
             DataRow[] rows = dS.segments.Select("tcu_no >= " + tcuNo + " and tcu_no < " + (tcuNo + 10), "id");
-            // Reads the segments of ten TCUs in one block, sized by max_seg_count, so rows must be
-            // ordered the same way the controller stores them.
-            int count = 10 * pars.max_seg_count * (ads.pars.datalen + pars.textlen + 4);
+            // Reads the segments of ten TCUs from tcuNo on in one block, sized by max_seg_count, so
+            // rows must be ordered the same way the controller stores them.
+            int count = (tcuNo - 1 + 10) * pars.max_seg_count * (ads.pars.datalen + pars.textlen + 4);
             var r = ads.getReader(count, "GVL_Tables.allSegments");
             if (r == null)
                 return false;
+            r.ReadBytes((tcuNo - 1) * pars.max_seg_count * (ads.pars.datalen + pars.textlen + 4));
 
             int time = Environment.TickCount;
 			foreach (DS.segmentsRow row in rows)
