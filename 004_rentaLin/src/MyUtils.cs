@@ -108,7 +108,7 @@ namespace rentaLin
                         {
                             for (int col = 0; col < tabParams.bytes.Count; col++)
                             {
-                                ValueToArray(dravivio.DRAVIVIO.parse2long(myRows[row * tabParams.bytes.Count + col]["value_dec"]), ref _dataArray, tabParams.getType(col));
+                                ValueToArray(dravivio.DRAVIVIO.parse2long(myMCURows[row * tabParams.bytes.Count + col]["value_dec"]), ref _dataArray, tabParams.getType(col));
                             }
                         }
                     }
@@ -275,7 +275,7 @@ namespace rentaLin
                     for (int i = myRows.Length; i < rowCount; i++)
                     {
                         DataRow newRow = tabParams.dS.data.NewRow();
-                        newRow["tcu_no"] = tabParams.act_tcu;
+                        newRow["tcu_no"] = (tabParams.tabIndex >= 21 && tabParams.tabIndex <= 28) ? tabParams.act_tcu : (byte)0;
                         newRow["fz_type"] = tabParams.fzType;
                         newRow["tabIndex"] = tabParams.tabIndex;
                         newRow["description"] = "";
@@ -304,6 +304,7 @@ namespace rentaLin
                     {
                         myRows[i].Delete();
                     }
+                    if (myRows.Length > rowCount) Array.Resize(ref myRows, rowCount);
                 }
                 else
                 {
