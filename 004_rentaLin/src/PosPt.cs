@@ -66,12 +66,12 @@ namespace rentaLin {
     }
 
     public Boolean isNearestText(List<PosPt> texte, C_part seg) {
-      // The average distance to both mid points, less 1, as a margin. The loop never reads text
-      // and compares against itself, so it always returns true.
+      // The average distance to both mid points, less 1, as a margin. Any other text closer to
+      // the segment than that makes this return false.
       double absDist = (this.location_moved.Distance(seg.mid1P) + this.location_moved.Distance(seg.mid2P)) / 2 - 1;
       foreach (PosPt text in texte) {
         // hier hat der text und das seg den richtigen kontakt
-        if (absDist > (this.location_moved.Distance(seg.mid1P) + this.location_moved.Distance(seg.mid2P)) / 2) {
+        if (absDist > (text.location_moved.Distance(seg.mid1P) + text.location_moved.Distance(seg.mid2P)) / 2) {
           return false;
         }
       }
