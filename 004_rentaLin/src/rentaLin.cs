@@ -93,7 +93,7 @@ namespace rentaLin
         public bool pointIsOverMe(Point pt,ushort skip) {
             // Tests only every fifth point, starting at 2+skip, against an 8-pixel square around
             // the click, trading precision for fewer checks.
-            for (int i = 2+skip; i < ptList.Count - (skip-1); i += 5) {
+            for (int i = 2+skip; i < ptList.Count - (skip+1); i += 5) {
                 if ((Math.Abs(ptList[i].pt.X + offset.X - pt.X) <= 8)  && (Math.Abs(ptList[i].pt.Y + offset.Y - pt.Y) <= 8)) {
                     return true;
                 }
