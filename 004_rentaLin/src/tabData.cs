@@ -213,7 +213,7 @@ namespace rentaLin
         }
         private void btn_cycle_Click(object sender, EventArgs e)
         {
-            vehVar = bCmd ? "TCP_PN.pn_devices[1].buffer_rcv" : "TCP_PN.pn_devices[1].buffer_snd";
+            vehVar = bCmd ? vehVar.Replace(".buffer_snd", ".buffer_rcv") : vehVar.Replace(".buffer_rcv", ".buffer_snd");
             if (ft.adsStatus != 1)
             {
                 btn_cycle.Enabled = false;
@@ -511,7 +511,7 @@ namespace rentaLin
         }
         private void grid_types_CurrentCellChanged(object sender, EventArgs e)
         {
-            if (grid_types.CurrentRow == null || grid_types.CurrentRow.Index < 0)
+            if (grid_types.CurrentRow == null || grid_types.CurrentRow.Index < 0 || grid_types.CurrentRow.IsNewRow)
             {
                 return;
             }
@@ -656,7 +656,7 @@ namespace rentaLin
                     .Replace("[3]", no);
             }
             vehVar = vehVar.Replace("[1]", no);
-            timerVar = timerVar.Replace("[1]", no);
+            timerVar = "TCP_PN.pn_devices" + no + ".time_offline";
         }
 
         private void grid_types_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
