@@ -28,11 +28,10 @@ void btn_scan_qr_Click(object sender, EventArgs e)
             InputBox ib = new InputBox("msg_1035", txt_newSn.Text, new Keys[] { Keys.Space, Keys.Enter });
             if (ib.ShowDialog() == DialogResult.OK)
             {
-                // Scanned codes may carry a prefix. Only the first three characters are removed
-                // here, and txt_new_changed removes the rest once the text is copied into
-                // txt_newSn.
+                // Scanned codes may carry a prefix. The whole prefix is removed here, before the
+                // serial is parsed.
                 if (ib.txt_input.Text.StartsWith("VALVIMEX") || ib.txt_input.Text.StartsWith("GALRIZO"))
-                    ib.txt_input.Text = ib.txt_input.Text.Substring(3);
+                    ib.txt_input.Text = snToStr(ib.txt_input.Text.Replace("VALVIMEX-", "").Replace("GALRIZO-", ""));
 
                 UInt64 sn = DRAVIVIO.parse2ulong(ib.txt_input.Text);
 
