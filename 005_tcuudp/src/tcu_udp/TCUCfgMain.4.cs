@@ -598,7 +598,7 @@ namespace tcu_udp
             len = ecReadWrite.len;
             if (ecReadWrite.data != null && len > 0)
             {
-                Array.Copy(ecReadWrite.data, data, data.Length);
+                Array.Copy(ecReadWrite.data, data, Math.Min(len, data.Length));
             }
         }
 
