@@ -50,13 +50,13 @@ namespace tcu_log
                 srecList.Add(l);
                 break;
 
-              case 2:
+              case 2: bank = (uint)(((Converter.str2long("0x" + s.Substring(9, 2)) << 8) + Converter.str2long("0x" + s.Substring(11, 2))) << 4); break;
               case 3:
-              case 4:
-              // For types 2 to 5 the first two data bytes become the top 16 bits of the bank.
+              case 5: break;
+              // For type 4 the first two data bytes become the top 16 bits of the bank.
               // Example: data "0801" gives bank 0x08010000, which is passed to the following type
               // 0 lines.
-              case 5: bank = (uint)((Converter.str2long("0x" + s.Substring(9, 2)) << 24) + (Converter.str2long("0x" + s.Substring(11, 2)) << 16)); break;
+              case 4: bank = (uint)((Converter.str2long("0x" + s.Substring(9, 2)) << 24) + (Converter.str2long("0x" + s.Substring(11, 2)) << 16)); break;
               case 1: break;
               default:
                 srecError = CLang.getMsgStrings("msg_1039", null);
@@ -79,7 +79,12 @@ namespace tcu_log
         }
 
         byte[] data = new byte[0];
-        // If no data line was read, srecList is empty and this index throws.
+        // If no data line was read, srecList is empty and an error is reported.
+        if (srecList.Count == 0)
+        {
+          srecError = CLang.getMsgStrings("msg_1038", null);
+          return;
+        }
         uint adr = srecList[0].fileAdr;
         uint adrNext = srecList[0].fileAdr;
         // This merges consecutive records into one byte block. A gap in fileAdr closes the block
