@@ -188,7 +188,7 @@ namespace tcu_log
 
     private void cb_adapters_SelectedIndexChanged(object sender, EventArgs e)
       {
-      if(cb_adapters.Focused && cb_adapters.SelectedIndex > 0 && cb_adapters.SelectedIndex < interfaces.Length)
+      if(cb_adapters.Focused && cb_adapters.SelectedIndex >= 0 && cb_adapters.SelectedIndex < interfaces.Length)
         pars.row.adapter_id = adapters[cb_adapters.SelectedIndex].Id;
       }
     }
