@@ -295,7 +295,7 @@ namespace tcu_log
             break;
           case LogIndexe.LOG_IDX_Fz_AzyklischSenden:     /*!< FZ: az:   Ein Azyklisches Objekt wird versendet. */
           case LogIndexe.LOG_IDX_Fz_AzyklischEmpfang:    /*!< FZ: az:   Ein Azyklisches Objekt wird empfangen. */
-          case LogIndexe.LOG_IDX_Fz_AzyklischTimeout:/*!< FZ: az:   Ein Azyklisches Objekt wurde nicht empfangen */ s += string.Format("VehNo {0}\tIdx {1}\tLen {2}", FzModNr, MB_Info, HB_Info); break;
+          case LogIndexe.LOG_IDX_Fz_AzyklischTimeout:/*!< FZ: az:   Ein Azyklisches Objekt wurde nicht empfangen */ s += string.Format("VehNo {0}\tIdx {1}\tLen {2}", FzModNr, MB_Info, LB_Info); break;
           case LogIndexe.LOG_IDX_Fz_PollisteEingetragen: /*!< FZ: Pollliste: Eingetragen */
           case LogIndexe.LOG_IDX_Fz_PollisteAusgetragen: /*!< FZ: Pollliste : Ausgetragen */ s += string.Format("VehNo {0}\tIdx {1}", FzModNr, MB_Info); break;
 
