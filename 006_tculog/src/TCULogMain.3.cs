@@ -173,7 +173,7 @@ namespace tcu_log
         CTCU addTcu(string ip)
         {
             CTCU newTCU = new CTCU(pars, ip, logWrite, udp, tcuUpdated);
-            tcuList.Add(newTCU);
+            lock (tcuList) tcuList.Add(newTCU);
             logWrite("msg_1010", new string[] { newTCU.ip_act, newTCU.data.mac }, Color.Blue, true);
             return newTCU;
         }
@@ -186,7 +186,7 @@ namespace tcu_log
                 logWrite("msg_1009", null, Color.Red, true);
                 return;
             }
-            tcuList.Remove(tcu);
+            lock (tcuList) tcuList.Remove(tcu);
             tcu.dispose();
             tcu.data.Delete();
             dataSet.dt_tcus.AcceptChanges();
@@ -211,11 +211,11 @@ namespace tcu_log
         void loadTcuList(string fileName)
         {
             foreach (CTCU t in tcuList) t.dispose();
-            tcuList.Clear();
+            lock (tcuList) tcuList.Clear();
             dataSet.dt_tcus.Clear();
             dataSet.dt_tcus.ReadXml(fileName);
             foreach (AppDataSet.dt_tcusRow _row in dataSet.dt_tcus)
-                tcuList.Add(new CTCU(pars, _row, logWrite, udp, tcuUpdated));
+                lock (tcuList) tcuList.Add(new CTCU(pars, _row, logWrite, udp, tcuUpdated));
         }
 
         private void menu_about_Click(object sender, EventArgs e)

@@ -376,7 +376,12 @@ namespace tcu_log
         {
             while (bLogging)
             {
-                foreach(CTCU tcu in tcuList)
+                List<CTCU> tcus;
+                lock (tcuList)
+                {
+                    tcus = new List<CTCU>(tcuList);
+                }
+                foreach(CTCU tcu in tcus)
                 {
                     tcu.updated();
                     if(tcu.logging && tcu.commands.Count == 0)
@@ -547,7 +552,10 @@ namespace tcu_log
                                 if(item.ip.ToString().Contains(pars.localNet))
                                 {
                                     CTCU newTCU = new CTCU(pars, item, logWrite, udp, tcuUpdated);
-                                    tcuList.Add(newTCU);
+                                    lock (tcuList)
+                                    {
+                                        tcuList.Add(newTCU);
+                                    }
                                     logWrite("msg_1010", new string[] { newTCU.ip_act, newTCU.data.mac }, Color.Blue, true);
                                 }
                             }
