@@ -64,6 +64,7 @@ namespace TwinCAT.Ads
         public void Connect(AmsNetId netId, int port) { throw new AdsException(NoRouter); }
         public void Connect(string netId, int port) { Connect(new AmsNetId(netId), port); }
         public int CreateVariableHandle(string variableName) { throw new AdsException(NoRouter); }
+        public void DeleteVariableHandle(int variableHandle) { throw new AdsException(NoRouter); }
         public object ReadAny(int handle, Type type) { throw new AdsException(NoRouter); }
         public void WriteAny(int handle, object value) { throw new AdsException(NoRouter); }
         public int Read(int handle, AdsStream stream, int offset, int length) { throw new AdsException(NoRouter); }

@@ -191,7 +191,8 @@ namespace altadex
                 try
                 {
                     int handle = ADSClient.CreateVariableHandle("GVL.mcu_state");
-                    res = ADSClient.ReadAny(handle, typeof(byte)) != null; ;
+                    try { res = ADSClient.ReadAny(handle, typeof(byte)) != null; }
+                    finally { ADSClient.DeleteVariableHandle(handle); }
                 }
                 catch { res = false; }
             }
@@ -247,9 +248,9 @@ namespace altadex
             if (pars.ads_mode)
             {
                 TcAdsService.StateInfo si = new TcAdsService.StateInfo();
-                si.AdsState = TcAdsService.AdsState.Reset;
-                si.DeviceState = wcfClient.ReadState("", pars.ads_port_wcf).DeviceState;
-                wcfClient.WriteControl1("", pars.ads_port_wcf, si);
+                si.AdsState = TcAdsService.AdsState.Stop;
+                si.DeviceState = wcfClient.ReadState("", port).DeviceState;
+                wcfClient.WriteControl1("", port, si);
                 return;
             }
             var curr = ADSClient.ReadState();
@@ -269,7 +270,10 @@ namespace altadex
                 wcfClient.Close();
 
             if (ADSClient != null)
+            {
                 ADSClient.Dispose();
+                ADSClient = new TcAdsClient();
+            }
         }
 
         /// <summary>
@@ -373,6 +377,7 @@ namespace altadex
                     wcfClient.Open();
                     var res_state = wcfClient.Read1("", pars.ads_port_wcf, "GVL.mcu_state", 1);
                 }
+                else return false;
             }
             catch { return false; };
 
@@ -451,6 +456,7 @@ namespace altadex
                     ADSClient.Write(handle, stream,
                                         0,                                                  // Atrribute offset
                                         (int)stream.Length);                                // Attribute length
+                    ADSClient.DeleteVariableHandle(handle);
                 }
                 res = true;
             }
@@ -504,6 +510,7 @@ namespace altadex
                 var readStream1 = new AdsStream(len);                                // create empty Stream
                 packageReader = new AdsBinaryReader(readStream1);                          // create Reader
                 ADSClient.Read(handle01, readStream1, 0, len);
+                ADSClient.DeleteVariableHandle(handle01);
                 // Rewinds the stream, so the reader starts at the first byte just read.
                 readStream1.Position = 0L;
             }
@@ -529,6 +536,7 @@ namespace altadex
                 }
                 var handle001 = ADSClient.CreateVariableHandle(variableName);         // get Variable
                 ADSClient.WriteAny(handle001, value);
+                ADSClient.DeleteVariableHandle(handle001);
             }
             catch { }
         }
@@ -542,6 +550,7 @@ namespace altadex
             }
             var handle001 = ADSClient.CreateVariableHandle(variableName);         // get Variable
             ADSClient.WriteAny(handle001, value);
+            ADSClient.DeleteVariableHandle(handle001);
         }
 
         public void writeValue(string variableName, int value)
@@ -553,6 +562,7 @@ namespace altadex
             }
             var handle001 = ADSClient.CreateVariableHandle(variableName);         // get Variable
             ADSClient.WriteAny(handle001, value);
+            ADSClient.DeleteVariableHandle(handle001);
         }
 
         public void writeValue(string variableName, byte value)
@@ -565,6 +575,7 @@ namespace altadex
             }
             var handle001 = ADSClient.CreateVariableHandle(variableName);         // get Variable
             ADSClient.WriteAny(handle001, value);
+            ADSClient.DeleteVariableHandle(handle001);
         }
 
         /// <summary>
@@ -614,6 +625,7 @@ namespace altadex
                     // The direct path reads with the requested type, so its width is not limited
                     // to the cases above.
                     res = DRAVIVIO.parse2long(ADSClient.ReadAny(handle001, typ));
+                    ADSClient.DeleteVariableHandle(handle001);
                 }
             }
             catch (Exception ex)
@@ -635,10 +647,11 @@ namespace altadex
                 return res;
             }
             var setPointHandle = ADSClient.CreateVariableHandle(variableName);            // get Variable
-            var getStream = new AdsStream(len);                                       // create empty Stream
+            var getStream = new AdsStream(offset + len);                              // create empty Stream
             var getReader = new AdsBinaryReader(getStream);                                  // create Reader
             ADSClient.Read(setPointHandle, getStream, offset, len);                // get data
-            getStream.Position = 0L;                                                      // Stream position set to 0
+            ADSClient.DeleteVariableHandle(setPointHandle);
+            getStream.Position = offset;                                                  // Stream position set to offset
             return getReader.ReadBytes(len);
         }
 
