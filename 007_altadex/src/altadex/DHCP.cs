@@ -156,11 +156,20 @@ namespace altadex
             // A known MAC always gets its earlier address again. Only new MACs take nextIP.
             if (!leases.TryGetValue(mac, out ip))
             {
-                ip = new IPAddress(nextIP);
-                // A byte increment wraps from 255 to 0. Anything below startIP then restarts at
-                // startIP. With startIP 100, .255 is followed by .100 again.
-                nextIP[3]++;
-                if (nextIP[3] < pars.startIP) nextIP[3] = pars.startIP;
+                ip = null;
+                // The broadcast segment .255 and addresses already leased are skipped. If none is
+                // free, the device gets no reply.
+                for (int n = 0; n < 256 && ip == null; n++)
+                {
+                    IPAddress candidate = new IPAddress(nextIP);
+                    // A byte increment wraps from 255 to 0. Anything below startIP then restarts at
+                    // startIP. With startIP 100, .255 is followed by .100 again.
+                    nextIP[3]++;
+                    if (nextIP[3] < pars.startIP) nextIP[3] = pars.startIP;
+                    if (candidate.GetAddressBytes()[3] != 255 && !leases.ContainsValue(candidate))
+                        ip = candidate;
+                }
+                if (ip == null) return;
                 leases[mac] = ip;
             }
 
