@@ -93,6 +93,7 @@ namespace MCUService
             // Empty user name or password are passed as null. A new GUID client id per open keeps
             // two sessions from taking over each other's id.
             mqttClient.Connect(clientId, options.UserName=="" ? null : options.UserName, options.Password == "" ? null : options.Password, options.WillRetain, options.WillQosLevel, options.WillFlag, options.WillTopic.topicString, options.WillMessage, options.CleanSession, options.KeepAlivePeriod);
+            subscribe(this, EventArgs.Empty);
             // The reader thread starts right after connecting. Its loop runs only while bRunning
             // is true.
             adsThread = new Thread(getVehData);
@@ -174,9 +175,8 @@ namespace MCUService
                     vehicle.Axes[0].Position = reader.ReadUInt32();
                     vehicle.Segment = reader.ReadUInt16();
                     Int16 bu = (reader.ReadInt16());
-                    // This overwrites the loop index with a value read from the record. The number
-                    // of iterations therefore depends on the data, not only on vehCount.
-                    i = bu;
+                    // The value read from the record is kept apart from the loop index. The number
+                    // of iterations therefore depends only on vehCount.
                     Int64 Axis_a_Position = bu;
                     vehicle.Status_A = reader.ReadByte();
                     vehicle.Status_B = reader.ReadByte();
@@ -203,14 +203,14 @@ namespace MCUService
                     A_axis_current = reader.ReadInt16() / 10.0;
                     // This uses integer division, so the fraction is lost. A raw 125 becomes 12.
                     Axis_a_Position = reader.ReadInt16() / 10;
-                    // Above 8, a third Add happens, but the values are written to index 1 again.
+                    // Above 8, a third Add happens, and the values are written to index 2.
                     if (extended_len_up > 8)
                     {
                         vehicle.Axes.Add(new Configuration.C_Vehicle.C_axis());
-                        vehicle.Axes[1].Axis = 2;
-                        vehicle.Axes[1].Position = Axis_a_Position;
-                        vehicle.Axes[1].Frequency = A_axis_frequency;
-                        vehicle.Axes[1].Current = A_axis_current;
+                        vehicle.Axes[2].Axis = 3;
+                        vehicle.Axes[2].Position = Axis_a_Position;
+                        vehicle.Axes[2].Frequency = A_axis_frequency;
+                        vehicle.Axes[2].Current = A_axis_current;
                     }
 
                     //skip other 18 bytes (item 14 and 15 of structure ST_veh_visu_list)
