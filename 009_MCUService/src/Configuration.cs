@@ -578,7 +578,7 @@ namespace MCUService
                         return dravivio.DRAVIVIO.ToUInt32(array, pos - 4, true); }
 
                     case DATATYPE.Signed_Int_3_Byte:{
-                        pos += 4;
+                        pos += 3;
                         return dravivio.DRAVIVIO.ToInt24(array, pos - 3, true);}
 
                     case DATATYPE.Unsigned_Int_3_Byte:{
