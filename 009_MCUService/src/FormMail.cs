@@ -32,7 +32,12 @@ namespace MCUService
             myPars.sender = txt_sender.Text;
             // Entries split by ";" become one receiver per line. Empty lines are kept as empty
             // entries.
-            txt_receiver.Text = txt_receiver.Text.Replace(";", Environment.NewLine);
+            if (txt_receiver.Text.Contains(";"))
+            {
+                int caret = txt_receiver.Text.Substring(0, txt_receiver.SelectionStart).Replace(";", Environment.NewLine).Length;
+                txt_receiver.Text = txt_receiver.Text.Replace(";", Environment.NewLine);
+                txt_receiver.SelectionStart = caret;
+            }
             myPars.receiver = new List<string>();
             myPars.receiver.AddRange(txt_receiver.Lines);
             myPars.subject = txt_subject.Text;
