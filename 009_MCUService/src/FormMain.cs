@@ -301,12 +301,12 @@ namespace MCUService
                         {
                             if (sc.DisplayName == "TcAdsWcfHost")
                             {
-                                // Only a running host is stopped, with 2 s to settle before Start;
+                                // Only a running host is stopped, and Start waits until it has stopped;
                                 // a stopped host is just started.
                                 if (sc.Status == ServiceControllerStatus.Running)
                                 {
                                     sc.Stop();
-                                    System.Threading.Thread.Sleep(2000);
+                                    sc.WaitForStatus(ServiceControllerStatus.Stopped);
                                 }
                                 sc.Start();
                             }
