@@ -53,9 +53,10 @@ namespace MCUService
             { // schreibt einzelne SQL-Kommandos
                 if (todoInserts.Count == 0)
                     return;
-                // The entry is removed even when updateInsert fails and returns -1 or 0, so a
-                // failed insert is not retried.
-                updateInsert(todoInserts[0].Key, todoInserts[0].Value);
+                // The entry stays queued when updateInsert fails (it returns -1, or closes the
+                // connection on an error), so a failed insert is retried.
+                if (updateInsert(todoInserts[0].Key, todoInserts[0].Value) < 0 || !connected)
+                    return;
                 todoInserts.RemoveAt(0);
             }
         }
