@@ -71,6 +71,7 @@ namespace ProfinetSlave
             if ((ccount & 255) == 0)
                 ccount++;
 
+            lock (statusLock)
             if (mcu_data_status == null)
             {
                 mcu_data_status = mcu_status;
@@ -84,10 +85,13 @@ namespace ProfinetSlave
             if (mcu_data_command == null)
                 return false;
 
-            if (!mcu_data_command.bAllReceived)
-                mcu_data_status = mcu_status;
+            lock (statusLock)
+            {
+                if (!mcu_data_command.bAllReceived)
+                    mcu_data_status = mcu_status;
 
-            mcu_data_status.counter = ccount++;
+                if (mcu_data_status != null) mcu_data_status.counter = ccount++;
+            }
 
             lock (mcu_data_command)
             {
@@ -228,6 +232,7 @@ namespace ProfinetSlave
         private byte[] output = null;
         private static PhysicalAddress destination;
         private PnMcuData mcu_data_status = null;
+        private readonly object statusLock = new object();
         private PnMcuData mcu_data_command = null;
         private PnMcuData myTempStatus = null, myTempCommands = null;
         private byte module_count = 0;
@@ -268,6 +273,7 @@ namespace ProfinetSlave
                     myTempCommands = new PnMcuData(false, fcs);
                 }
                 
+                lock (statusLock)
                 if (myTempStatus == null && mcu_data_status != null)
                 {
                     myTempStatus = mcu_data_status;
@@ -276,7 +282,7 @@ namespace ProfinetSlave
 
                 if (myTempStatus != null)
                 {
-                    if (!ton_inc_counter.Enabled) myTempStatus.counter = ccount++;
+                    if (!ton_inc_counter.Enabled) lock (statusLock) myTempStatus.counter = ccount++;
                     if (bSendData || output == null || !ton_inc_counter.Enabled)
                     {
                         ton_inc_counter.Stop();
@@ -297,6 +303,7 @@ namespace ProfinetSlave
 
                     m_eth_transport.SendCyclicData(destination, (ushort)frameIdInput, pn_counter, output);
 
+                    lock (statusLock)
                     if (myTempStatus.bFinshedCommands && mcu_data_status != null)
                     {
                         myTempStatus = mcu_data_status;
