@@ -24,7 +24,7 @@ namespace ProfinetSlave {
         public byte tcu_no;
         public byte state_hb;
         public byte state_lb;
-        public string state { get => dravivio.CLang.getCaptionStrings("CReadWriteRequest", (byte)idx, data.Length, tcu_no, veh_no, veh_type, state_lb); }
+        public string state { get => dravivio.CLang.getCaptionStrings("CReadWriteRequest", (byte)idx, data?.Length ?? 0, tcu_no, veh_no, veh_type, state_lb); }
         public bool bTimeout { get => timeout != 0 && timeAlive > timeout; }
 
         bool _displayed;

@@ -22,7 +22,7 @@ namespace ProfinetSlave {
         public byte tcu_no;
         public byte state_hb;
         public byte state_lb;
-        public string state { get => dravivio.CLang.getCaptionStrings("CReadWriteRequest", (byte)idx, data.Length, tcu_no, veh_no, veh_type, state_lb); }
+        public string state { get => dravivio.CLang.getCaptionStrings("CReadWriteRequest", (byte)idx, data?.Length ?? 0, tcu_no, veh_no, veh_type, state_lb); }
         bool _displayed;
         /// <summary>
         /// Reading this has a side effect. It is false on the first read only and true on every
