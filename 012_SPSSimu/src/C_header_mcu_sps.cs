@@ -48,9 +48,8 @@ namespace SPS_Simu
         /// <returns></returns>
         public bool fromArray(byte[] src, int pos, bool isLittleEndian)
         {
-            // Adding pos rather than requiring pos + 152 bytes means a nonzero pos does not
-            // guarantee room for all 152 bytes.
-            if (src.Length + pos < 152) return false;
+            // Requiring pos + 152 bytes guarantees room for all 152 bytes starting at pos.
+            if (src.Length < pos + 152) return false;
             status_idm = src[pos];
             error_idm = src[pos + 1];
             sum_fcs = DRAVIVIO.ToUInt16(src, pos+2, isLittleEndian);
