@@ -742,7 +742,7 @@ namespace SPS_Simu
                 value = "00";
 
             _txt = value.Replace("0x","");
-            _value = (byte)dravivio_hlp.str2long("0x" + value, dravivio_hlp.TABTYP.HEX8);
+            _value = (byte)dravivio_hlp.str2long("0x" + _txt, dravivio_hlp.TABTYP.HEX8);
         }
 
         public Flag(byte value)
