@@ -68,6 +68,26 @@ namespace suite.tests
         }
 
         [Fact]
+        public void AParameterTableForAllTcusKeepsItsRowsWhileATcuIsChosenAndShrinks()
+        {
+            var ds = NewProject();
+            var def = (DS.table_defsRow)ds.table_defs.Select("tab_id = 1")[0];
+            def.count = 3;
+            // tab 1 built while TCU 2 is chosen (loadTab passes the TCU box): its rows belong to all TCUs (tcu_no 0)
+            var t = new MySimpleTableData(new TabParams(def, ds, 2, 0, new S_params()), null);
+            Assert.Equal(3, t.myRows.Length);
+            Assert.Equal(6, t.dataArray.Length);
+            Assert.Equal(3, ds.data.Select("tabIndex = 1").Length);
+
+            ds.AcceptChanges();
+            def.count = 2;
+            t = new MySimpleTableData(new TabParams(def, ds, 2, 0, new S_params()), null);
+            t.dataArray = new byte[] { 0, 7, 0, 9 };     // as a table upload from the MCU sets it
+            Assert.Equal(2, t.myRows.Length);
+            Assert.Equal(4, t.dataArray.Length);
+        }
+
+        [Fact]
         public void RightsFollowTheUserLevel()
         {
             var ds = NewProject();
