@@ -98,6 +98,78 @@ namespace suite.tests
         }
 
         [Fact]
+        public void NewProjectCancelledAtThePasswordKeepsTheOpenProject()
+        {
+            var ft = NewProject();
+            Plant(ft.dSet);
+            using (new DialogAnswerer(DialogResult.No, null, f => { if (f is FormChangePW) f.Close(); }))
+                Call(ft, "newProject", true);              // no first user, "continue anyway?" No
+            Assert.Equal(3000u, ft.dSet.segments.FindByid(103).end);
+            Assert.False((bool)F(ft, "editing"));
+        }
+
+        [Fact]
+        public void SegmentsOfTheOldNumberingKeepTheirLinksWhenRenumbered()
+        {
+            var ft = NewProject();
+            var segs = ft.dSet.segments;
+            segs.Clear();
+            // old running numbers, 84 segments per TCU: 84 is TCU 1 segment 84, 85 is TCU 2 segment 1
+            foreach (var id in new[] { 84, 85 })
+            {
+                var r = segs.NewsegmentsRow();
+                r.id = id; r.tcu_no = (byte)(id == 84 ? 1 : 2); r.seg_no = (byte)(id == 84 ? 84 : 1);
+                r.n1 = (ushort)(id == 84 ? 85 : 0); r.p1 = (ushort)(id == 85 ? 84 : 0);
+                segs.AddsegmentsRow(r);
+            }
+            Call(ft, "rebuildIds");                          // as loadProject does
+            Assert.Equal(201, segs.FindByid(184).n1);
+            Assert.Equal(184, segs.FindByid(201).p1);
+        }
+
+        [Fact]
+        public void LayingOutBackwardsAlongTheLinksKeepsEachLength()
+        {
+            var ft = NewProject();
+            Plant(ft.dSet);
+            ft.Show();
+            ((TabControl)F(ft, "tabControl1")).SelectedTab = (TabPage)F(ft, "tab_plant");
+            Application.DoEvents();
+            var grid = (DataGridView)F(ft, "grid_segments");
+            grid.ClearSelection();
+            grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[((DataGridViewColumn)F(ft, "fid")).Index].Value.ToString() == "104").Selected = true;
+            Call(ft, "btn_startstop_up_linked_Click", null, EventArgs.Empty);
+            // the plant is laid out already: 104 back to 101, each 1000 long, stay as they are
+            Assert.Equal(3001u, ft.dSet.segments.FindByid(104).start);
+            Assert.Equal(4000u, ft.dSet.segments.FindByid(104).end);
+            Assert.Equal(1u, ft.dSet.segments.FindByid(101).start);
+        }
+
+        [Fact]
+        public void AComparedFileWithOtherSegmentIdsIsPainted()
+        {
+            var ft = NewProject();
+            Plant(ft.dSet);
+            string file = Save(ft, "cmp.idm");
+            ft.dSet.segments.FindByid(101).id = 100;                    // this project has 100 where the file has 101
+            ft.Show();
+            ((TabControl)F(ft, "tabControl1")).SelectedTab = (TabPage)F(ft, "tab_plant");
+            Application.DoEvents();                                       // the grids build their rows
+            ft.Hide();
+            Assert.True(ft.loadSegmentsCmp(file));
+            Call(ft, "showCompared");
+            using (var bmp = new System.Drawing.Bitmap(100, 20))
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+                foreach (var name in new[] { "grid_segments", "grid_segments_cmp" })
+                {
+                    var grid = (DataGridView)F(ft, name);
+                    var r = new System.Drawing.Rectangle(0, 0, 100, 20);
+                    Call(ft, name + "_CellPainting", grid, new DataGridViewCellPaintingEventArgs(grid, g, r, r, 0, 1, DataGridViewElementStates.None,
+                        grid.Rows[0].Cells[1].Value, "", "", grid.DefaultCellStyle, new DataGridViewAdvancedBorderStyle(), DataGridViewPaintParts.All));
+                }
+        }
+
+        [Fact]
         public void LoginRefusesAWrongPasswordAndAcceptsTheRightOne()
         {
             var ft = NewProject();
@@ -414,6 +486,21 @@ namespace suite.tests
             var types = ((SpyDSet)F(spy.tin, "spyDSet")).types;
             Assert.Equal(0x0142, types[0].value);                          // "Telegram no.", 2 bytes H/L
             Assert.Equal(0x41, types.Cast<SpyDSet.typesRow>().First(r => r.name == "Command MCU").value);
+        }
+
+        [Fact]
+        public void ProcessDataFollowsTheChosenDevice()
+        {
+            var ft = NewProject();
+            using (var t = new tabData(ft, true, "in"))
+            {
+                var no = (ComboBox)F(t, "combo_no");
+                no.SelectedIndex = 1;
+                no.SelectedIndex = 2;                                      // device 2, then 3
+                Call(t, "btn_cycle_Click", null, EventArgs.Empty);          // Start
+                Assert.Equal("TCP_PN.pn_devices[3].buffer_rcv", F(t, "vehVar"));
+                Assert.Equal("TCP_PN.pn_devices[3].time_offline", F(t, "timerVar"));
+            }
         }
 
         static int FreePort()
