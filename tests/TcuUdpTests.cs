@@ -49,6 +49,10 @@ namespace suite.tests
             Assert.Equal(0x08010010u, pars.outList[0].fileAdr);
             Assert.Equal(4, pars.outList[0].fileLen);
 
+            // extended segment address 0x1000 (times 16), then the same data line
+            pars = parse(2, ":020000021000EC", ":040010001122334442", ":00000001FF");
+            Assert.Equal(0x10010u, pars.outList[0].fileAdr);
+
             pars = parse(2, ":040010001122334442", ":040014");
             Assert.Equal(CLang.getMsgStrings("msg_1038", null), pars.srecError);
         }
