@@ -44,8 +44,8 @@ namespace suite.tests
                 var r = ads.getReader(8, "GVL_Tables.block_cmds");
                 Assert.Equal(7, r.ReadUInt16()); Assert.Equal(-2, r.ReadInt32()); Assert.Equal(0xBEEF, r.ReadUInt16());
 
-                ads.stop(851);                                    // C_ads.stop writes Reset in WCF mode
-                Assert.Equal(altadex.TcAdsService.AdsState.Reset, plc.ReadState("", 851).AdsState);
+                ads.stop(851);
+                Assert.Equal(altadex.TcAdsService.AdsState.Stop, plc.ReadState("", 851).AdsState);
                 ads.run();
                 Assert.Equal(altadex.TcAdsService.AdsState.Run, plc.ReadState("", 851).AdsState);
                 ads.close();
@@ -149,6 +149,21 @@ namespace suite.tests
 
                 client.Client.ReceiveTimeout = 700;
                 Assert.Null(exchange(client, dhcpPacket(1, new byte[] { 0x11, 0x22, 0x33, 0x44, 0x55, 0x66 })));
+            }
+            finally { client.Close(); dhcp.Dispose(); }
+        }
+
+        [Fact]
+        public void DhcpGivesNoDeviceTheBroadcastAddress()
+        {
+            var dhcp = new DHCP(new DHCPParams { ipLocal = "127.0.0.1", startIP = 254, filter_mac_valvimex_beckhoff = true }, (s, v, c, n) => s);
+            var client = new UdpClient(new IPEndPoint(IPAddress.Loopback, 68));
+            client.Client.ReceiveTimeout = 700;
+            try
+            {
+                var offer = exchange(client, dhcpPacket(1, new byte[] { 0x00, 0x01, 0x05, 0x30, 0x40, 1 }));
+                Assert.Equal(IPAddress.Parse("127.0.0.254"), new IPAddress(offer.Skip(16).Take(4).ToArray()));
+                Assert.Null(exchange(client, dhcpPacket(1, new byte[] { 0x00, 0x01, 0x05, 0x30, 0x40, 2 })));   // .255 is the broadcast, .254 is taken
             }
             finally { client.Close(); dhcp.Dispose(); }
         }
