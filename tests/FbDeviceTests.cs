@@ -211,6 +211,24 @@ namespace suite.tests
         }
     
         [Fact]
+        public void DisplayCheckRestoresABrightnessBelowTheBarsRange()
+        {
+            using (var l = new FbLink())
+            {
+                l.dev.Config[6] = 20;
+                l.config.txGet();
+                using (var f = new FormServiceDisplay(l.fb, l.config))
+                {
+                    f.Show();
+                    Assert.Equal(30, l.dev.Config[6]);
+                    f.Close();
+                }
+                Assert.Equal(20, l.dev.Config[6]);
+                Assert.True(l.dev.DisplayReleased);
+            }
+        }
+
+        [Fact]
         public void ExtendedCheckRunsAnExampleLine()
         {
             using (var l = new FbLink())
