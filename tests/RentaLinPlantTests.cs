@@ -114,6 +114,41 @@ namespace suite.tests
             finally { Directory.Delete(root, true); }
         }
 
+        [Fact]
+        public void DkzImportReportsAMissingTableAndStillLoadsTheOtherTcus()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "rl_dkz_" + Guid.NewGuid().ToString("N"));
+            string dkz = Path.Combine(root, "Line2.dkz");
+            Directory.CreateDirectory(dkz);
+            try
+            {
+                File.WriteAllText(Path.Combine(root, "Line2.inf"), "1:[DKZ]\r\n2:[Line2]\r\n3:[-]\r\n");
+                var glob = new StringBuilder("1:[Global]\r\n");
+                foreach (var v in new[] { "2", "1", "50", "650", "0", "0", "0", "0", "0", "1", "0", "0", "0", "0" })  // TCUs 1..2
+                    glob.Append("[" + v + "]\r\n");
+                for (int t = 1; t <= 32; t++)
+                    glob.Append(t == 21 ? "[240][1][Anlage][12]\r\n" : "[0][0][-][2]\r\n");
+                File.WriteAllText(Path.Combine(dkz, "GlobPrj.inf"), glob.ToString());
+                var seg = new int[240];                          // TCU 2, segment 1: pos_pt 9
+                seg[0] = 9;
+                File.WriteAllText(Path.Combine(dkz, "02_21_00.tab"), Tab(seg));   // 01_21_00.tab is missing
+                File.WriteAllText(Path.Combine(dkz, "01_00_00.tab"), Tab(new int[188]));
+                File.WriteAllText(Path.Combine(dkz, "02_00_00.tab"), Tab(new int[188]));
+
+                using (var ft = NewProjectForm())
+                {
+                    var imp = new DKZImport(ft.dSet, Path.Combine(root, "Line2.inf"), ft.consoleWrite, ft.pars);
+                    Assert.True(imp.importPara());
+                    ft.dSet.data.Clear();
+                    Call(ft, "editProject", false);
+                    imp.pars = ft.pars;
+                    Assert.False(imp.importTables());
+                    Assert.Equal(9, ft.dSet.segments.Cast<DS.segmentsRow>().Single(r => r.tcu_no == 2 && r.seg_no == 1).pos_pt);
+                }
+            }
+            finally { Directory.Delete(root, true); }
+        }
+
         /// <summary>A minimal .xlsx with the given cells (row, column from 1, value).</summary>
         static void WriteXlsx(string file, params Tuple<int, int, object>[] cells)
         {
