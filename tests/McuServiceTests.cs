@@ -227,6 +227,18 @@ namespace suite.tests
         }
 
         [Fact]
+        public void GroupData_ReadsTheItemAfterASigned3ByteValue()
+        {
+            var group = new Configuration.GroupConfig("g");
+            group.items.Add(new Configuration.ValueConfig(true, Configuration.DATATYPE.Signed_Int_3_Byte));
+            group.items.Add(new Configuration.ValueConfig(true, Configuration.DATATYPE.Byte_Unsigned));
+            int pos = 0;
+            var gd = new Configuration.GroupData(1, new byte[] { 5, 0, 0, 7 }, group, ref pos);
+            Assert.Equal((object)5, gd.SingleValues[0].Value);
+            Assert.Equal((object)(byte)7, gd.SingleValues[1].Value);
+        }
+
+        [Fact]
         public void FormIOT_ConnectsToTheMqttBroker()
         {
             int port = FreePort();
@@ -247,6 +259,7 @@ namespace suite.tests
                 }
                 Thread.Sleep(300);
                 lock (log) Assert.Contains("New client connected from 127.0.0.1", log.ToString());
+                lock (log) Assert.Contains("Received SUBSCRIBE from", log.ToString());   // the settings topic
             }
             finally
             {
