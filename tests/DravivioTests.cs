@@ -68,6 +68,13 @@ namespace suite.tests
         }
 
         [Fact]
+        public void HexWithZeroBAndBinaryWithoutTypeParse()
+        {
+            Assert.Equal(0x0b, "0x0b".str2long(TT.BYTE));
+            Assert.Equal(5, DRAVIVIO.str2long("0b101"));
+        }
+
+        [Fact]
         public void McuValuesFromArray()
         {
             // 009 Configuration: minute, hour, day, month, year (low byte first); half and 24-bit values
