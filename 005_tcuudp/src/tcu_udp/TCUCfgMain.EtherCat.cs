@@ -78,18 +78,18 @@ namespace tcu_udp
             bCloseEC = false;
             Trace.WriteLine("Openning interface " + userinput);
             Application.DoEvents();
-            bool bkayfound = false;
+            bool adapterFound = false;
             foreach (var map in GetAvailableInterfaces())
             {
                 if (map.Item1 == userinput)
                 {
-                    bkayfound = true;
+                    adapterFound = true;
                     // The pcap device name is formed from the adapter's third tuple field.
-                    string pfcianam = "\\Device\\NPF_" + map.Item3;
+                    string pcapName = "\\Device\\NPF_" + map.Item3;
                     NbSlaves = 0;
                     try
                     {
-                        PcapInterfaceName = pfcianam;
+                        PcapInterfaceName = pcapName;
                         NbSlaves = SoemInterrop.StartActivity(PcapInterfaceName, 100);
                     }
                     catch (Exception ex)
@@ -123,7 +123,7 @@ namespace tcu_udp
             }
             // Reached when no listed adapter matches the selection. EC_device is not used on this
             // path.
-            if (!bkayfound)
+            if (!adapterFound)
             {
                 dravivio.CLang.ErrorDlg("msg_0000",null, "Interface nicht erreichbar");
                 return;
