@@ -2503,10 +2503,10 @@ namespace tcu_udp {
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
       this.Text = "jalneTix-TCU Configurator";
       this.Activated += new System.EventHandler(this.TCUCfgMain_Activated);
-      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
-      this.Load += new System.EventHandler(this.FormMain_Load);
-      this.Shown += new System.EventHandler(this.FormMain_Shown);
-      this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormMain_KeyDown);
+      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TCUCfgMain_FormClosing);
+      this.Load += new System.EventHandler(this.TCUCfgMain_Load);
+      this.Shown += new System.EventHandler(this.TCUCfgMain_Shown);
+      this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TCUCfgMain_KeyDown);
       ((System.ComponentModel.ISupportInitialize)(this.grid_tcus)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.dttcusBindingSource)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.dS)).EndInit();

@@ -193,7 +193,7 @@ namespace tcu_udp
 
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void TCUCfgMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             btn_conn_close.PerformClick();
 
@@ -448,7 +448,7 @@ namespace tcu_udp
             e.Handled = true;
         }
 
-        private void FormMain_Shown(object sender, EventArgs e)
+        private void TCUCfgMain_Shown(object sender, EventArgs e)
         {
             lbl_srec.Text = pars.row.srecFile;
             if (pars.outList.Count > 0)
@@ -642,7 +642,7 @@ namespace tcu_udp
             }
         }
 
-        private void FormMain_KeyDown(object sender, KeyEventArgs e)
+        private void TCUCfgMain_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Modifiers != Keys.None) return;
 
@@ -677,7 +677,7 @@ namespace tcu_udp
         private void webBrowser1_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             KeyEventArgs e1 = new KeyEventArgs(e.KeyData);
-            FormMain_KeyDown(sender, e1);
+            TCUCfgMain_KeyDown(sender, e1);
         }
 
         bool checkNetwork(string mask)

@@ -474,7 +474,7 @@ namespace tcu_udp
             return db_connected;
         }
 
-        private void FormMain_Load(object sender, EventArgs e)
+        private void TCUCfgMain_Load(object sender, EventArgs e)
         {
             try
             {
