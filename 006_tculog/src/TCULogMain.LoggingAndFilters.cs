@@ -239,7 +239,7 @@ namespace tcu_log
                 tcu_act.sendSetIndex(CTCU.IDX_RESET);
         }
 
-        private void FormMain_KeyDown(object sender, KeyEventArgs e)
+        private void TCULogMain_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Modifiers != Keys.None) return;
             switch (e.KeyCode)

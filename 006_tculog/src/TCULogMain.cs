@@ -91,7 +91,7 @@ namespace tcu_log
               null);
         }
 
-        private void FormMain_Load(object sender, EventArgs e)
+        private void TCULogMain_Load(object sender, EventArgs e)
         {
             try
             {
