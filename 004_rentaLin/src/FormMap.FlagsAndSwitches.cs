@@ -406,18 +406,18 @@ namespace rentaLin
         // When both rates together pass 100, output 1 takes the rest and output 3 drops to 0. For
         // example, 80 on output 2 with 40 on output 1 gives 20 on output 1.
         if (l1 + l > 100)
-        { //Bug #150141
+        {
           txt_switch1.Text = (100L - l).ToString();
           txt_switch3.Text = "0";
         }
         else if (btn_next3.Visible)
-        { //Bug #150080, #150141
+        {
           // With a third output visible, output 3 takes whatever output 1 and 2 leave over to
           // reach 100. The third rate is not written to the segment here.
           txt_switch3.Text = (100L - l - l1).ToString();
         }
         else
-        { //Bug #150080, #150141
+        {
           txt_switch1.Text = (100L - l).ToString();
         }
       }
@@ -778,11 +778,9 @@ namespace rentaLin
       cmd_a.ReadOnly = cmd_b.ReadOnly = cmd_c.ReadOnly = cmd_d.ReadOnly = false;
       state_a.ReadOnly = state_b.ReadOnly = state_c.ReadOnly = state_d.ReadOnly = ferr_no.ReadOnly = pos_2.ReadOnly = grid_veh_position.ReadOnly = true;
 
-      //Bug #150147 (ton_virtin_time_out.Stop())
       bPNconnected = false;
       // The timeout timer is stopped so that it does not reset the MCU after the stop.
       ton_virtin_time_out.Stop();
-      //Bug #150086
       menu_virtin_start.Enabled = btn_virtin_start.Enabled = menu_virtin_activate.Checked;
       this.menu_virtin_stopp.Enabled = this.btn_virtin_stopp.Enabled = false;
       
