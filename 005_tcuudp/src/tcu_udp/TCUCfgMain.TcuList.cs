@@ -724,7 +724,7 @@ namespace tcu_udp
             CTCU tcu = tcuList.Find(x => x.id == dravivio.DRAVIVIO.parse2int(txt_id.Text));
             if (tcu != null)
             {
-                // #778 Daten zuerst in die Datenbank schreiben
+                // Daten zuerst in die Datenbank schreiben
                 copyTCU2DB(tcu);
 
                 if (tcu.data.mac.Replace("VALVIMEXAutomat_", "00-50-C2-55-") != tcu.data.newMac || (!tcu.data.dhcp && tcu.ip_act != tcu.data.ip))
