@@ -13,7 +13,7 @@ using utility;
 namespace dcs_configurator
 {
     /// <summary>
-    /// FormTabellenDcs members that the other parts call or the designer wires and no file wrote.
+    /// FormTabellenDcs: program name, login, language, the users/rights/info/extension menus, the project fields' handlers and the DCS list's export, import, print and editing.
     /// </summary>
     public partial class FormTabellenDcs
     {

@@ -10,7 +10,7 @@ using Microsoft.Win32;
 namespace fb_configurator
 {
     /// <summary>
-    /// FormFb members that the other parts call or the designer wires and no file wrote.
+    /// FormFb: form fields, login, language, connecting and disconnecting the FB, the menus, the project fields' handlers and the FB list's export and editing.
     /// </summary>
     public partial class FormFb
     {

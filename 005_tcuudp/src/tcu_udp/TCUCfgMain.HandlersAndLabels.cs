@@ -12,7 +12,7 @@ using tcu_log;
 namespace tcu_udp
 {
     /// <summary>
-    /// The members and handlers the designer and the other parts of TCUCfgMain use and that stood nowhere.
+    /// TCUCfgMain: language, TCU updates, small button, timer and grid handlers, the MAC export and the docx label sheet.
     /// </summary>
     public partial class TCUCfgMain
     {
