@@ -54,7 +54,7 @@ namespace rentaLin
         /// </summary>
         private void FormENIP_Load(object sender, EventArgs e)
         {
-            if (mainForm.adsStatus != 1)
+            if (mainForm.adsStatus != FormTabellen.ADS_CONNECTED)
             {
                 mainForm.btn_ads_icon.PerformClick();
             }
@@ -86,7 +86,7 @@ namespace rentaLin
                 AdsConnection ads = mainForm.ads;
                 // bLoad only turns true after this icon's back colour changes from its initial
                 // Red.
-                if (mainForm.adsStatus == 1 && bLoad)
+                if (mainForm.adsStatus == FormTabellen.ADS_CONNECTED && bLoad)
                 {
                     if ((ushort)ads.getValue("GVL_Const.PN_MAX_MODULE_COUNT", typeof(ushort)) == 1)
                     {
@@ -145,7 +145,7 @@ namespace rentaLin
             txt_pn_gateway_new.BackColor = !IsDottedIPv4(txt_pn_gateway_new.Text) ? Color.Red : SystemColors.Window;
             txt_pn_sub_new.BackColor = !IsDottedIPv4(txt_pn_sub_new.Text) ? Color.Red : SystemColors.Window;
             // Saving needs a connection and all three new values to parse.
-            btn_save.Enabled = mainForm.adsStatus == 1 && txt_pn_ip_new.BackColor != Color.Red && txt_pn_sub_new.BackColor != Color.Red && txt_pn_gateway_new.BackColor != Color.Red;
+            btn_save.Enabled = mainForm.adsStatus == FormTabellen.ADS_CONNECTED && txt_pn_ip_new.BackColor != Color.Red && txt_pn_sub_new.BackColor != Color.Red && txt_pn_gateway_new.BackColor != Color.Red;
         }
 
         private static bool IsDottedIPv4(string s)
@@ -179,7 +179,7 @@ namespace rentaLin
             try
             {
                 AdsConnection ads = mainForm.ads;
-                if (mainForm.adsStatus == 1 && bLoad)
+                if (mainForm.adsStatus == FormTabellen.ADS_CONNECTED && bLoad)
                 {
                     if ((ushort)ads.getValue("GVL_Const.PN_MAX_MODULE_COUNT", typeof(ushort)) == 1)
                     {

@@ -186,7 +186,7 @@ namespace rentaLin
             menu_segcmp_file.Checked = menu_segcmp_mcu.Checked = bCompareSegments = btn_copy_cmp_row.Visible = btn_copy_cmp_row.Enabled = panel_cmp.Visible = false;
             menu_segcmp_file.Enabled = true;
             // Comparing with the controller is offered again only while connected.
-            menu_segcmp_mcu.Enabled = adsStatus == 1;
+            menu_segcmp_mcu.Enabled = adsStatus == ADS_CONNECTED;
             grid_segments.Height = panel_plant_main.Height - 40;
 
             foreach (var c in grid_segments.Columns)
@@ -294,7 +294,7 @@ namespace rentaLin
                 // succeeds.
                 foreach (UserDataSet.segmentsRow row in dSet.segments.Rows)
                     dsCmp.segments.ImportRow(row);
-                if (adsStatus == 1 && imexport.SegsFromMCU(dsCmp, pb_status, false))
+                if (adsStatus == ADS_CONNECTED && imexport.SegsFromMCU(dsCmp, pb_status, false))
                     showCompared();
             }
 

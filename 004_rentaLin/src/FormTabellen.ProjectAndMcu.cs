@@ -90,7 +90,7 @@ namespace rentaLin
             editing = false;
             // The editing flag is cleared before reconnecting so reconnection is not treated as
             // happening during an edit.
-            if (dataChanged && adsStatus == 1) btn_connect.PerformClick();
+            if (dataChanged && adsStatus == ADS_CONNECTED) btn_connect.PerformClick();
             ton_connection.Start();
             CLang.changeCaptions(this, this.Name + "_");
         }
@@ -320,14 +320,14 @@ namespace rentaLin
         private void menu_new_project_Click(object sender, EventArgs e)
         {
             mapClose();
-            if (adsStatus == 1) btn_connect.PerformClick();
+            if (adsStatus == ADS_CONNECTED) btn_connect.PerformClick();
             newProject(true);
         }
 
         public void menu_open_project_Click(object sender, EventArgs e)
         {
             mapClose();
-            if (adsStatus == 1) btn_connect.PerformClick();
+            if (adsStatus == ADS_CONNECTED) btn_connect.PerformClick();
             OpenFileDialog fdlg = new OpenFileDialog();
             fdlg.Filter = "iDM Files | *.idm";
             // With no project open, the dialog starts at the most recent file; otherwise it starts
@@ -370,30 +370,30 @@ namespace rentaLin
         private void set_buttons()
         {
             this.tabControl1.Enabled = true;
-            menu_from_idm.Enabled = btn_from_idm.Enabled = (adsStatus == 1);
+            menu_from_idm.Enabled = btn_from_idm.Enabled = (adsStatus == ADS_CONNECTED);
 
             // Only tabs with tabIndex above 0 receive the vehicle list.
             foreach (TableTab t in tabs)
             {
-                if (t.tabParams.tabIndex > 0) t.setVehList(adsStatus == 1, vehList);
+                if (t.tabParams.tabIndex > 0) t.setVehList(adsStatus == ADS_CONNECTED, vehList);
             }
 
             // restart-buttons
-            bool cndDL = (adsStatus == 1 && Rights.can(userLvl, Rights.download, dSet));
+            bool cndDL = (adsStatus == ADS_CONNECTED && Rights.can(userLvl, Rights.download, dSet));
 
-            btn_to_idm.Enabled = menu_to_idm.Enabled = (adsStatus == 1 && Rights.can(userLvl, Rights.download, dSet));
+            btn_to_idm.Enabled = menu_to_idm.Enabled = (adsStatus == ADS_CONNECTED && Rights.can(userLvl, Rights.download, dSet));
             ToolStripMenuItem mrt = menu_restart_tcrt;
             ToolStripMenuItem mrm = menu_restart_mcu;
             mrt.Enabled = mrm.Enabled = cndDL;
 
-            btn_compare_segs.Enabled = menu_compare_segments.Enabled = (adsStatus == 1);
+            btn_compare_segs.Enabled = menu_compare_segments.Enabled = (adsStatus == ADS_CONNECTED);
             Button bc = btn_connect;
             ToolStripMenuItem mc = menu_connect;
-            {   Image img = ((adsStatus == 1) ? Resources.not_connected_icon_24 : Resources.connect_icon_24);
+            {   Image img = ((adsStatus == ADS_CONNECTED) ? Resources.not_connected_icon_24 : Resources.connect_icon_24);
                 bc.Image = img;
                 mc.Image = img;
             }
-            menu_connect.Text = (adsStatus == 1) ? CLang.getCaptionStrings("FormSPS_menu_disconnect", null) : CLang.getCaptionStrings("FormSPS_menu_connect", null);
+            menu_connect.Text = (adsStatus == ADS_CONNECTED) ? CLang.getCaptionStrings("FormSPS_menu_disconnect", null) : CLang.getCaptionStrings("FormSPS_menu_connect", null);
             menu_login.Enabled = menu_change_password.Enabled = (userLvl > 0);
             menu_edit_users.Enabled = Rights.can(userLvl, Rights.user_edit, dSet);
             // The settings edit the table definitions of a project: none before New, Open or Upload.
@@ -402,7 +402,7 @@ namespace rentaLin
             menu_import_dxf.Enabled = menu_user.Enabled = true;
             menu_save_project.Enabled = btn_save_project.Enabled = menu_save_project_as.Enabled = true;
             menu_import.Enabled = Rights.can(userLvl, Rights.plant_edit, dSet);
-            menu_compare_segments.Enabled = (adsStatus == 1 && crcRow != null);
+            menu_compare_segments.Enabled = (adsStatus == ADS_CONNECTED && crcRow != null);
             menu_sps_simu.Enabled = (pars.spsn[0].enabled && Rights.can(userLvl, Rights.acyclis_srv, dSet));
             btn_connect.Enabled = menu_connect.Enabled = true;
             menu_show_map.Enabled = btn_show_map.Enabled = true;
@@ -441,7 +441,7 @@ namespace rentaLin
                 {
                     if (map != null && map.Visible) map.btn_live_stop.PerformClick();
                     ads.close();
-                    adsStatus = 0;
+                    adsStatus = ADS_NOT_CONNECTED;
                     setAdsStatus();
                 }
                 catch (Exception ex)
@@ -455,7 +455,7 @@ namespace rentaLin
                 // reports back through adsThreadDone and bAdsConnectionEnabled.
                 adsThreadDone = true;
                 adsStatusNew = -1;
-                adsStatus = 2;
+                adsStatus = ADS_NOT_COMPATIBLE;
                 setAdsStatus();
 
                 ads = new C_ads(pars);

@@ -256,7 +256,7 @@ namespace rentaLin
             mapClose();
 
 			// The ADS connection is toggled off first when adsStatus is 1.
-			if (adsStatus == 1)
+			if (adsStatus == ADS_CONNECTED)
 				btn_connect.PerformClick();
 
             // A temporary map is created only so a simulator can be built on its tcp. It is closed
@@ -745,7 +745,7 @@ namespace rentaLin
         {
 			mapClose();
 
-			if (adsStatus == 1)
+			if (adsStatus == ADS_CONNECTED)
 				btn_connect.PerformClick();
 
             Close();

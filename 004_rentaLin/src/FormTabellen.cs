@@ -180,7 +180,7 @@ namespace rentaLin {
             // SegmentMapFenster schliessen
             mapClose();
             // With status 1 this click toggles the connection before another project is opened.
-            if (adsStatus == 1) {
+            if (adsStatus == ADS_CONNECTED) {
                 btn_connect.PerformClick();
             }
             // Cancel at the save prompt keeps the current project open and the MRU order

@@ -164,7 +164,7 @@ namespace rentaLin
             // The timer stops during the read so ticks cannot overlap. If the ADS status is not 1,
             // it returns without restarting, so polling stays stopped.
             ton.Stop();
-            if(ft.adsStatus != 1)
+            if(ft.adsStatus != FormTabellen.ADS_CONNECTED)
             {
                 return;
             }

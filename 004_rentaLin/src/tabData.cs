@@ -214,7 +214,7 @@ namespace rentaLin
         private void btn_cycle_Click(object sender, EventArgs e)
         {
             vehVar = bCmd ? vehVar.Replace(".buffer_snd", ".buffer_rcv") : vehVar.Replace(".buffer_rcv", ".buffer_snd");
-            if (ft.adsStatus != 1)
+            if (ft.adsStatus != FormTabellen.ADS_CONNECTED)
             {
                 btn_cycle.Enabled = false;
                 return;
@@ -263,7 +263,7 @@ namespace rentaLin
                 return;
             }
             dataFromBuffer(buf);
-            if (ft.adsStatus != 1)
+            if (ft.adsStatus != FormTabellen.ADS_CONNECTED)
             {
                 return;
             }
@@ -393,7 +393,7 @@ namespace rentaLin
             {
                 try
                 {
-                    running = ft.adsStatus == 1;
+                    running = ft.adsStatus == FormTabellen.ADS_CONNECTED;
                     if (!running)
                     {
                         break;
@@ -477,11 +477,11 @@ namespace rentaLin
         private void ton_texter_Tick(object sender, EventArgs e)
         {
             // A lost ADS link forces running to false, which also ends the worker loop.
-            if (ft.adsStatus != 1)
+            if (ft.adsStatus != FormTabellen.ADS_CONNECTED)
             {
                 running = false;
             }
-            btn_cycle.Enabled = ft.adsStatus == 1;
+            btn_cycle.Enabled = ft.adsStatus == FormTabellen.ADS_CONNECTED;
             if (running)
             {
                 lbl_running.BackColor = Color.Green;
