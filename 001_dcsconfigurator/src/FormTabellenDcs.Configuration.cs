@@ -61,9 +61,9 @@ namespace dcs_configurator
                 // overridden.
                 index = 0;
                 if (-1 == startAddress)
-                    startAddress = 0;
+                    startAddress = Dcs.LOG_MANAGEMENT_START_ADDRESS;
                 if (-1 == endAddress)
-                    endAddress = 32;
+                    endAddress = Dcs.LOG_MANAGEMENT_END_ADDRESS;
                 if (-1 == entryLen)
                     entryLen = 32;
                 if (null == byteWrite)
@@ -101,11 +101,11 @@ namespace dcs_configurator
                         type = 1;
                     // The err area starts at 32, right after the 32-byte management header.
                     if (-1 == startAddress)
-                        startAddress = 32;
+                        startAddress = Dcs.LOG_ERR_START_ADDRESS;
                     if (-1 == endAddress)
-                        endAddress = 174144;
+                        endAddress = Dcs.LOG_ERR_END_ADDRESS;
                     if (-1 == entryLen)
-                        entryLen = 32;
+                        entryLen = Dcs.LOG_ERR_LEN;
                 }
                 else
                     if ("pih" == area)
@@ -113,11 +113,11 @@ namespace dcs_configurator
                         if (-1 == type)
                             type = 32;
                         if (-1 == startAddress)
-                            startAddress = 174144;
+                            startAddress = Dcs.LOG_PIH_START_ADDRESS;
                         if (-1 == endAddress)
-                            endAddress = 262144;
+                            endAddress = Dcs.LOG_PIH_END_ADDRESS;
                         if (-1 == entryLen)
-                            entryLen = 40;
+                            entryLen = Dcs.LOG_PIH_LEN;
                     }
                     else
                         if ("dia" == area)
@@ -125,11 +125,11 @@ namespace dcs_configurator
                             if (-1 == type)
                                 type = 8;
                             if (-1 == startAddress)
-                                startAddress = 262144;
+                                startAddress = Dcs.LOG_DIA_START_ADDRESS;
                             if (-1 == endAddress)
-                                endAddress = 524288;
+                                endAddress = Dcs.LOG_DIA_END_ADDRESS;
                             if (-1 == entryLen)
-                                entryLen = 64;
+                                entryLen = Dcs.LOG_DIA_LEN;
                         }
                         else
                             if ("ibn" == area)
@@ -139,11 +139,11 @@ namespace dcs_configurator
                                 // ibn starts at the same address as err and reaches to 524256, so
                                 // it overlaps the err, pih and dia areas.
                                 if (-1 == startAddress)
-                                    startAddress = 32;
+                                    startAddress = Dcs.LOG_IBN_START_ADDRESS;
                                 if (-1 == endAddress)
-                                    endAddress = 524256;
+                                    endAddress = Dcs.LOG_IBN_END_ADDRESS;
                                 if (-1 == entryLen)
-                                    entryLen = 64;
+                                    entryLen = Dcs.LOG_IBN_LEN;
                             }
 
             
