@@ -222,7 +222,7 @@ namespace rentaLin
                     DS.segmentsRow row = (DS.segmentsRow)dt.NewRow();
                     // The id combines the TCU and segment number, e.g. TCU 3, segment 7 gives 307.
                     // This stays unique only while max_seg_count is below 100.
-                    row.id = (int)tcu * (int)100 + seg;
+                    row.id = tcu * 100 + seg;
                     row.tcu_no = tcu;
                     row.seg_no = seg;
                     dt.Rows.Add(row);
