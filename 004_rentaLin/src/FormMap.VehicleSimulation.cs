@@ -18,10 +18,10 @@ namespace rentaLin
                 // Builds a bit mask from the digit keys 1-4 held down, as 1, 2, 4 and 8. These
                 // select which segment points to move.
                 byte pointMask = (byte)((heldKeys.Contains(Keys.D1) ? 1 : 0) + (heldKeys.Contains(Keys.D2) ? 2 : 0) + (heldKeys.Contains(Keys.D3) ? 4 : 0) + (heldKeys.Contains(Keys.D4) ? 8 : 0));
-                bool pointSelected = pointMask > (byte)0;
+                bool pointSelected = pointMask > 0;
                 // With no digit key held, point mask 8 is used by default.
-                if (pointMask == (byte)0)
-                    pointMask = (byte)8;
+                if (pointMask == 0)
+                    pointMask = 8;
                 bool inEditMode = true;
                 // Ctrl moves 10 units per key press instead of 1.
                 int step = e.Control ? 10 : 1;
