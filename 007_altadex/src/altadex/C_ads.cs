@@ -479,8 +479,7 @@ namespace altadex
                 Console.WriteLine("si.DeviceState {0}", curr.DeviceState);
                 Console.WriteLine("si.AdsState {0}", curr.AdsState);
 
-                var di = wcfClient.ReadDeviceInfo("", pars.ads_port_wcf);
-                return di;
+                return wcfClient.ReadDeviceInfo("", pars.ads_port_wcf);
             }
             catch (Exception ex)
             {
@@ -643,8 +642,7 @@ namespace altadex
         {
             if (pars.ads_mode)
             {
-                var res = wcfClient.Read1("", pars.ads_port_wcf, variableName, len);
-                return res;
+                return wcfClient.Read1("", pars.ads_port_wcf, variableName, len);
             }
             var setPointHandle = ADSClient.CreateVariableHandle(variableName);            // get Variable
             var getStream = new AdsStream(offset + len);                              // create empty Stream
@@ -663,8 +661,7 @@ namespace altadex
         {
             if (pars.ads_mode)
             {
-                var res = wcfClient.Read2("", port, indexGroup, offset, len);
-                return res;
+                return wcfClient.Read2("", port, indexGroup, offset, len);
             }
             Byte[] bytes = new Byte[1];
             return bytes;
