@@ -542,8 +542,7 @@ namespace rentaLin {
 
     // gibt String aus wie der path aussieht
     public string getString() {
-      string result = index.ToString("000") + "\tL:" + length;
-      return result;
+      return index.ToString("000") + "\tL:" + length;
     }
 
 
