@@ -51,8 +51,8 @@ namespace dcs_configurator
                     tl8consoleWrite("Starte: \"{0}\" {1}", "msg_dlg", new string[] { p.StartInfo.FileName, p.StartInfo.Arguments }, Color.Black, true, true);
                     StringBuilder fblOut = new StringBuilder();
                     StringBuilder fblErr = new StringBuilder();
-                    p.OutputDataReceived += (s, a) => { if (null != a.Data) { lock (fblOut) { fblOut.AppendLine(a.Data); } } };
-                    p.ErrorDataReceived += (s, a) => { if (null != a.Data) { lock (fblErr) { fblErr.AppendLine(a.Data); } } };
+                    p.OutputDataReceived += (s, a) => { if (a.Data != null) lock (fblOut) fblOut.AppendLine(a.Data); };
+                    p.ErrorDataReceived += (s, a) => { if (a.Data != null) lock (fblErr) fblErr.AppendLine(a.Data); };
                     p.Start();
                     p.BeginOutputReadLine();
                     p.BeginErrorReadLine();
@@ -103,12 +103,8 @@ namespace dcs_configurator
                     {
                         // Redirected output is collected while the tool runs and shown only on a
                         // nonzero exit code, in gray ahead of the error line.
-                        string fblOutText;
-                        string fblErrText;
-                        lock (fblOut) { fblOutText = fblOut.ToString(); }
-                        lock (fblErr) { fblErrText = fblErr.ToString(); }
-                        tl8consoleWrite("{0}", "msg_dlg", new[] { fblOutText }, Color.Gray, true, true);
-                        tl8consoleWrite("{0}", "msg_dlg", new[] { fblErrText }, Color.Gray, true, true);
+                        tl8consoleWrite("{0}", "msg_dlg", new[] { fblOut.ToString() }, Color.Gray, true, true);
+                        tl8consoleWrite("{0}", "msg_dlg", new[] { fblErr.ToString() }, Color.Gray, true, true);
                         consoleWrite("Fehlerrückgabe={0} beim Übertragen der DCS-Prüffirmware '{1}' zum DCS.", new string[] { p.ExitCode.ToString(), text_dcs_checkfirmware_path.Text }, Color.Red);
                     }
                     if (connected)

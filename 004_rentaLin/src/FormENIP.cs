@@ -140,7 +140,6 @@ namespace rentaLin
             txt_pn_ip.BackColor = txt_pn_ip_new.Text != txt_pn_ip.Text ? Color.Yellow : SystemColors.Window;
             txt_pn_gateway.BackColor = txt_pn_gateway_new.Text != txt_pn_gateway.Text ? Color.Yellow : SystemColors.Window;
             txt_pn_sub.BackColor = txt_pn_sub.Text != txt_pn_sub_new.Text ? Color.Yellow : SystemColors.Window;
-            IPAddress validate;
             txt_pn_ip_new.BackColor = !IsDottedIPv4(txt_pn_ip_new.Text) ? Color.Red : SystemColors.Window;
             txt_pn_gateway_new.BackColor = !IsDottedIPv4(txt_pn_gateway_new.Text) ? Color.Red : SystemColors.Window;
             txt_pn_sub_new.BackColor = !IsDottedIPv4(txt_pn_sub_new.Text) ? Color.Red : SystemColors.Window;
@@ -150,10 +149,9 @@ namespace rentaLin
 
         private static bool IsDottedIPv4(string s)
         {
-            IPAddress a;
+            IPAddress validate;
             string[] parts = s.Split('.');
-            return parts.Length == 4 && parts.All(p => p.Length > 0 && p.All(char.IsDigit))
-                && IPAddress.TryParse(s, out a) && a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork;
+            return parts.Length == 4 && parts.All(p => p.Length > 0 && p.All(char.IsDigit)) && IPAddress.TryParse(s, out validate);
         }
 
         private void num_no_eip_ValueChanged(object sender, EventArgs e)

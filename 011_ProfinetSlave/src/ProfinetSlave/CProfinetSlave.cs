@@ -72,10 +72,12 @@ namespace ProfinetSlave
                 ccount++;
 
             lock (statusLock)
-            if (mcu_data_status == null)
             {
-                mcu_data_status = mcu_status;
-                mcu_data_status.counter = ccount++;
+                if (mcu_data_status == null)
+                {
+                    mcu_data_status = mcu_status;
+                    mcu_data_status.counter = ccount++;
+                }
             }
 
             if (!ton_inc_counter.Enabled) ton_inc_counter.Start();
@@ -274,10 +276,12 @@ namespace ProfinetSlave
                 }
                 
                 lock (statusLock)
-                if (myTempStatus == null && mcu_data_status != null)
                 {
-                    myTempStatus = mcu_data_status;
-                    mcu_data_status = null;
+                    if (myTempStatus == null && mcu_data_status != null)
+                    {
+                        myTempStatus = mcu_data_status;
+                        mcu_data_status = null;
+                    }
                 }
 
                 if (myTempStatus != null)
@@ -304,10 +308,12 @@ namespace ProfinetSlave
                     m_eth_transport.SendCyclicData(destination, (ushort)frameIdInput, pn_counter, output);
 
                     lock (statusLock)
-                    if (myTempStatus.bFinshedCommands && mcu_data_status != null)
                     {
-                        myTempStatus = mcu_data_status;
-                        mcu_data_status = null;
+                        if (myTempStatus.bFinshedCommands && mcu_data_status != null)
+                        {
+                            myTempStatus = mcu_data_status;
+                            mcu_data_status = null;
+                        }
                     }
                 }
             }
