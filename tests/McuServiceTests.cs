@@ -227,6 +227,31 @@ namespace suite.tests
         }
 
         [Fact]
+        public void Parameters_SavedToAnotherFileLeaveTheDefaultAndAreReadBackWhole()
+        {
+            var pars = new S_params_MCU { serviceIP = "127.0.0.9" };
+            S_params_MCU.saveParams(S_params_MCU.defaultConfig, pars);
+            string copy = Path.Combine(dir, "copy.cfg");
+            S_params_MCU.saveParams(copy, new S_params_MCU { serviceIP = "127.0.0.10" });
+            Assert.Equal("127.0.0.9", S_params_MCU.loadParams(S_params_MCU.defaultConfig).serviceIP);
+            Assert.Equal("127.0.0.10", S_params_MCU.loadParams(copy).serviceIP);
+
+            // a shorter database setting over a longer one
+            string db = Path.Combine(dir, "db.cfg");
+            DB_Server_Parameter.saveParams(db, new DB_Server_Parameter { ip = "127.0.0.1", dbName = "a long database name", password = "a long password" });
+            DB_Server_Parameter.saveParams(db, new DB_Server_Parameter { ip = "127.0.0.1", dbName = "db", password = "pw" });
+            var back = DB_Server_Parameter.loadParams(db);
+            Assert.Equal("db", back.dbName);
+            Assert.Equal("pw", back.password);
+        }
+
+        [Fact]
+        public void Mqtt_Tls12IsTakenFromTheStoredProtocolName()
+        {
+            Assert.Equal(uPLibrary.Networking.M2Mqtt.MqttSslProtocols.TLSv1_2, new C_MQTT().getMqttSslProtocols("MqttSslProtocols.TLSv1_2"));
+        }
+
+        [Fact]
         public void GroupData_ReadsTheItemAfterASigned3ByteValue()
         {
             var group = new Configuration.GroupConfig("g");

@@ -323,6 +323,25 @@ namespace suite.tests
         }
 
         [Fact]
+        public void MapFlagDialogShowsTheBitsOfTheSegmentFlag()
+        {
+            var ft = NewProject();
+            Plant(ft.dSet);
+            var map = Map(ft);
+            var box = (TextBox)F(map, "txt_flag_hex");
+            box.Text = "0x0105";
+            bool[] bits = null;
+            using (new DialogAnswerer(DialogResult.Cancel, null, f =>
+            {
+                if (!(f is FormFlags)) return;
+                bits = Enumerable.Range(0, 16).Select(i => ((CheckBox)f.Controls["check_bit" + i]).Checked).ToArray();
+                f.Close();
+            }))
+                Call(map, "txt_MouseDown", box, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            Assert.Equal(new[] { 0, 2, 8 }, Enumerable.Range(0, 16).Where(i => bits[i]));
+        }
+
+        [Fact]
         public void MapMergesTwoNeighbours()
         {
             var ft = NewProject();

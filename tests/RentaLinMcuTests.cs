@@ -467,6 +467,7 @@ namespace suite.tests
                 var buf = new byte[2400];
                 VehicleStatus(31, 2368, 103).CopyTo(buf, first);
                 VehicleStatus(7, 5120, 104).CopyTo(buf, first + 18);
+                VehicleStatus(60, 9000, 105).CopyTo(buf, first + 18 * 59);   // far into the 2400 bytes
                 p.plc.Write1("", 851, "TCP_PN.pn_devices[1].buffer_snd", buf);
 
                 RentaLinPlantTests.Call(ft, "menu_vehicle_inspect_Click", null, EventArgs.Empty);
@@ -482,9 +483,13 @@ namespace suite.tests
                 Assert.Contains("Pos.1: 5120", text.Text);
                 Assert.Contains("Seg.:  104", text.Text);
 
+                RentaLinPlantTests.Fld<TextBox>(vi, "num_veh").Text = "60";
+                RentaLinPlantTests.Call(vi, "ton_Tick", null, EventArgs.Empty);
+                Assert.Contains("Seg.:  105", text.Text);
+
                 RentaLinPlantTests.Fld<TextBox>(vi, "num_veh").Text = "99";   // no record: the last text stays
                 RentaLinPlantTests.Call(vi, "ton_Tick", null, EventArgs.Empty);
-                Assert.Contains("No.7", text.Text);
+                Assert.Contains("No.60", text.Text);
                 vi.Close();
             }
         }

@@ -227,6 +227,33 @@ namespace suite.tests
             finally { Directory.Delete(dir, true); }
         }
 
+        [Fact]
+        public void DeleteClearsTheValuesOfAnEditableParameterTableOnly()
+        {
+            using (var ft = NewProjectForm())
+            {
+                ft.Show();
+                var tab = Fld<System.Collections.Generic.List<TableTab>>(ft, "tabs").Single(t => t.tabParams.tabIndex == 2);
+                var grid = Fld<DataGridView>(tab, "grid_pc");
+                var row = (DS.dataRow)tab.myTableData.myRows[0];
+                Action<string> delete = column =>
+                {
+                    row.value_dec = 7;
+                    grid.CurrentCell = grid.Rows[0].Cells[Fld<DataGridViewColumn>(tab, column).Index];
+                    grid.Rows[0].Selected = true;
+                    Call(tab, "grid_pc_KeyDown", grid, new KeyEventArgs(Keys.Delete));
+                };
+                delete("grid_pc_value_dec");
+                Assert.Equal(0, row.value_dec);
+                delete("grid_pc_value_hex");
+                Assert.Equal(0, row.value_dec);
+
+                grid.ReadOnly = true;                                   // as loadTab makes it without the edit right
+                delete("grid_pc_value_hex");
+                Assert.Equal(7, row.value_dec);
+            }
+        }
+
         /// <summary>A project file with segment 101 at pos_pt 1, laid out at (100,100)-(190,100).</summary>
         static string SavedProject()
         {

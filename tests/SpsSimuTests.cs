@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -77,18 +78,26 @@ namespace suite.tests
                     Assert.Equal(5, BitConverter.ToUInt16(frame, 108));
                     Assert.Equal(0x1F, frame[110]);
 
-                    // status answer: one vehicle 7 at pos 1234 on TCU 2, TCU 2 state 0x21
-                    var st = new C_header_mcu_sps { status_idm = 0x3F, fz_cmd_count = 1, fz_cmd_len = 18 };
-                    st.tcu_status[1] = 0x21;
-                    var bh = new C_blockHeader { block_no = 1, block_cnt = 1, counter = 9, block_len = 16 + 152 + 18 + 4 };
-                    byte[] ans = bh.toArray(true);
-                    byte[] h = new byte[152];
-                    st.toArray(h, true);
-                    Array.Copy(h, 0, ans, 16, 152);
-                    var v = new C_veh_status(new DSet().fz_stat) { number = 7, pos1 = 1234, tcu_no = 2, a = 0x05 };
-                    int pos = 168;
-                    v.toArray(ans, ref pos, 0, true);
-                    ns.Write(ans, 0, ans.Length);
+                    // status answer: one vehicle at pos 1234 on TCU 2, TCU 2 state 0x21
+                    Func<ushort, byte[]> answer = no =>
+                    {
+                        var st = new C_header_mcu_sps { status_idm = 0x3F, fz_cmd_count = 1, fz_cmd_len = 18 };
+                        st.tcu_status[1] = 0x21;
+                        var bh = new C_blockHeader { block_no = 1, block_cnt = 1, counter = 9, block_len = 16 + 152 + 18 + 4 };
+                        byte[] ans = bh.toArray(true);
+                        byte[] h = new byte[152];
+                        st.toArray(h, true);
+                        Array.Copy(h, 0, ans, 16, 152);
+                        var v = new C_veh_status(new DSet().fz_stat) { number = no, pos1 = 1234, tcu_no = 2, a = 0x05 };
+                        int pos = 168;
+                        v.toArray(ans, ref pos, 0, true);
+                        return ans;
+                    };
+                    // a block that comes in two reads
+                    byte[] a7 = answer(7);
+                    ns.Write(a7, 0, 100);
+                    Thread.Sleep(100);
+                    ns.Write(a7, 100, a7.Length - 100);
 
                     poll(c, out ushort[] states, () => ds.fz_stat.Select("nr = 7").Length > 0);
                     var rows = (DSet.fz_statRow[])ds.fz_stat.Select("nr = 7");
@@ -97,6 +106,13 @@ namespace suite.tests
                     Assert.Equal("0x05", rows[0].a);
                     Assert.Equal(0x21, ds.tcus_status.FindBynr(2).state);
                     Assert.Equal(0x3F, states[0]);
+
+                    // two blocks in one read
+                    byte[] two = answer(8).Concat(answer(9)).ToArray();
+                    ns.Write(two, 0, two.Length);
+                    poll(c, out states, () => ds.fz_stat.Select("nr = 9").Length > 0);
+                    Assert.Single(ds.fz_stat.Select("nr = 8"));
+                    Assert.Single(ds.fz_stat.Select("nr = 9"));
                 }
             }
             finally

@@ -392,7 +392,7 @@ namespace dcs_configurator
                                 if ((int)this.response.inBuff[4 + index3] != (int)this.FirmwareAllBlk[(long)index2 * (long)Dcs.Command.FW_BYTES_PER_BLOCK + (long)index3])
                                 {
                                     this.taskStep = this.taskError(string.Format(Dcs.tl8("firmware check compare failed in blk{0}"), (object)index2), true, false, Dcs.TaskStep.ERROR_FOUND);
-                                    break;
+                                    return this.taskStep;
                                 }
                             }
                         }
@@ -421,7 +421,7 @@ namespace dcs_configurator
                                 if ((int)this.response.inBuff[8 + index3] != (int)this.TabAllBlk[(index2 - 1) * (int)Dcs.PKG_DATA_MAX_LEN + index3])
                                 {
                                     this.taskStep = this.taskError(string.Format(Dcs.tl8("table check compare failed in blk{0}"), (object)index2), true, false, Dcs.TaskStep.ERROR_FOUND);
-                                    break;
+                                    return this.taskStep;
                                 }
                             }
                         }
@@ -449,7 +449,7 @@ namespace dcs_configurator
                                 if ((int)this.response.inBuff[4 + index3] != (int)this.DataAllBlk[(index2 - 1) * (int)Dcs.PKG_DATA_MAX_LEN + index3])
                                 {
                                     this.taskStep = this.taskError(string.Format(Dcs.tl8("data check compare failed in blk{0}"), (object)index2), true, false, Dcs.TaskStep.ERROR_FOUND);
-                                    break;
+                                    return this.taskStep;
                                 }
                             }
                         }

@@ -96,6 +96,7 @@ namespace fb_configurator
         private void cb_name_SelectedValueChanged(object sender, EventArgs e)
         {
             DataRow[] found = benTab.Select("BNAME = '" + cb_name.Text.Replace("'", "''") + "'");
+            if (found.Length > 0) gruppe = parse2int(found[0]["BLEVEL"]);
         }
 
         private void on_keydown(object sender, KeyEventArgs e)

@@ -301,7 +301,7 @@ namespace rentaLin
       }
       // The stored text keeps the caller's digits without the prefix and is not padded.
       this._txt = value.Replace("0x", "");
-      this._value = (ushort)DRAVIVIO.str2long("0x" + value);
+      this._value = (ushort)DRAVIVIO.str2long("0x" + this._txt, DRAVIVIO.TABTYP.U_TABTYPE_2_BYTE_HL);
     }
 
     public Flag(ushort value)

@@ -113,7 +113,7 @@ namespace rentaLin
                 veh = null;
                 // The step of 18 is the size of a full status record (2+2+4+2+2+2+4). Each record
                 // is read with that status layout, as the send buffer holds status records.
-                for (int i = posFirstVeh; i < 125; i += 18)
+                for (int i = posFirstVeh; i + 18 <= data.Length; i += 18)
                 {
                     var vehAct = new VehicleRecord(data, i, false, true);
                     if (vehAct.no == no)

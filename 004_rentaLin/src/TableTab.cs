@@ -379,9 +379,9 @@ namespace rentaLin {
             // stops that recursion.
             if (cell_editing)
                 return;
-            cell_editing = true;
             if (myTableData.myRows == null)
                 return;
+            cell_editing = true;
             try
             {
                 if (e == null)
@@ -1072,13 +1072,14 @@ namespace rentaLin {
             }
 
             // Loeschen-Taste
-            if (dataGrid.CurrentCell != null && !dataGrid.CurrentCell.IsInEditMode && !e.Shift && !e.Control && e.KeyCode == Keys.Delete)
+            if (dataGrid.CurrentCell != null && !dataGrid.CurrentCell.IsInEditMode && !dataGrid.CurrentCell.ReadOnly && !e.Shift && !e.Control && e.KeyCode == Keys.Delete)
             {
                 foreach (DataGridViewRow row in dataGrid.SelectedRows)
                 {
                     // In every selected row the current column is cleared: descriptions become
-                    // empty, values become 0 and are recalculated.
-                    row.Cells[dataGrid.CurrentCell.ColumnIndex].Value = (dataGrid.CurrentCell.ColumnIndex == 1) ? "" : "0";
+                    // empty, values become 0 and are recalculated. They are written to the bound
+                    // row, which converts the text to the column's type.
+                    ((DataRow)row.DataBoundItem)[dataGrid.CurrentCell.OwningColumn.DataPropertyName] = (dataGrid.CurrentCell.ColumnIndex == 1) ? "" : "0";
                     refreshValues(row.Cells[dataGrid.CurrentCell.ColumnIndex]);
                 }
                 dataGrid.Refresh();

@@ -56,6 +56,10 @@ namespace MCUService
                     return MqttSslProtocols.SSLv3;
                 case "MqttSslProtocols.TLSv1_0":
                     return MqttSslProtocols.TLSv1_0;
+                case "MqttSslProtocols.TLSv1_1":
+                    return MqttSslProtocols.TLSv1_1;
+                case "MqttSslProtocols.TLSv1_2":
+                    return MqttSslProtocols.TLSv1_2;
                 default:
                     return MqttSslProtocols.None;
             }

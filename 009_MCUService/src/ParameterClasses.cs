@@ -69,7 +69,7 @@ namespace MCUService
             return myParams;
         }
         /// <summary>
-        /// Keeps one backup of defaultConfig. If the write fails, the backup is copied back.
+        /// Keeps one backup of the file written. If the write fails, the backup is copied back.
         /// </summary>
         public static void saveParams(string filename, S_params_MCU myParams)
         {
@@ -77,19 +77,18 @@ namespace MCUService
 
             try
             {
-                // The backup and restore always use defaultConfig, whatever filename is passed in.
                 string dir = Path.GetDirectoryName(defaultConfig);
                 if (!Directory.Exists(dir))
                 {
                     Directory.CreateDirectory(dir);
                 }
-                if (File.Exists(defaultConfig + ".bak"))
+                if (File.Exists(filename + ".bak"))
                 {
-                    File.Delete(defaultConfig + ".bak");
+                    File.Delete(filename + ".bak");
                 }
-                if (File.Exists(defaultConfig))
+                if (File.Exists(filename))
                 {
-                    File.Move(defaultConfig, defaultConfig + ".bak");
+                    File.Move(filename, filename + ".bak");
                 }
                 // OpenOrCreate does not truncate, so a shorter XML would leave old bytes at the
                 // end. Here the old file has been moved away first.
@@ -105,9 +104,9 @@ namespace MCUService
             }
             catch (Exception ex)
             {
-                if (File.Exists(defaultConfig + ".bak"))
+                if (File.Exists(filename + ".bak"))
                 {
-                    File.Copy(defaultConfig + ".bak", defaultConfig, true);
+                    File.Copy(filename + ".bak", filename, true);
                 }
                 if (Environment.UserInteractive)
                 {
@@ -229,13 +228,13 @@ namespace MCUService
                 {
                     Directory.CreateDirectory(dir);
                 }
-                if (File.Exists(defaultConfig + ".bak"))
+                if (File.Exists(filename + ".bak"))
                 {
-                    File.Delete(defaultConfig + ".bak");
+                    File.Delete(filename + ".bak");
                 }
-                if (File.Exists(defaultConfig))
+                if (File.Exists(filename))
                 {
-                    File.Move(defaultConfig, defaultConfig + ".bak");
+                    File.Move(filename, filename + ".bak");
                 }
                 fs = new FileStream(filename, FileMode.OpenOrCreate); //create the filestream
                 XmlSerializer srXml = new XmlSerializer(typeof(S_params_GalbeNix)); //set up the serializer
@@ -247,9 +246,9 @@ namespace MCUService
             }
             catch (Exception ex)
             {
-                if (File.Exists(defaultConfig + ".bak"))
+                if (File.Exists(filename + ".bak"))
                 {
-                    File.Copy(defaultConfig + ".bak", defaultConfig, true);
+                    File.Copy(filename + ".bak", filename, true);
                 }
                 if (Environment.UserInteractive)
                 {
@@ -383,7 +382,7 @@ namespace MCUService
             return myParams;
         }
         /// <summary>
-        /// No backup here. OpenOrCreate over a longer existing file can leave trailing bytes.
+        /// No backup here. Create truncates an existing file before it is written.
         /// </summary>
         public static void saveParams(string filename, DB_Server_Parameter myParams)
         {
@@ -391,7 +390,7 @@ namespace MCUService
 
             try
             {
-                fs = new FileStream(filename, FileMode.OpenOrCreate); //create the filestream
+                fs = new FileStream(filename, FileMode.Create); //create the filestream
                 XmlSerializer srXml = new XmlSerializer(typeof(DB_Server_Parameter)); //set up the serializer
 
                 lock (myParams)

@@ -231,9 +231,9 @@ namespace SPS_Simu
                 {
                     if (net_stream.CanRead && net_stream.DataAvailable )
                     {
-                        // Adds to the count but always reads to offset 0, so a block split over
-                        // several reads overwrites its own start.
-                        num_bytes+=net_stream.Read(data_rcv, 0, data_rcv.Length);
+                        // Reads on behind the bytes already there, so a block split over several
+                        // reads is joined.
+                        num_bytes+=net_stream.Read(data_rcv, num_bytes, data_rcv.Length - num_bytes);
                     }
                     // 20 bytes is enough for the 16-byte header; the block is handed on once its
                     // full length is present.
@@ -244,7 +244,10 @@ namespace SPS_Simu
                         if (num_bytes >= hdr.block_len)
                         {
                             newBlock();
-                            num_bytes = 0;
+                            // Bytes behind the block start the next one; a length shorter than
+                            // the header drops them all.
+                            num_bytes = hdr.block_len < 20 ? 0 : num_bytes - hdr.block_len;
+                            Array.Copy(data_rcv, hdr.block_len, data_rcv, 0, num_bytes);
                         }
                     }
                     System.Threading.Thread.Sleep(10);

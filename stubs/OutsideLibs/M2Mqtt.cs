@@ -15,7 +15,7 @@ using uPLibrary.Networking.M2Mqtt.Messages;
 
 namespace uPLibrary.Networking.M2Mqtt
 {
-    public enum MqttSslProtocols { None, SSLv3, TLSv1_0 }
+    public enum MqttSslProtocols { None, SSLv3, TLSv1_0, TLSv1_1, TLSv1_2 }
 
     public class MqttClient
     {
@@ -59,7 +59,8 @@ namespace uPLibrary.Networking.M2Mqtt
                     errors == SslPolicyErrors.None || caCert != null && chain.ChainElements.Count > 0 &&
                     chain.ChainElements[chain.ChainElements.Count - 1].Certificate.GetCertHashString() == caCert.GetCertHashString());
                 // None: the system's choice.
-                SslProtocols p = sslProtocol == MqttSslProtocols.SSLv3 ? SslProtocols.Ssl3 : sslProtocol == MqttSslProtocols.TLSv1_0 ? SslProtocols.Tls : SslProtocols.None;
+                SslProtocols p = sslProtocol == MqttSslProtocols.SSLv3 ? SslProtocols.Ssl3 : sslProtocol == MqttSslProtocols.TLSv1_0 ? SslProtocols.Tls
+                    : sslProtocol == MqttSslProtocols.TLSv1_1 ? SslProtocols.Tls11 : sslProtocol == MqttSslProtocols.TLSv1_2 ? SslProtocols.Tls12 : SslProtocols.None;
                 ssl.AuthenticateAsClient(host, clientCert == null ? null : new X509CertificateCollection(new[] { clientCert }), p, false);
                 stream = ssl;
             }

@@ -360,7 +360,8 @@ namespace dravivio
 					case "ContextMenuStrip":
 						for (int i = 0; i < ((item as MenuStrip).Items.Count); i++)
 						{
-							ToolStripMenuItem k = (ToolStripMenuItem)(item as MenuStrip).Items[i];
+							ToolStripMenuItem k = (item as MenuStrip).Items[i] as ToolStripMenuItem;
+							if (k == null) continue;
 							res = rm.GetString(FormName + k.Name.ToString());
 							if (res != null && res != "")
 							{
