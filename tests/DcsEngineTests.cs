@@ -132,6 +132,16 @@ namespace suite.tests
         }
 
         [Fact]
+        public void DataReadsAndWritesTakeTheirThreeByteOffset()
+        {
+            var dcs = new Dcs();
+            dcs.taskStart(Dcs.Tasks.TASK_DataAll);
+            Assert.Equal(Dcs.TaskStep.REQUEST_PREPARED, dcs.taskNextStep());
+            Assert.Equal(new byte[] { 4, 0x36, 0, 0, 0, 10 }, dcs.request.outBuff.Take(6).ToArray());   // length, DATA_RD, offset 0, 10 bytes
+            Assert.Equal(Dcs.Error.OK, new Dcs.Request(Dcs.Command.DATA_WR, new object[] { 240, new byte[] { 7 } }).error);
+        }
+
+        [Fact]
         public void DcsIdWrittenIsReadBackAndChecked()
         {
             using (var l = new DcsLink())

@@ -161,6 +161,30 @@ namespace suite.tests
         }
 
         [Fact]
+        public void FbCheckEndsAsFailedWhenTheFbStopsAnsweringDuringTheSelfTest()
+        {
+            using (var f = new FormFb(new string[0]))
+            using (var l = new FbLink(f))
+            {
+                ThreadExceptionEventHandler h = FormFb.FormFb_UIThreadException;
+                Application.ThreadException += h;
+                foreach (string c in new[] { "check_fb_check_fb_backup", "check_fb_check_configuration", "check_fb_check_product" })
+                    Get<CheckBox>(f, c).Checked = false;
+                Get<Label>(f, "lbl_fb_backup_date_preset").Text = "";      // no interrupted test to restore
+                // the FB is silent for 3 s once the self-test has started (its STATUS requests wait 1 s)
+                new Thread(() =>
+                {
+                    while (Get<int>(l.dev, "testPercent") < 0) Thread.Sleep(2);
+                    Thread.Sleep(20);                                 // the answer to START goes out
+                    l.dev.Stop(); Thread.Sleep(3000); l.dev.Start();
+                }) { IsBackground = true }.Start();
+                try { Call(f, "btn_service_fb_check_Click", new Button(), EventArgs.Empty); }
+                finally { Application.ThreadException -= h; }
+                Assert.Contains("The FB shows errors at", Get<Label>(f, "lbl_fb_check_step").Text);
+            }
+        }
+
+        [Fact]
         public void KeyCheckMarksThePressedKeysAsConnected()
         {
             using (var l = new FbLink())

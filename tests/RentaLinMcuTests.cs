@@ -388,6 +388,11 @@ namespace suite.tests
                 RentaLinPlantTests.Call(tab, "btn_refresh_Click", null, EventArgs.Empty);   // MCU column
                 Assert.Equal(0x1234, tab.myTableData.myMCURows[0].value_dec);
                 Assert.Equal(77, tab.myTableData.myMCURows[1].value_dec);
+
+                bool[] switches = ft.dSet.swswitches.Select(r => r.flag).ToArray();        // tab 1's software switches
+                RentaLinPlantTests.Call(tab, "btn_up_single_Click", null, EventArgs.Empty);  // MCU values into the PC column
+                Assert.Equal(0x1234, pc(0).value_dec);
+                Assert.Equal(switches, ft.dSet.swswitches.Select(r => r.flag).ToArray());
             }
         }
 

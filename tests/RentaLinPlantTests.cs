@@ -254,6 +254,28 @@ namespace suite.tests
             }
         }
 
+        [Fact]
+        public void IndexAndTextFillGiveEveryRowOfASelectionItsValue()
+        {
+            using (var ft = NewProjectForm())
+            {
+                ft.Show();
+                var def = ft.dSet.table_defs.Cast<DS.table_defsRow>().Single(r => r.tab_id == 2);
+                def["bytes2"] = def["bytes1"];                                  // two values an index
+                Call(ft, "loadTabs", false);
+                var tab = Fld<System.Collections.Generic.List<TableTab>>(ft, "tabs").Single(t => t.tabParams.tabIndex == 2);
+                var grid = Fld<DataGridView>(tab, "grid_pc");
+                for (int i = 0; i < 3; i++) grid.Rows[i].Selected = true;     // one index and a half
+                Fld<TextBox>(tab, "txt_texte").Lines = new[] { "low", "high" };
+                Call(tab, "btn_text_fill_Click", null, EventArgs.Empty);
+                Fld<NumericUpDown>(tab, "num_start_no").Value = 5;
+                Call(tab, "btn_index_fill_Click", null, EventArgs.Empty);
+                var rows = tab.myTableData.myRows.Cast<DS.dataRow>().Take(3);
+                Assert.Equal(new[] { "low", "high", "low" }, rows.Select(r => r.description));
+                Assert.Equal(new[] { 5, 5, 6 }, rows.Select(r => (int)r.nr));
+            }
+        }
+
         /// <summary>A project file with segment 101 at pos_pt 1, laid out at (100,100)-(190,100).</summary>
         static string SavedProject()
         {

@@ -344,7 +344,7 @@ namespace fb_configurator
 			public static Command DATA_WR = new Command() {
 				id="DATA_WR", name="write inputs/outputs", requestNr = 0x34,responseNr = 0x46,
 				pars = new Par[]{new Par(){name="offset",type=typeof(UInt24),min=0,max=90000},new Par(){name="data",type=typeof(byte[]),min=1,max=12}},
-				requestOkLenMin = 4+4+1,
+				requestOkLenMin = 4+3+1,
 				requestOkLenMax = 4+3+12,
 				errOkPos = 2,
 				statOkPos = 3
@@ -352,8 +352,8 @@ namespace fb_configurator
 			public static Command DATA_RD = new Command() {
 				id="DATA_RD", name="read inputs/outputs", requestNr = 0x36,responseNr = 0x48,
 				pars = new Par[]{new Par(){name="offset",type=typeof(UInt24),min=0,max=90000},new Par(){name="length",type=typeof(byte),min=1,max=12}},
-				requestOkLenMin = 4+4+1,
-				requestOkLenMax = 4+4+1,
+				requestOkLenMin = 4+3+1,
+				requestOkLenMax = 4+3+1,
 				responseOkLenMin = 4+1,
 				responseOkLenMax = 4+12,
 				errOkPos = 3,

@@ -734,8 +734,8 @@ namespace fb_configurator
                     m_valvimexFb.txTest(TestCmd.START, TestComponent.EEPROM, 4000, null, sExLog);
                     isEepromDone = false;
                     isEepromError = false;
-                    // Has no time limit: it ends only when a STATUS answer reports not busy.
-                    // isEepromError is never set inside this loop.
+                    // Ends when a STATUS answer reports not busy, or as failed when a STATUS
+                    // request gets no answer (the handler below sets isEepromError).
                     while (!isEepromDone && !isEepromError)
                     {
                         m_valvimexFb.txTest(TestCmd.STATUS, new TestComponent[] { TestComponent.EEPROM },
@@ -757,7 +757,11 @@ namespace fb_configurator
                                 logText(System.String.Format("{0:yyyy-MM-dd HH:mm:ss.fff} fb_check {1} at {2}%'", DateTime.Now, isBusy ? "running" : "done", percent), "", -3);
                                 isEepromDone = !isBusy;
                             },
-                            sExLog
+                            (Exception exception, ref bool abort, ProtocolPacket responsePacket, ProtocolPacket requestPacket) =>
+                            {
+                                isEepromError = true;
+                                sExLog(exception, ref abort, responsePacket, requestPacket);
+                            }
                             );
                     }
                     m_valvimexFb.txTest(TestCmd.RESULT, new TestComponent[] { TestComponent.EEPROM },

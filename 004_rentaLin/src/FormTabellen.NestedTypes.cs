@@ -183,9 +183,9 @@ namespace rentaLin
             {
               ct++;
               s2 = segsAll.FirstOrDefault(x => x.seg_id == s.segData.n1);
-              // An outside successor limits the end only when it starts exactly 1 after this end.
-              // Otherwise endMax keeps its default.
-              if (s2.segData.start - s.segData.end == 1)
+              // An outside successor limits the end only when it exists and starts exactly 1 after
+              // this end. Otherwise endMax keeps its default.
+              if (s2 != null && s2.segData.start - s.segData.end == 1)
               {
                 moveNext = s2;
               }

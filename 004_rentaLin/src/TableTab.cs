@@ -553,8 +553,9 @@ namespace rentaLin {
             int n = (int)num_start_no.Value;
             for (int i = 0; i < grid_pc.SelectedRows.Count; i += tabParams.bytes.Count)
             {
-                // The bound data rows' nr is UInt16 and takes no other type.
-                for (int k = 0; k < tabParams.bytes.Count; k++)
+                // The bound data rows' nr is UInt16 and takes no other type. A last group with
+                // fewer rows gets the number too.
+                for (int k = 0; k < tabParams.bytes.Count && i + k < grid_pc.SelectedRows.Count; k++)
                     grid_pc.SelectedRows[grid_pc.SelectedRows.Count - (i + k) - 1].Cells[grid_pc_nr.Index].Value = (UInt16)n;
                 n++;
             }
@@ -574,7 +575,7 @@ namespace rentaLin {
                 txt_texte.AppendText(Environment.NewLine);
             for (int i = 0; i < grid_pc.SelectedRows.Count; i += tabParams.bytes.Count)
             {
-                for (int k = 0; k < tabParams.bytes.Count; k++)
+                for (int k = 0; k < tabParams.bytes.Count && i + k < grid_pc.SelectedRows.Count; k++)
                 {
                     // Line k of the text box goes to the k-th row of each index group, in the same
                     // order as the number fill.
@@ -746,7 +747,8 @@ namespace rentaLin {
             grid_cmp_mcu.Refresh();
             grid_cmp_veh.Refresh();
             // Keeps the switch list of tab 1 in line with the copied first value.
-            valueToSWSwitches();
+            if (tabParams.tabIndex == 1)
+                valueToSWSwitches();
         }
 
         private void btn_down_single_Click(object sender, EventArgs e)
@@ -870,7 +872,8 @@ namespace rentaLin {
             }
             grid_cmp_mcu.Refresh();
             grid_cmp_veh.Refresh();
-            valueToSWSwitches();
+            if (tabParams.tabIndex == 1)
+                valueToSWSwitches();
         }
 
         private void grid_cmp_veh_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)

@@ -104,6 +104,8 @@ namespace MCUService
             }
             catch (Exception ex)
             {
+                // The half-written file is closed before the backup is copied over it.
+                if (fs != null) fs.Close();
                 if (File.Exists(filename + ".bak"))
                 {
                     File.Copy(filename + ".bak", filename, true);
@@ -246,6 +248,8 @@ namespace MCUService
             }
             catch (Exception ex)
             {
+                // The half-written file is closed before the backup is copied over it.
+                if (fs != null) fs.Close();
                 if (File.Exists(filename + ".bak"))
                 {
                     File.Copy(filename + ".bak", filename, true);

@@ -36,10 +36,10 @@ namespace SPS_Simu
         static private dravivio.S_params pars;
         static DSet.fz_statDataTable dstT = new DSet.fz_statDataTable();
         /// <summary>
-        /// Shared busy flag between receiver thread, send and update; a plain bool, so it only
-        /// reduces overlap and does not exclude it.
+        /// Shared busy flag between receiver thread, send and update, 1 while held; it is taken
+        /// with Interlocked.CompareExchange, so only one of them holds it at a time.
         /// </summary>
-        static bool lockTable = false;
+        static int lockTable = 0;
         static List<C_veh_status> fzStatusList = new List<C_veh_status>();
         public bool updatedState = false;
         /// <summary>
@@ -121,8 +121,10 @@ namespace SPS_Simu
 
                 responseData += "Verbunden mit: " + server + ":" + port.ToString() + " (cycl.)" + Environment.NewLine;
                 // Receiving starts only after a successful connect, so the thread always sees a
-                // stream. The flag is cleared first: the thread checks it before its first pass.
+                // stream. The flags are cleared first: the thread checks closing before its first
+                // pass, and close waits for bClosed of this session.
                 closing = false;
+                bClosed = false;
                 Thread th = new Thread(receiver);
                 th.IsBackground = true;      // important !!! to kill the thread when closing the window
                 th.Priority = ThreadPriority.AboveNormal;      // Give high priority to thr receive thread
@@ -149,8 +151,7 @@ namespace SPS_Simu
         {
             // Skips the block entirely when another party holds the flag; the data is lost, not
             // queued.
-            if (lockTable) return;
-            lockTable = true;
+            if (Interlocked.CompareExchange(ref lockTable, 1, 0) != 0) return;
             C_blockHeader hdr_rcv = new C_blockHeader();
             hdr_rcv.fromArray(data_rcv, pars.endian_sps == 0);
             if (hdr_rcv.block_no == 1)
@@ -163,7 +164,7 @@ namespace SPS_Simu
             if (len_block_rcv < 4 + 16 || len_block_rcv > data_rcv.Length ||
                 hdr_rcv.block_no * len_block_rcv > 32000 || hdr_rcv.block_no == 0 || hdr_rcv.block_cnt == 0)
             {
-                lockTable = false;
+                lockTable = 0;
                 return;
             }
             // Each block contributes len - 20 bytes; e.g. len 1000 puts block 3 at offset 2 * 980
@@ -215,7 +216,7 @@ namespace SPS_Simu
                 // Parse time in milliseconds, shown as the state text.
                 statusData= (-zz+ Environment.TickCount).ToString();
             }
-            lockTable = false;
+            lockTable = 0;
         }
 
         /// <summary>
@@ -263,6 +264,17 @@ namespace SPS_Simu
                     responseData = responseData + Environment.NewLine + "SocketException: " + se.Message;
                     closing = true;
                 }
+                // A reset connection, or a socket that close shut under the running loop.
+                catch (System.IO.IOException ioe)
+                {
+                    responseData = responseData + Environment.NewLine + "IOException: " + ioe.Message;
+                    closing = true;
+                }
+                catch (ObjectDisposedException ode)
+                {
+                    responseData = responseData + Environment.NewLine + "ObjectDisposedException: " + ode.Message;
+                    closing = true;
+                }
 
             }
             // Cleanup runs on this thread; bClosed tells close that it has finished.
@@ -281,16 +293,15 @@ namespace SPS_Simu
         /// <param name="isLittleEndian"></param>
         public void send(byte[] block_cmds, byte mcu_cmd, bool isLittleEndian)
         {
-            // Waits while the flag is held, pumping UI messages so the caller's window stays
+            // Waits until it gets the flag, pumping UI messages so the caller's window stays
             // responsive.
-            while (lockTable)
+            while (Interlocked.CompareExchange(ref lockTable, 1, 0) != 0)
             {
                 System.Threading.Thread.Sleep(1);
                 System.Windows.Forms.Application.DoEvents();
             }
             try
             {
-                lockTable = true;
                 // 16 header + 92 cyclic header = 108, plus one record per vehicle row, plus the
                 // 4-byte trailer; e.g. 3 rows and 4 ext bytes give 108 + 30 + 4 = 142.
                 hdr_b.block_len = (ushort)(108 + (6 + pars.extended_len_down) * dS.cycl_cmd_fz.Rows.Count+4);
@@ -333,7 +344,7 @@ namespace SPS_Simu
                 closing = true;
             }
 
-            lockTable = false;
+            lockTable = 0;
         }
 
 
@@ -356,9 +367,8 @@ namespace SPS_Simu
             mcuStates = null;
             // Returns nothing while the receiver holds the flag; the caller tries again on its
             // next cycle.
-            if (lockTable) return string.Empty;
+            if (Interlocked.CompareExchange(ref lockTable, 1, 0) != 0) return string.Empty;
             state = statusData;
-            lockTable = true;
             mcuStates = mcu_states;
             mcu_states = null;
             foreach (C_veh_status r in fzStatusList)
@@ -403,7 +413,7 @@ namespace SPS_Simu
             // Hands over collected messages once and clears them.
             string res = responseData;
             responseData = string.Empty;
-            lockTable = false;
+            lockTable = 0;
             return res;
         }
     }
